@@ -3,7 +3,7 @@ namespace Proto {
   #region Messages
 
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LHQGame")]
-  public class LHQGame : global::ProtoBuf.IExtensible
+  public class LHQGameInfo : global::ProtoBuf.IExtensible
   {
     private LHQOption _option = null;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"option", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -25,6 +25,9 @@ namespace Proto {
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  namespace LHQGame
+  {
     
     #region Nested Types
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LHQWord")]
@@ -418,10 +421,10 @@ namespace Proto {
         set { _showfinal = value; }
       }
   
-      private gameResultType _resultType = gameResultType.Normal;
+      private global::Proto.gameResultType _resultType = global::Proto.gameResultType.Normal;
       [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"resultType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      [global::System.ComponentModel.DefaultValue(gameResultType.Normal)]
-      public gameResultType resultType
+      [global::System.ComponentModel.DefaultValue(global::Proto.gameResultType.Normal)]
+      public global::Proto.gameResultType resultType
       {
         get { return _resultType; }
         set { _resultType = value; }

@@ -15,10 +15,10 @@ namespace Proto
 			set { _paoseat = value; }
 		}
 
-		private global::PHZGame.PHZWord _word = null;
+		private global::Proto.PHZGame.PHZWord _word = null;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "word", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZWord word
+		public global::Proto.PHZGame.PHZWord word
 		{
 			get { return _word; }
 			set { _word = value; }
@@ -43,16 +43,16 @@ namespace Proto
 			get { return _handCards; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::PHZGame.PHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::PHZGame.PHZFangZi>();
+		private readonly global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi>();
 		[global::ProtoBuf.ProtoMemberAttribute(6, Name = "fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZFangZi> fangzi
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi> fangzi
 		{
 			get { return _fangzi; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::PHZGame.PHZBadCards> _badcards = new global::System.Collections.Generic.List<global::PHZGame.PHZBadCards>();
+		private readonly global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards>();
 		[global::ProtoBuf.ProtoMemberAttribute(7, Name = "badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZBadCards> badcards
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards> badcards
 		{
 			get { return _badcards; }
 		}
@@ -94,10 +94,10 @@ namespace Proto
 			set { _seat = value; }
 		}
 
-		private global::PHZGame.PHZWord _word = null;
+		private global::Proto.PHZGame.PHZWord _word = null;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "word", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZWord word
+		public global::Proto.PHZGame.PHZWord word
 		{
 			get { return _word; }
 			set { _word = value; }
@@ -122,16 +122,16 @@ namespace Proto
 			get { return _handCards; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::PHZGame.PHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::PHZGame.PHZFangZi>();
+		private readonly global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi>();
 		[global::ProtoBuf.ProtoMemberAttribute(6, Name = "fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZFangZi> fangzi
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi> fangzi
 		{
 			get { return _fangzi; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::PHZGame.PHZBadCards> _badcards = new global::System.Collections.Generic.List<global::PHZGame.PHZBadCards>();
+		private readonly global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards>();
 		[global::ProtoBuf.ProtoMemberAttribute(7, Name = "badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZBadCards> badcards
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards> badcards
 		{
 			get { return _badcards; }
 		}
@@ -155,10 +155,10 @@ namespace Proto
 			set { _seat = value; }
 		}
 
-		private global::PHZGame.PHZWord _word = null;
+		private global::Proto.PHZGame.PHZWord _word = null;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "word", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZWord word
+		public global::Proto.PHZGame.PHZWord word
 		{
 			get { return _word; }
 			set { _word = value; }
@@ -183,16 +183,16 @@ namespace Proto
 			get { return _handCards; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::PHZGame.PHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::PHZGame.PHZFangZi>();
+		private readonly global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi>();
 		[global::ProtoBuf.ProtoMemberAttribute(6, Name = "fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZFangZi> fangzi
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZFangZi> fangzi
 		{
 			get { return _fangzi; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::PHZGame.PHZBadCards> _badcards = new global::System.Collections.Generic.List<global::PHZGame.PHZBadCards>();
+		private readonly global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards>();
 		[global::ProtoBuf.ProtoMemberAttribute(7, Name = "badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZBadCards> badcards
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZBadCards> badcards
 		{
 			get { return _badcards; }
 		}
@@ -245,21 +245,21 @@ namespace Proto
 
 		private readonly global::System.Collections.Generic.List<PHZGame.PHZWord> _chiword = new global::System.Collections.Generic.List<PHZGame.PHZWord>();
 		[global::ProtoBuf.ProtoMember(4, Name = "chiword", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZWord> chiword
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZWord> chiword
 		{
 			get { return _chiword; }
 		}
 
 		private readonly global::System.Collections.Generic.List<PHZGame.PHZWord> _fangwords1 = new global::System.Collections.Generic.List<PHZGame.PHZWord>();
 		[global::ProtoBuf.ProtoMember(5, Name = "fangwords1", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZWord> fangwords1
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZWord> fangwords1
 		{
 			get { return _fangwords1; }
 		}
 
 		private readonly global::System.Collections.Generic.List<PHZGame.PHZWord> _fangwords2 = new global::System.Collections.Generic.List<PHZGame.PHZWord>();
 		[global::ProtoBuf.ProtoMember(6, Name = "fangwords2", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::PHZGame.PHZWord> fangwords2
+		public global::System.Collections.Generic.List<global::Proto.PHZGame.PHZWord> fangwords2
 		{
 			get { return _fangwords2; }
 		}
@@ -292,28 +292,28 @@ namespace Proto
 			set { _card = value; }
 		}
 
-		private global::PHZGame.PHZWord _chiword = null;
+		private global::Proto.PHZGame.PHZWord _chiword = null;
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = "chiword", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZWord chiword
+		public global::Proto.PHZGame.PHZWord chiword
 		{
 			get { return _chiword; }
 			set { _chiword = value; }
 		}
 
-		private global::PHZGame.PHZWord _fangzi1 = null;
+		private global::Proto.PHZGame.PHZWord _fangzi1 = null;
 		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = "fangzi1", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZWord fangzi1
+		public global::Proto.PHZGame.PHZWord fangzi1
 		{
 			get { return _fangzi1; }
 			set { _fangzi1 = value; }
 		}
 
-		private global::PHZGame.PHZWord _fagnzi2 = null;
+		private global::Proto.PHZGame.PHZWord _fagnzi2 = null;
 		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = "fagnzi2", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZWord fagnzi2
+		public global::Proto.PHZGame.PHZWord fagnzi2
 		{
 			get { return _fagnzi2; }
 			set { _fagnzi2 = value; }
@@ -326,10 +326,10 @@ namespace Proto
 			get { return _handCards; }
 		}
 
-		private global::PHZGame.PHZFangZi _fangzi = null;
+		private global::Proto.PHZGame.PHZFangZi _fangzi = null;
 		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = "fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::PHZGame.PHZFangZi fangzi
+		public global::Proto.PHZGame.PHZFangZi fangzi
 		{
 			get { return _fangzi; }
 			set { _fangzi = value; }

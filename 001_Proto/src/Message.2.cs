@@ -45,16 +45,16 @@ namespace Proto
             get { return _handCards; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQFangZi> _fangzi = new global::System.Collections.Generic.List<global::LHQGame.LHQFangZi>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi>();
         [global::ProtoBuf.ProtoMember(6, Name=@"fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQFangZi> fangzi
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi> fangzi
         {
             get { return _fangzi; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQBadCards> _badcards = new global::System.Collections.Generic.List<global::LHQGame.LHQBadCards>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards>();
         [global::ProtoBuf.ProtoMember(7, Name=@"badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQBadCards> badcards
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards> badcards
         {
             get { return _badcards; }
         }
@@ -122,16 +122,16 @@ namespace Proto
             get { return _handCards; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQFangZi> _fangzi = new global::System.Collections.Generic.List<global::LHQGame.LHQFangZi>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi>();
         [global::ProtoBuf.ProtoMember(6, Name=@"fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQFangZi> fangzi
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi> fangzi
         {
             get { return _fangzi; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQBadCards> _badcards = new global::System.Collections.Generic.List<global::LHQGame.LHQBadCards>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards>();
         [global::ProtoBuf.ProtoMember(7, Name=@"badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQBadCards> badcards
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards> badcards
         {
             get { return _badcards; }
         }
@@ -183,16 +183,16 @@ namespace Proto
             get { return _handCards; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQFangZi> _fangzi = new global::System.Collections.Generic.List<global::LHQGame.LHQFangZi>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi>();
         [global::ProtoBuf.ProtoMember(6, Name=@"fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQFangZi> fangzi
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQFangZi> fangzi
         {
             get { return _fangzi; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQBadCards> _badcards = new global::System.Collections.Generic.List<global::LHQGame.LHQBadCards>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards>();
         [global::ProtoBuf.ProtoMember(7, Name=@"badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQBadCards> badcards
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQBadCards> badcards
         {
             get { return _badcards; }
         }
@@ -237,23 +237,23 @@ namespace Proto
             get { return _canpeng; }
             set { _canpeng = value; }
         }
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQWord> _chiword = new global::System.Collections.Generic.List<global::LHQGame.LHQWord>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord> _chiword = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord>();
         [global::ProtoBuf.ProtoMember(4, Name=@"chiword", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQWord> chiword
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord> chiword
         {
             get { return _chiword; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQWord> _fangwords1 = new global::System.Collections.Generic.List<global::LHQGame.LHQWord>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord> _fangwords1 = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord>();
         [global::ProtoBuf.ProtoMember(5, Name=@"fangwords1", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQWord> fangwords1
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord> fangwords1
         {
             get { return _fangwords1; }
         }
         
-        private readonly global::System.Collections.Generic.List<global::LHQGame.LHQWord> _fangwords2 = new global::System.Collections.Generic.List<global::LHQGame.LHQWord>();
+        private readonly global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord> _fangwords2 = new global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord>();
         [global::ProtoBuf.ProtoMember(6, Name=@"fangwords2", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::LHQGame.LHQWord> fangwords2
+        public global::System.Collections.Generic.List<global::Proto.LHQGame.LHQWord> fangwords2
         {
             get { return _fangwords2; }
         }
@@ -282,26 +282,26 @@ namespace Proto
             get { return _card; }
             set { _card = value; }
         }
-        private global::LHQGame.LHQWord _chiword = null;
+        private global::Proto.LHQGame.LHQWord _chiword = null;
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"chiword", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
-        public global::LHQGame.LHQWord chiword
+        public global::Proto.LHQGame.LHQWord chiword
         {
             get { return _chiword; }
             set { _chiword = value; }
         }
-        private global::LHQGame.LHQWord _fangzi1 = null;
+        private global::Proto.LHQGame.LHQWord _fangzi1 = null;
         [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"fangzi1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
-        public global::LHQGame.LHQWord fangzi1
+        public global::Proto.LHQGame.LHQWord fangzi1
         {
             get { return _fangzi1; }
             set { _fangzi1 = value; }
         }
-        private global::LHQGame.LHQWord _fagnzi2 = null;
+        private global::Proto.LHQGame.LHQWord _fagnzi2 = null;
         [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"fagnzi2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
-        public global::LHQGame.LHQWord fagnzi2
+        public global::Proto.LHQGame.LHQWord fagnzi2
         {
             get { return _fagnzi2; }
             set { _fagnzi2 = value; }
@@ -313,10 +313,10 @@ namespace Proto
             get { return _handCards; }
         }
         
-        private global::LHQGame.LHQFangZi _fangzi = null;
+        private global::Proto.LHQGame.LHQFangZi _fangzi = null;
         [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
-        public global::LHQGame.LHQFangZi fangzi
+        public global::Proto.LHQGame.LHQFangZi fangzi
         {
             get { return _fangzi; }
             set { _fangzi = value; }

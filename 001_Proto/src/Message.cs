@@ -72,10 +72,10 @@ namespace Proto
 			set { _card = value; }
 		}
 
-		private global::WHZGame.WHZWord _word = null;
+		private global::Proto.WHZGame.WHZWord _word = null;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "word", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::WHZGame.WHZWord word
+		public global::Proto.WHZGame.WHZWord word
 		{
 			get { return _word; }
 			set { _word = value; }
@@ -100,10 +100,10 @@ namespace Proto
 			set { _seat = value; }
 		}
 
-		private global::WHZGame.WHZWord _word = null;
+		private global::Proto.WHZGame.WHZWord _word = null;
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "word", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
-		public global::WHZGame.WHZWord word
+		public global::Proto.WHZGame.WHZWord word
 		{
 			get { return _word; }
 			set { _word = value; }
@@ -134,16 +134,16 @@ namespace Proto
 			get { return _handCards; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::WHZGame.WHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::WHZGame.WHZFangZi>();
+		private readonly global::System.Collections.Generic.List<global::Proto.WHZGame.WHZFangZi> _fangzi = new global::System.Collections.Generic.List<global::Proto.WHZGame.WHZFangZi>();
 		[global::ProtoBuf.ProtoMember(6, Name = "fangzi", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::WHZGame.WHZFangZi> fangzi
+		public global::System.Collections.Generic.List<global::Proto.WHZGame.WHZFangZi> fangzi
 		{
 			get { return _fangzi; }
 		}
 
-		private readonly global::System.Collections.Generic.List<global::WHZGame.WHZBadCards> _badcards = new global::System.Collections.Generic.List<global::WHZGame.WHZBadCards>();
+		private readonly global::System.Collections.Generic.List<global::Proto.WHZGame.WHZBadCards> _badcards = new global::System.Collections.Generic.List<global::Proto.WHZGame.WHZBadCards>();
 		[global::ProtoBuf.ProtoMember(7, Name = "badcards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::WHZGame.WHZBadCards> badcards
+		public global::System.Collections.Generic.List<global::Proto.WHZGame.WHZBadCards> badcards
 		{
 			get { return _badcards; }
 		}

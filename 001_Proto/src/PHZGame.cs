@@ -6,10 +6,10 @@ using ProtoBuf;
 namespace Proto
 {
 	[Serializable, ProtoContract(Name=@"PHZGame")]
-	public class PHZGame : ProtoBuf.IExtensible
+	public class PHZGameInfo : ProtoBuf.IExtensible
 	{
 		private ProtoBuf.IExtension extensionObject;
-		public PHZGame() {}
+		public PHZGameInfo() {}
 		
 		private PHZOption _option = null;
 		[ProtoMember(1, IsRequired = false, Name=@"option", DataFormat = ProtoBuf.DataFormat.Default)]
@@ -29,6 +29,9 @@ namespace Proto
 		}
 		ProtoBuf.IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	namespace PHZGame
+	{
 			#region Nested PHZWord
 			[Serializable, ProtoContract(Name=@"PHZWord")]
 			public class PHZWord : ProtoBuf.IExtensible

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using LHQGame;
+using Proto.LHQGame;
 
 namespace Proto
 {

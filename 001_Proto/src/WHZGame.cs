@@ -3,7 +3,7 @@ namespace Proto
 {
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"WHZGame")]
-    public class WHZGame : global::ProtoBuf.IExtensible
+    public class WHZGameInfo : global::ProtoBuf.IExtensible
     {
         private global::ProtoBuf.IExtension extensionObject;
         private WHZOption _option = null;
@@ -24,6 +24,10 @@ namespace Proto
         }
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+    namespace WHZGame
+    {
 
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"WHZWord")]
         public class WHZWord : global::ProtoBuf.IExtensible

@@ -103,10 +103,10 @@ namespace Proto {
       set { _ready = value; }
     }
 
-    private onlineState _state = onlineState.Unknown;
+    private global::Proto.onlineState _state = global::Proto.onlineState.Unknown;
     [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(onlineState.Unknown)]
-    public onlineState state
+    [global::System.ComponentModel.DefaultValue(global::Proto.onlineState.Unknown)]
+    public global::Proto.onlineState state
     {
       get { return _state; }
       set { _state = value; }

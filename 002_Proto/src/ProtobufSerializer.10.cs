@@ -84,7 +84,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int seat = obj.seat;
 		if (seat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(seat, dest);
 		}
 		List<global::Proto.PHZGame.PHZWord> fangzis = obj.fangzis;
@@ -169,70 +169,70 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int score = obj.score;
 		if (score != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(score, dest);
 		}
 		int hucard = obj.hucard;
 		if (hucard != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(hucard, dest);
 		}
 		int hucardtype = obj.hucardtype;
 		if (hucardtype != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(hucardtype, dest);
 		}
 		global::Proto.PHZGame.ePHZHuType huType = obj.huType;
-		if (huType != global::Proto.PHZGame.ePHZHuType.NORMAL_SILIUHU)
+		if (huType != global::Proto.PHZGame.ePHZHuType.TIANHU)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			switch (huType)
 			{
-			case global::Proto.PHZGame.ePHZHuType.NORMAL_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.TIANHU:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.SCORE4_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.DITU:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.SCORE8_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.XIAOQIDUI:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.SCORE16_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.SHUANGLONG:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.SCORE32_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.WUFU:
 				ProtoWriter.WriteInt32(5, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.SCORE64_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.TILONGLIANHU:
 				ProtoWriter.WriteInt32(6, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.ISSUE_SCORE64_SILIUHU:
+			case global::Proto.PHZGame.ePHZHuType.PAOQILIANHU:
 				ProtoWriter.WriteInt32(7, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.TIANHU:
+			case global::Proto.PHZGame.ePHZHuType.SIQINGLIANHU:
 				ProtoWriter.WriteInt32(8, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.DIHU:
+			case global::Proto.PHZGame.ePHZHuType.SANDALIANHU:
 				ProtoWriter.WriteInt32(9, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.NORMAL_BANBIANHU:
+			case global::Proto.PHZGame.ePHZHuType.PENGHU:
 				ProtoWriter.WriteInt32(10, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.CHI_BANBIANHU:
+			case global::Proto.PHZGame.ePHZHuType.SAOSANDALIANHU:
 				ProtoWriter.WriteInt32(11, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.PENG_BANBIANHU:
+			case global::Proto.PHZGame.ePHZHuType.SAOSIQINGLIANHU:
 				ProtoWriter.WriteInt32(12, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.KAN_BANBIANHU:
+			case global::Proto.PHZGame.ePHZHuType.PINGHU:
 				ProtoWriter.WriteInt32(13, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.ZHAO_BANBIANHU:
+			case global::Proto.PHZGame.ePHZHuType.SAOHU:
 				ProtoWriter.WriteInt32(14, dest);
 				break;
-			case global::Proto.PHZGame.ePHZHuType.ZHI_BANBIANHU:
+			case global::Proto.PHZGame.ePHZHuType.HUANGZHUANG:
 				ProtoWriter.WriteInt32(15, dest);
 				break;
 			default:
@@ -294,49 +294,49 @@ public sealed partial class ProtobufSerializer : TypeModel
 				switch (huTypeValue)
 				{
 				case 1:
-					huType = global::Proto.PHZGame.ePHZHuType.NORMAL_SILIUHU;
-					break;
-				case 2:
-					huType = global::Proto.PHZGame.ePHZHuType.SCORE4_SILIUHU;
-					break;
-				case 3:
-					huType = global::Proto.PHZGame.ePHZHuType.SCORE8_SILIUHU;
-					break;
-				case 4:
-					huType = global::Proto.PHZGame.ePHZHuType.SCORE16_SILIUHU;
-					break;
-				case 5:
-					huType = global::Proto.PHZGame.ePHZHuType.SCORE32_SILIUHU;
-					break;
-				case 6:
-					huType = global::Proto.PHZGame.ePHZHuType.SCORE64_SILIUHU;
-					break;
-				case 7:
-					huType = global::Proto.PHZGame.ePHZHuType.ISSUE_SCORE64_SILIUHU;
-					break;
-				case 8:
 					huType = global::Proto.PHZGame.ePHZHuType.TIANHU;
 					break;
+				case 2:
+					huType = global::Proto.PHZGame.ePHZHuType.DITU;
+					break;
+				case 3:
+					huType = global::Proto.PHZGame.ePHZHuType.XIAOQIDUI;
+					break;
+				case 4:
+					huType = global::Proto.PHZGame.ePHZHuType.SHUANGLONG;
+					break;
+				case 5:
+					huType = global::Proto.PHZGame.ePHZHuType.WUFU;
+					break;
+				case 6:
+					huType = global::Proto.PHZGame.ePHZHuType.TILONGLIANHU;
+					break;
+				case 7:
+					huType = global::Proto.PHZGame.ePHZHuType.PAOQILIANHU;
+					break;
+				case 8:
+					huType = global::Proto.PHZGame.ePHZHuType.SIQINGLIANHU;
+					break;
 				case 9:
-					huType = global::Proto.PHZGame.ePHZHuType.DIHU;
+					huType = global::Proto.PHZGame.ePHZHuType.SANDALIANHU;
 					break;
 				case 10:
-					huType = global::Proto.PHZGame.ePHZHuType.NORMAL_BANBIANHU;
+					huType = global::Proto.PHZGame.ePHZHuType.PENGHU;
 					break;
 				case 11:
-					huType = global::Proto.PHZGame.ePHZHuType.CHI_BANBIANHU;
+					huType = global::Proto.PHZGame.ePHZHuType.SAOSANDALIANHU;
 					break;
 				case 12:
-					huType = global::Proto.PHZGame.ePHZHuType.PENG_BANBIANHU;
+					huType = global::Proto.PHZGame.ePHZHuType.SAOSIQINGLIANHU;
 					break;
 				case 13:
-					huType = global::Proto.PHZGame.ePHZHuType.KAN_BANBIANHU;
+					huType = global::Proto.PHZGame.ePHZHuType.PINGHU;
 					break;
 				case 14:
-					huType = global::Proto.PHZGame.ePHZHuType.ZHAO_BANBIANHU;
+					huType = global::Proto.PHZGame.ePHZHuType.SAOHU;
 					break;
 				case 15:
-					huType = global::Proto.PHZGame.ePHZHuType.ZHI_BANBIANHU;
+					huType = global::Proto.PHZGame.ePHZHuType.HUANGZHUANG;
 					break;
 				default:
 					source.ThrowEnumException(typeof(global::Proto.PHZGame.ePHZHuType), huTypeValue);
@@ -371,25 +371,25 @@ public sealed partial class ProtobufSerializer : TypeModel
 		bool hu = obj.hu;
 		if (hu)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(hu, dest);
 		}
 		bool peng = obj.peng;
 		if (peng)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(peng, dest);
 		}
 		bool chi = obj.chi;
 		if (chi)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(chi, dest);
 		}
 		int card = obj.card;
 		if (card != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(card, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -470,13 +470,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int id = obj.id;
 		if (id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(id, dest);
 		}
 		int owner = obj.owner;
 		if (owner != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(owner, dest);
 		}
 		List<int> leftcards = obj.leftcards;
@@ -485,7 +485,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			List<int> list = leftcards;
 			foreach (int item in list)
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item, dest);
 			}
 		}
@@ -504,34 +504,34 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int start = obj.start;
 		if (start != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(start, dest);
 		}
 		int end = obj.end;
 		if (end != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(end, dest);
 		}
 		bool showfinal = obj.showfinal;
 		if (showfinal)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(showfinal, dest);
 		}
 		global::Proto.gameResultType resultType = obj.resultType;
-		if (resultType != global::Proto.gameResultType.RESULT_NONE)
+		if (resultType != global::Proto.gameResultType.Normal)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			switch (resultType)
 			{
-			case global::Proto.gameResultType.RESULT_NONE:
+			case global::Proto.gameResultType.Normal:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case global::Proto.gameResultType.RESULT_NORMAL:
+			case global::Proto.gameResultType.Huangzhuang:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::Proto.gameResultType.RESULT_POSITION:
+			case global::Proto.gameResultType.JieSan:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:
@@ -542,25 +542,25 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int thisround = obj.thisround;
 		if (thisround != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(thisround, dest);
 		}
 		int totalround = obj.totalround;
 		if (totalround != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(totalround, dest);
 		}
 		int hupaiseat = obj.hupaiseat;
 		if (hupaiseat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(hupaiseat, dest);
 		}
 		int fangpaoseat = obj.fangpaoseat;
 		if (fangpaoseat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(fangpaoseat, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -617,7 +617,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					while (ProtoReader.HasSubValue(WireType.Varint, source))
+					while (ProtoReader.HasSubValue(WireType.Variant, source))
 					{
 						leftcards.Add(source.ReadInt32());
 					}
@@ -689,13 +689,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 				switch (resultTypeValue)
 				{
 				case 0:
-					resultType = global::Proto.gameResultType.RESULT_NONE;
+					resultType = global::Proto.gameResultType.Normal;
 					break;
 				case 1:
-					resultType = global::Proto.gameResultType.RESULT_NORMAL;
+					resultType = global::Proto.gameResultType.Huangzhuang;
 					break;
 				case 2:
-					resultType = global::Proto.gameResultType.RESULT_POSITION;
+					resultType = global::Proto.gameResultType.JieSan;
 					break;
 				default:
 					source.ThrowEnumException(typeof(global::Proto.gameResultType), resultTypeValue);

@@ -232,19 +232,19 @@ public sealed partial class ProtobufSerializer : TypeModel
       }
     }
     PHZWord.phzWordType type = obj.type;
-    if (type != PHZWord.phzWordType.NORMAL)
+    if (type != PHZWord.phzWordType.Chi)
     {
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       switch (type)
       {
-        case PHZWord.phzWordType.NORMAL:
-        case PHZWord.phzWordType.HU:
-        case PHZWord.phzWordType.ANGANG:
-        case PHZWord.phzWordType.MINGGANG:
-        case PHZWord.phzWordType.WEAVE_PENG:
-        case PHZWord.phzWordType.WEAVE_LEFT:
-        case PHZWord.phzWordType.WEAVE_RIGHT:
-        case PHZWord.phzWordType.WEAVE_CENTER:
+        case PHZWord.phzWordType.Chi:
+        case PHZWord.phzWordType.Peng:
+        case PHZWord.phzWordType.Kan:
+        case PHZWord.phzWordType.Wei:
+        case PHZWord.phzWordType.ChouWei:
+        case PHZWord.phzWordType.Pao:
+        case PHZWord.phzWordType.Ti:
+        case PHZWord.phzWordType.Bi:
           ProtoWriter.WriteInt32((int)type, writer);
           break;
         default:
@@ -259,14 +259,14 @@ public sealed partial class ProtobufSerializer : TypeModel
       ProtoWriter.WriteString(mark, writer);
     }
     PHZWord.ePaoType paoType = obj.paoType;
-    if (paoType != PHZWord.ePaoType.Null)
+    if (paoType != PHZWord.ePaoType.HandPao)
     {
       ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       switch (paoType)
       {
-        case PHZWord.ePaoType.Null:
-        case PHZWord.ePaoType.Zi:
-        case PHZWord.ePaoType.Ziji:
+        case PHZWord.ePaoType.HandPao:
+        case PHZWord.ePaoType.WeiPao:
+        case PHZWord.ePaoType.PengPao:
           ProtoWriter.WriteInt32((int)paoType, writer);
           break;
         default:
@@ -314,17 +314,17 @@ public sealed partial class ProtobufSerializer : TypeModel
         case 2:
         {
           int value = reader.ReadInt32();
-          PHZWord.phzWordType type = PHZWord.phzWordType.NORMAL;
+          PHZWord.phzWordType type = PHZWord.phzWordType.Chi;
           switch (value)
           {
-            case 0: type = PHZWord.phzWordType.NORMAL; break;
-            case 1: type = PHZWord.phzWordType.HU; break;
-            case 2: type = PHZWord.phzWordType.ANGANG; break;
-            case 3: type = PHZWord.phzWordType.MINGGANG; break;
-            case 4: type = PHZWord.phzWordType.WEAVE_PENG; break;
-            case 5: type = PHZWord.phzWordType.WEAVE_LEFT; break;
-            case 6: type = PHZWord.phzWordType.WEAVE_RIGHT; break;
-            case 7: type = PHZWord.phzWordType.WEAVE_CENTER; break;
+            case 0: type = PHZWord.phzWordType.Chi; break;
+            case 1: type = PHZWord.phzWordType.Peng; break;
+            case 2: type = PHZWord.phzWordType.Kan; break;
+            case 3: type = PHZWord.phzWordType.Wei; break;
+            case 4: type = PHZWord.phzWordType.ChouWei; break;
+            case 5: type = PHZWord.phzWordType.Pao; break;
+            case 6: type = PHZWord.phzWordType.Ti; break;
+            case 7: type = PHZWord.phzWordType.Bi; break;
             default: reader.ThrowEnumException(typeof(PHZWord.phzWordType), value); break;
           }
           obj.type = type;
@@ -342,12 +342,12 @@ public sealed partial class ProtobufSerializer : TypeModel
         case 4:
         {
           int value = reader.ReadInt32();
-          PHZWord.ePaoType paoType = PHZWord.ePaoType.Null;
+          PHZWord.ePaoType paoType = PHZWord.ePaoType.HandPao;
           switch (value)
           {
-            case 0: paoType = PHZWord.ePaoType.Null; break;
-            case 1: paoType = PHZWord.ePaoType.Zi; break;
-            case 2: paoType = PHZWord.ePaoType.Ziji; break;
+            case 0: paoType = PHZWord.ePaoType.HandPao; break;
+            case 1: paoType = PHZWord.ePaoType.WeiPao; break;
+            case 2: paoType = PHZWord.ePaoType.PengPao; break;
             default: reader.ThrowEnumException(typeof(PHZWord.ePaoType), value); break;
           }
           obj.paoType = paoType;
@@ -371,9 +371,9 @@ public sealed partial class ProtobufSerializer : TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case PHZWord.ePaoType.Null:
-      case PHZWord.ePaoType.Zi:
-      case PHZWord.ePaoType.Ziji:
+      case PHZWord.ePaoType.HandPao:
+      case PHZWord.ePaoType.WeiPao:
+      case PHZWord.ePaoType.PengPao:
         ProtoWriter.WriteInt32((int)value, writer);
         break;
       default:
@@ -385,12 +385,12 @@ public sealed partial class ProtobufSerializer : TypeModel
   private static PHZWord.ePaoType Read(PHZWord.ePaoType value, ProtoReader reader)
   {
     int raw = reader.ReadInt32();
-    PHZWord.ePaoType result = PHZWord.ePaoType.Null;
+    PHZWord.ePaoType result = PHZWord.ePaoType.HandPao;
     switch (raw)
     {
-      case 0: result = PHZWord.ePaoType.Null; break;
-      case 1: result = PHZWord.ePaoType.Zi; break;
-      case 2: result = PHZWord.ePaoType.Ziji; break;
+      case 0: result = PHZWord.ePaoType.HandPao; break;
+      case 1: result = PHZWord.ePaoType.WeiPao; break;
+      case 2: result = PHZWord.ePaoType.PengPao; break;
       default: reader.ThrowEnumException(typeof(PHZWord.ePaoType), raw); break;
     }
     return result;
@@ -401,14 +401,14 @@ public sealed partial class ProtobufSerializer : TypeModel
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     switch (value)
     {
-      case PHZWord.phzWordType.NORMAL:
-      case PHZWord.phzWordType.HU:
-      case PHZWord.phzWordType.ANGANG:
-      case PHZWord.phzWordType.MINGGANG:
-      case PHZWord.phzWordType.WEAVE_PENG:
-      case PHZWord.phzWordType.WEAVE_LEFT:
-      case PHZWord.phzWordType.WEAVE_RIGHT:
-      case PHZWord.phzWordType.WEAVE_CENTER:
+      case PHZWord.phzWordType.Chi:
+      case PHZWord.phzWordType.Peng:
+      case PHZWord.phzWordType.Kan:
+      case PHZWord.phzWordType.Wei:
+      case PHZWord.phzWordType.ChouWei:
+      case PHZWord.phzWordType.Pao:
+      case PHZWord.phzWordType.Ti:
+      case PHZWord.phzWordType.Bi:
         ProtoWriter.WriteInt32((int)value, writer);
         break;
       default:
@@ -420,17 +420,17 @@ public sealed partial class ProtobufSerializer : TypeModel
   private static PHZWord.phzWordType Read(PHZWord.phzWordType value, ProtoReader reader)
   {
     int raw = reader.ReadInt32();
-    PHZWord.phzWordType result = PHZWord.phzWordType.NORMAL;
+    PHZWord.phzWordType result = PHZWord.phzWordType.Chi;
     switch (raw)
     {
-      case 0: result = PHZWord.phzWordType.NORMAL; break;
-      case 1: result = PHZWord.phzWordType.HU; break;
-      case 2: result = PHZWord.phzWordType.ANGANG; break;
-      case 3: result = PHZWord.phzWordType.MINGGANG; break;
-      case 4: result = PHZWord.phzWordType.WEAVE_PENG; break;
-      case 5: result = PHZWord.phzWordType.WEAVE_LEFT; break;
-      case 6: result = PHZWord.phzWordType.WEAVE_RIGHT; break;
-      case 7: result = PHZWord.phzWordType.WEAVE_CENTER; break;
+      case 0: result = PHZWord.phzWordType.Chi; break;
+      case 1: result = PHZWord.phzWordType.Peng; break;
+      case 2: result = PHZWord.phzWordType.Kan; break;
+      case 3: result = PHZWord.phzWordType.Wei; break;
+      case 4: result = PHZWord.phzWordType.ChouWei; break;
+      case 5: result = PHZWord.phzWordType.Pao; break;
+      case 6: result = PHZWord.phzWordType.Ti; break;
+      case 7: result = PHZWord.phzWordType.Bi; break;
       default: reader.ThrowEnumException(typeof(PHZWord.phzWordType), raw); break;
     }
     return result;

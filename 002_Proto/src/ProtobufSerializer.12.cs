@@ -394,12 +394,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 			}
 			if (instance.sex != 0)
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, w);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, w);
 				ProtoWriter.WriteInt32(instance.sex, w);
 			}
 			if (instance.id != 0)
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, w);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, w);
 				ProtoWriter.WriteInt32(instance.id, w);
 			}
 			if (instance.ip != null && instance.ip != "")
@@ -409,22 +409,22 @@ public sealed partial class ProtobufSerializer : TypeModel
 			}
 			if (instance.card != 0)
 			{
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, w);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, w);
 				ProtoWriter.WriteInt32(instance.card, w);
 			}
-			if (instance.gameType != Proto.gameType.ETGT_Fang_WH)
+			if (instance.gameType != Proto.gameType.PENGHUZI)
 			{
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, w);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, w);
 				Proto.gameType gameType2 = instance.gameType;
-				if (gameType2 == Proto.gameType.ETGT_Fang_WH)
+				if (gameType2 == Proto.gameType.PENGHUZI)
 				{
 					ProtoWriter.WriteInt32(0, w);
 				}
-				else if (gameType2 == Proto.gameType.ETGT_Fang_ZP)
+				else if (gameType2 == Proto.gameType.WAIHUZI)
 				{
 					ProtoWriter.WriteInt32(1, w);
 				}
-				else if (gameType2 != Proto.gameType.ETGT_Fang_POKER)
+				else if (gameType2 != Proto.gameType.LIUHUQIANG)
 				{
 					ProtoWriter.ThrowEnumException(w, gameType2);
 				}
@@ -435,7 +435,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			}
 			if (instance.game != 0)
 			{
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, w);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, w);
 				ProtoWriter.WriteInt32(instance.game, w);
 			}
 			if (instance.city != null && instance.city != "")
@@ -547,13 +547,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 					switch (value)
 					{
 					case 0:
-						instance.gameType = Proto.gameType.ETGT_Fang_WH;
+						instance.gameType = Proto.gameType.PENGHUZI;
 						break;
 					case 1:
-						instance.gameType = Proto.gameType.ETGT_Fang_ZP;
+						instance.gameType = Proto.gameType.WAIHUZI;
 						break;
 					case 2:
-						instance.gameType = Proto.gameType.ETGT_Fang_POKER;
+						instance.gameType = Proto.gameType.LIUHUQIANG;
 						break;
 					default:
 						r.ThrowEnumException(typeof(Proto.gameType), value);
@@ -666,11 +666,11 @@ public sealed partial class ProtobufSerializer : TypeModel
 			return instance;
 		}
 
-		private static void Write(Proto.WHZGame instance, ProtoWriter w)
+		private static void Write(Proto.WHZGameInfo instance, ProtoWriter w)
 		{
-			if (instance.GetType() != typeof(Proto.WHZGame))
+			if (instance.GetType() != typeof(Proto.WHZGameInfo))
 			{
-				ThrowUnexpectedSubtype(typeof(Proto.WHZGame), instance.GetType());
+				ThrowUnexpectedSubtype(typeof(Proto.WHZGameInfo), instance.GetType());
 			}
 			Proto.WHZOption option = instance.option;
 			if (option != null)
@@ -691,7 +691,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.AppendExtensionData(instance, w);
 		}
 
-		private static Proto.WHZGame Read(Proto.WHZGame instance, ProtoReader r)
+		private static Proto.WHZGameInfo Read(Proto.WHZGameInfo instance, ProtoReader r)
 		{
 			int key;
 			while ((key = r.ReadFieldHeader()) > 0)
@@ -702,7 +702,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					if (instance == null)
 					{
-						ProtoReader.NoteObject(instance = new Proto.WHZGame(), r);
+						ProtoReader.NoteObject(instance = new Proto.WHZGameInfo(), r);
 					}
 					SubItemToken token = ProtoReader.StartSubItem(r);
 					Proto.WHZOption value2 = Read(instance.option, r);
@@ -717,7 +717,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					if (instance == null)
 					{
-						ProtoReader.NoteObject(instance = new Proto.WHZGame(), r);
+						ProtoReader.NoteObject(instance = new Proto.WHZGameInfo(), r);
 					}
 					SubItemToken token = ProtoReader.StartSubItem(r);
 					Proto.WHZGame.WHZResult value = Read(instance.result, r);
@@ -732,7 +732,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					if (instance == null)
 					{
-						ProtoReader.NoteObject(instance = new Proto.WHZGame(), r);
+						ProtoReader.NoteObject(instance = new Proto.WHZGameInfo(), r);
 					}
 					r.AppendExtensionData(instance);
 					break;
@@ -741,75 +741,75 @@ public sealed partial class ProtobufSerializer : TypeModel
 			}
 			if (instance == null)
 			{
-				ProtoReader.NoteObject(instance = new Proto.WHZGame(), r);
+				ProtoReader.NoteObject(instance = new Proto.WHZGameInfo(), r);
 			}
 			return instance;
 		}
 
 		private static void Write(Proto.WHZGame.eWHZHuType data, ProtoWriter writer)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-			if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZPengPengHu)
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			if (data == Proto.WHZGame.eWHZHuType.jiudui)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZPengPengHuO)
+			else if (data == Proto.WHZGame.eWHZHuType.xiangxiangxu)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZQiDui)
+			else if (data == Proto.WHZGame.eWHZHuType.heihu)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZQiXiaoDui1)
+			else if (data == Proto.WHZGame.eWHZHuType.honghu)
 			{
 				ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZQiXiaoDui2)
+			else if (data == Proto.WHZGame.eWHZHuType.yidianhong)
 			{
 				ProtoWriter.WriteInt32(5, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZQiXiaoDui3)
+			else if (data == Proto.WHZGame.eWHZHuType.quanpenghu)
 			{
 				ProtoWriter.WriteInt32(6, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZDiao)
+			else if (data == Proto.WHZGame.eWHZHuType.waifei)
 			{
 				ProtoWriter.WriteInt32(7, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZQingYiSe)
+			else if (data == Proto.WHZGame.eWHZHuType.pengfei)
 			{
 				ProtoWriter.WriteInt32(8, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZQingDui)
+			else if (data == Proto.WHZGame.eWHZHuType.tianhu)
 			{
 				ProtoWriter.WriteInt32(9, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZLongQiDui1)
+			else if (data == Proto.WHZGame.eWHZHuType.dihu)
 			{
 				ProtoWriter.WriteInt32(10, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZLongQiDui2)
+			else if (data == Proto.WHZGame.eWHZHuType.yijuhong)
 			{
 				ProtoWriter.WriteInt32(11, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZLongQiDui3)
+			else if (data == Proto.WHZGame.eWHZHuType.liangjuhong)
 			{
 				ProtoWriter.WriteInt32(12, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZDuiDuiHu)
+			else if (data == Proto.WHZGame.eWHZHuType.yijuhongyidianhong)
 			{
 				ProtoWriter.WriteInt32(13, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZTianHu)
+			else if (data == Proto.WHZGame.eWHZHuType.daidihu)
 			{
 				ProtoWriter.WriteInt32(14, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZDiHu)
+			else if (data == Proto.WHZGame.eWHZHuType.pinghu)
 			{
 				ProtoWriter.WriteInt32(15, writer);
 			}
-			else if (data == Proto.WHZGame.eWHZHuType.eWHZHuType_WHZSanQiXiaoDui)
+			else if (data == Proto.WHZGame.eWHZHuType.huangzhuang)
 			{
 				ProtoWriter.WriteInt32(16, writer);
 			}

@@ -9,10 +9,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 			case 0:
-				result = Proto.WHZGame.WHZWord.ePiaoTypeNW.ePiaoTNW_Bu;
+				result = Proto.WHZGame.WHZWord.ePiaoTypeNW.ZiPiao;
 				break;
 			case 1:
-				result = Proto.WHZGame.WHZWord.ePiaoTypeNW.ePiaoTNW_piao;
+				result = Proto.WHZGame.WHZWord.ePiaoTypeNW.WaiPiao;
 				break;
 			default:
 				source.ThrowEnumException(typeof(Proto.WHZGame.WHZWord.ePiaoTypeNW), num);
@@ -25,10 +25,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 	static void Write(Proto.WHZGame.WHZWord.ePiaoTypePS value, ProtoBuf.ProtoWriter dest) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (value) {
-			case Proto.WHZGame.WHZWord.ePiaoTypePS.ePiaoTS_Bu:
+			case Proto.WHZGame.WHZWord.ePiaoTypePS.PengPiao:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case Proto.WHZGame.WHZWord.ePiaoTypePS.ePiaoTS_Piao:
+			case Proto.WHZGame.WHZWord.ePiaoTypePS.ShouPiao:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			default:
@@ -43,10 +43,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 			case 0:
-				result = Proto.WHZGame.WHZWord.ePiaoTypePS.ePiaoTS_Bu;
+				result = Proto.WHZGame.WHZWord.ePiaoTypePS.PengPiao;
 				break;
 			case 1:
-				result = Proto.WHZGame.WHZWord.ePiaoTypePS.ePiaoTS_Piao;
+				result = Proto.WHZGame.WHZWord.ePiaoTypePS.ShouPiao;
 				break;
 			default:
 				source.ThrowEnumException(typeof(Proto.WHZGame.WHZWord.ePiaoTypePS), num);
@@ -59,22 +59,22 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 	static void Write(Proto.WHZGame.WHZWord.whzWordType value, ProtoBuf.ProtoWriter dest) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (value) {
-			case Proto.WHZGame.WHZWord.whzWordType.whzwPengPaoChi:
+			case Proto.WHZGame.WHZWord.whzWordType.Chi:
 				ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 				break;
-			case Proto.WHZGame.WHZWord.whzWordType.whzwHu:
+			case Proto.WHZGame.WHZWord.whzWordType.Peng:
 				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case Proto.WHZGame.WHZWord.whzWordType.whzwMo:
+			case Proto.WHZGame.WHZWord.whzWordType.Wai:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case Proto.WHZGame.WHZWord.whzWordType.whzwZiMo:
+			case Proto.WHZGame.WHZWord.whzWordType.ChouWai:
 				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
-			case Proto.WHZGame.WHZWord.whzWordType.whzwMP:
+			case Proto.WHZGame.WHZWord.whzWordType.Piao:
 				ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 				break;
-			case Proto.WHZGame.WHZWord.whzWordType.whzwMPZiMo:
+			case Proto.WHZGame.WHZWord.whzWordType.Qin:
 				ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 				break;
 			default:
@@ -89,22 +89,22 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 			case 0:
-				result = Proto.WHZGame.WHZWord.whzWordType.whzwPengPaoChi;
+				result = Proto.WHZGame.WHZWord.whzWordType.Chi;
 				break;
 			case 1:
-				result = Proto.WHZGame.WHZWord.whzWordType.whzwHu;
+				result = Proto.WHZGame.WHZWord.whzWordType.Peng;
 				break;
 			case 3:
-				result = Proto.WHZGame.WHZWord.whzWordType.whzwMo;
+				result = Proto.WHZGame.WHZWord.whzWordType.Wai;
 				break;
 			case 4:
-				result = Proto.WHZGame.WHZWord.whzWordType.whzwZiMo;
+				result = Proto.WHZGame.WHZWord.whzWordType.ChouWai;
 				break;
 			case 5:
-				result = Proto.WHZGame.WHZWord.whzWordType.whzwMP;
+				result = Proto.WHZGame.WHZWord.whzWordType.Piao;
 				break;
 			case 6:
-				result = Proto.WHZGame.WHZWord.whzWordType.whzwMPZiMo;
+				result = Proto.WHZGame.WHZWord.whzWordType.Qin;
 				break;
 			default:
 				source.ThrowEnumException(typeof(Proto.WHZGame.WHZWord.whzWordType), num);
@@ -302,13 +302,13 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		if (num6 != default(Proto.gameType)) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 			switch (num6) {
-				case Proto.gameType.bufugame:
+				case Proto.gameType.PENGHUZI:
 					ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 					break;
-				case Proto.gameType.phzgame:
+				case Proto.gameType.WAIHUZI:
 					ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
-				case Proto.gameType.whzgame:
+				case Proto.gameType.LIUHUQIANG:
 					ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				default:
@@ -323,22 +323,22 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 			Write(deskbreak, dest);
 			ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 		}
-		Proto.PHZGame phzGame = obj.phzGame;
-		if (phzGame != default(Proto.PHZGame)) {
+		Proto.PHZGameInfo phzGame = obj.phzGame;
+		if (phzGame != default(Proto.PHZGameInfo)) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(phzGame, dest);
 			Write(phzGame, dest);
 			ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 		}
-		Proto.WHZGame whzGame = obj.whzGame;
-		if (whzGame != default(Proto.WHZGame)) {
+		Proto.WHZGameInfo whzGame = obj.whzGame;
+		if (whzGame != default(Proto.WHZGameInfo)) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(whzGame, dest);
 			Write(whzGame, dest);
 			ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 		}
-		Proto.LHQGame lhqGame = obj.lhqGame;
-		if (lhqGame != default(Proto.LHQGame)) {
+		Proto.LHQGameInfo lhqGame = obj.lhqGame;
+		if (lhqGame != default(Proto.LHQGameInfo)) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(lhqGame, dest);
 			Write(lhqGame, dest);

@@ -126,7 +126,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					}
 					// The three game-state fields 9, 10 and 11 follow the same merge pattern as
 					// field 8, each with its own nested reader.
-					global::Proto.PHZGame phzGame;
+					global::Proto.PHZGameInfo phzGame;
 					phzGame = instance.phzGame;
 					subItemToken = ProtoBuf.ProtoReader.StartSubItem(source);
 					phzGame = Read(phzGame, source);
@@ -141,7 +141,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					{
 						ProtoBuf.ProtoReader.NoteObject((object)(instance = new Proto.ZPDesk()), source);
 					}
-					global::Proto.WHZGame whzGame;
+					global::Proto.WHZGameInfo whzGame;
 					whzGame = instance.whzGame;
 					subItemToken = ProtoBuf.ProtoReader.StartSubItem(source);
 					whzGame = Read(whzGame, source);
@@ -156,7 +156,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					{
 						ProtoBuf.ProtoReader.NoteObject((object)(instance = new Proto.ZPDesk()), source);
 					}
-					global::Proto.LHQGame lhqGame;
+					global::Proto.LHQGameInfo lhqGame;
 					lhqGame = instance.lhqGame;
 					subItemToken = ProtoBuf.ProtoReader.StartSubItem(source);
 					lhqGame = Read(lhqGame, source);

@@ -9,21 +9,21 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t0 = obj.seat;
             if (t0 != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t0, writer);
             }
         }
         {
             int t1 = obj.canChi;
             if (t1 != 0) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t1, writer);
             }
         }
         {
             int t2 = obj.canpeng;
             if (t2 != 0) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t2, writer);
             }
         }
@@ -185,7 +185,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t6 = obj.seat;
             if (t6 != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t6, writer);
             }
         }
@@ -201,14 +201,14 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t8 = obj.localHuxi;
             if (t8 != 0) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t8, writer);
             }
         }
         {
             int t9 = obj.totalhuxi;
             if (t9 != 0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t9, writer);
             }
         }
@@ -217,7 +217,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
             if (t10!= null) {
                 System.Collections.Generic.List<int> list = t10;
                 foreach (int item in list) {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -315,7 +315,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
                         do t10.Add(reader.ReadInt32()); while (reader.TryReadFieldHeader(i));
                     } else {
                         SubItemToken tok = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                        while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
                             t10.Add(reader.ReadInt32());
                         }
                         ProtoReader.EndSubItem(tok, reader);
@@ -385,7 +385,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t13 = obj.seat;
             if (t13 != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t13, writer);
             }
         }
@@ -401,14 +401,14 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t15 = obj.localHuxi;
             if (t15 != 0) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t15, writer);
             }
         }
         {
             int t16 = obj.totalhuxi;
             if (t16 != 0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t16, writer);
             }
         }
@@ -417,7 +417,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
             if (t17!= null) {
                 System.Collections.Generic.List<int> list = t17;
                 foreach (int item in list) {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -449,7 +449,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t20 = obj.leftcount;
             if (t20 != 0) {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t20, writer);
             }
         }
@@ -522,7 +522,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
                         do t17.Add(reader.ReadInt32()); while (reader.TryReadFieldHeader(i));
                     } else {
                         SubItemToken tok = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                        while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
                             t17.Add(reader.ReadInt32());
                         }
                         ProtoReader.EndSubItem(tok, reader);
@@ -655,14 +655,14 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t22 = obj.seat;
             if (t22 != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t22, writer);
             }
         }
         {
             int t23 = obj.card;
             if (t23 != 0) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t23, writer);
             }
         }
@@ -720,7 +720,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
         {
             int t24 = obj.seat;
             if (t24 != 0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(t24, writer);
             }
         }
@@ -729,7 +729,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
             if (t25!= null) {
                 System.Collections.Generic.List<int> list = t25;
                 foreach (int item in list) {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -766,7 +766,7 @@ public sealed partial class ProtobufSerializer: TypeModel {
                         do t25.Add(reader.ReadInt32()); while (reader.TryReadFieldHeader(i));
                     } else {
                         SubItemToken tok = ProtoReader.StartSubItem(reader);
-                        while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                        while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
                             t25.Add(reader.ReadInt32());
                         }
                         ProtoReader.EndSubItem(tok, reader);

@@ -101,7 +101,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key0 = obj.seat;
     if (key0 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key0, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -137,13 +137,13 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key0 = obj.seat;
     if (key0 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key0, writer);
     }
     int key1 = obj.card;
     if (key1 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key1, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -183,13 +183,13 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key0 = obj.seat;
     if (key0 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key0, writer);
     }
     int key1 = obj.card;
     if (key1 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key1, writer);
     }
     global::Proto.WHZGame.WHZWord val2 = obj.chiword;
@@ -205,7 +205,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     {
       foreach (var val3 in regularKey3)
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val3, writer);
       }
     }
@@ -220,13 +220,13 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key5 = obj.localHuxi;
     if (key5 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key5, writer);
     }
     int key6 = obj.totalhuxi;
     if (key6 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key6, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -271,7 +271,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             else
             {
               SubItemToken __token = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 __key.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(__token, reader);
             }
@@ -313,19 +313,19 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key0 = obj.seat;
     if (key0 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key0, writer);
     }
     int key1 = obj.card;
     if (key1 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key1, writer);
     }
     int key2 = obj.hutype;
     if (key2 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key2, writer);
     }
     global::System.Collections.Generic.List<global::Proto.WHZHuxi> regularKey3 = obj.localHuxi;
@@ -353,7 +353,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key5 = obj.fangpaoseat;
     if (key5 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key5, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -429,7 +429,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key0 = obj.seat;
     if (key0 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key0, writer);
     }
     global::Proto.WHZGame.WHZWord val1 = obj.word;
@@ -443,13 +443,13 @@ public sealed partial class ProtobufSerializer : TypeModel
     int key2 = obj.localHuxi;
     if (key2 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key2, writer);
     }
     int key3 = obj.totalhuxi;
     if (key3 != default(int))
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt32(key3, writer);
     }
     global::System.Collections.Generic.List<int> regularKey4 = obj.handCards;
@@ -457,7 +457,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     {
       foreach (var val4 in regularKey4)
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val4, writer);
       }
     }
@@ -529,7 +529,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             else
             {
               SubItemToken __token = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 __key.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(__token, reader);
             }

@@ -15,7 +15,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             ThrowUnexpectedSubtype(typeof(EventWHZPiao), message.GetType());
         }
         if (message.piaoseat != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.piaoseat, writer);
         }
         if (message.word != null) {
@@ -25,17 +25,17 @@ public sealed partial class ProtobufSerializer : TypeModel
             ProtoWriter.EndSubItem(token, writer);
         }
         if (message.localHuxi != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.localHuxi, writer);
         }
         if (message.totalhuxi != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.totalhuxi, writer);
         }
         if (message.handCards != null) {
             using (List<int>.Enumerator cardEnumerator = message.handCards.GetEnumerator()) {
                 while (cardEnumerator.MoveNext()) {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(cardEnumerator.Current, writer);
                 }
             }
@@ -61,11 +61,11 @@ public sealed partial class ProtobufSerializer : TypeModel
             }
         }
         if (message.leftcount != 0) {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.leftcount, writer);
         }
         if (message.fromseat != 0) {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.fromseat, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -137,7 +137,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     }
                     else {
                         SubItemToken packedToken = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
                             handCards.Add(reader.ReadInt32());
                         }
                         ProtoReader.EndSubItem(packedToken, reader);
@@ -226,7 +226,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             ThrowUnexpectedSubtype(typeof(EventWHZQin), message.GetType());
         }
         if (message.seat != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.seat, writer);
         }
         if (message.word != null) {
@@ -236,17 +236,17 @@ public sealed partial class ProtobufSerializer : TypeModel
             ProtoWriter.EndSubItem(token, writer);
         }
         if (message.localHuxi != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.localHuxi, writer);
         }
         if (message.totalhuxi != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.totalhuxi, writer);
         }
         if (message.handCards != null) {
             using (List<int>.Enumerator cardEnumerator = message.handCards.GetEnumerator()) {
                 while (cardEnumerator.MoveNext()) {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(cardEnumerator.Current, writer);
                 }
             }
@@ -339,7 +339,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     }
                     else {
                         SubItemToken packedToken = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
                             handCards.Add(reader.ReadInt32());
                         }
                         ProtoReader.EndSubItem(packedToken, reader);
@@ -410,7 +410,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             ThrowUnexpectedSubtype(typeof(EventWHZWai), message.GetType());
         }
         if (message.seat != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.seat, writer);
         }
         if (message.word != null) {
@@ -420,17 +420,17 @@ public sealed partial class ProtobufSerializer : TypeModel
             ProtoWriter.EndSubItem(token, writer);
         }
         if (message.localHuxi != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.localHuxi, writer);
         }
         if (message.totalhuxi != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.totalhuxi, writer);
         }
         if (message.handCards != null) {
             using (List<int>.Enumerator cardEnumerator = message.handCards.GetEnumerator()) {
                 while (cardEnumerator.MoveNext()) {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(cardEnumerator.Current, writer);
                 }
             }
@@ -456,7 +456,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             }
         }
         if (message.leftcount != 0) {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.leftcount, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -527,7 +527,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     }
                     else {
                         SubItemToken packedToken = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
                             handCards.Add(reader.ReadInt32());
                         }
                         ProtoReader.EndSubItem(packedToken, reader);
@@ -607,7 +607,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             ThrowUnexpectedSubtype(typeof(EventWUFUTip), message.GetType());
         }
         if (message.seat != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.seat, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -650,19 +650,19 @@ public sealed partial class ProtobufSerializer : TypeModel
             ThrowUnexpectedSubtype(typeof(EventZhongShen), message.GetType());
         }
         if (message.seat != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.seat, writer);
         }
         if (message.dingshencard != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.dingshencard, writer);
         }
         if (message.zhognshencard != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(message.zhognshencard, writer);
         }
         if (message.iszhongshen) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(message.iszhongshen, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);

@@ -9,6 +9,9 @@
  * they survive a round trip.
  */
 using Proto;
+using LHQGame = Proto.LHQGame;
+using PHZGame = Proto.PHZGame;
+using WHZGame = Proto.WHZGame;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -294,11 +297,11 @@ public sealed partial class ProtobufSerializer : TypeModel
 	/// Writes the option as field 1 and the result as field 2, each only when it is set, followed
 	/// by any preserved unknown fields. A subclass instance is rejected before anything is written.
 	/// </summary>
-	private static void Write(LHQGame obj, ProtoWriter dest)
+	private static void Write(LHQGameInfo obj, ProtoWriter dest)
 	{
-		if (((object)obj).GetType() != typeof(LHQGame))
+		if (((object)obj).GetType() != typeof(LHQGameInfo))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(LHQGame), ((object)obj).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(LHQGameInfo), ((object)obj).GetType());
 		}
 		LHQOption lHQOption = obj.option;
 		if (lHQOption != null)
@@ -322,7 +325,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 	/// Field 1 fills the option and field 2 the result. Each is passed to its nested reader as the
 	/// existing instance and replaced only by a non-null return.
 	/// </summary>
-	private static LHQGame Read(LHQGame obj, ProtoReader source)
+	private static LHQGameInfo Read(LHQGameInfo obj, ProtoReader source)
 	{
 		int num;
 		while ((num = source.ReadFieldHeader()) > 0)
@@ -332,7 +335,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					LHQGame lHQGame = new LHQGame();
+					LHQGameInfo lHQGame = new LHQGameInfo();
 					ProtoReader.NoteObject(lHQGame, source);
 					obj = lHQGame;
 				}
@@ -354,7 +357,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						LHQGame lHQGame1 = new LHQGame();
+						LHQGameInfo lHQGame1 = new LHQGameInfo();
 						ProtoReader.NoteObject(lHQGame1, source);
 						obj = lHQGame1;
 					}
@@ -364,7 +367,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						LHQGame lHQGame2 = new LHQGame();
+						LHQGameInfo lHQGame2 = new LHQGameInfo();
 						ProtoReader.NoteObject(lHQGame2, source);
 						obj = lHQGame2;
 					}
@@ -382,7 +385,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			LHQGame lHQGame3 = new LHQGame();
+			LHQGameInfo lHQGame3 = new LHQGameInfo();
 			ProtoReader.NoteObject(lHQGame3, source);
 			obj = lHQGame3;
 		}

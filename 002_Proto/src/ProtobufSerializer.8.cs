@@ -73,9 +73,9 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			// in code does not change the bytes. A value equal to default(gameResultType) is
 			// skipped entirely.
 			switch(num1) {
-				case global::Proto.gameResultType.normal: 		ProtoWriter.WriteInt32((int) 0, b); break;
-				case global::Proto.gameResultType.gameoverForCloseRoomByOwner: 		ProtoWriter.WriteInt32((int) 1, b); break;
-				case global::Proto.gameResultType.gameoverForCloseRoomByAgreeing: 		ProtoWriter.WriteInt32((int) 2, b); break;
+				case global::Proto.gameResultType.Normal: 		ProtoWriter.WriteInt32((int) 0, b); break;
+				case global::Proto.gameResultType.Huangzhuang: 		ProtoWriter.WriteInt32((int) 1, b); break;
+				case global::Proto.gameResultType.JieSan: 		ProtoWriter.WriteInt32((int) 2, b); break;
 				// Any value not listed above, for example one cast from an out-of-range integer,
 				// aborts serialization here.
 				default: 	ProtoWriter.ThrowEnumException(b, num1); break;
@@ -187,9 +187,9 @@ public sealed partial class ProtobufSerializer : TypeModel {
 					int _num1 = b.ReadInt32();
 					global::Proto.gameResultType _cp1 = default(global::Proto.gameResultType);
 					switch((int)_num1) {
-						case 0: 		_cp1 = global::Proto.gameResultType.normal; break;
-						case 1: 		_cp1 = global::Proto.gameResultType.gameoverForCloseRoomByOwner; break;
-						case 2: 		_cp1 = global::Proto.gameResultType.gameoverForCloseRoomByAgreeing; break;
+						case 0: 		_cp1 = global::Proto.gameResultType.Normal; break;
+						case 1: 		_cp1 = global::Proto.gameResultType.Huangzhuang; break;
+						case 2: 		_cp1 = global::Proto.gameResultType.JieSan; break;
 						default: 	b.ThrowEnumException(typeof(global::Proto.gameResultType), (int)_num1); break;
 					}
 					a. resultType = _cp1;
@@ -484,14 +484,14 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			// Group types use fixed wire numbers 0 to 7. A type equal to default(lhqWordType) is
 			// not written at all, and any unlisted value throws.
 			switch(num) {
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_Speical: 		ProtoWriter.WriteInt32((int) 0, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_ChuPai: 		ProtoWriter.WriteInt32((int) 1, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_MoPai: 		ProtoWriter.WriteInt32((int) 2, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_Hu: 		ProtoWriter.WriteInt32((int) 3, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_Gang: 		ProtoWriter.WriteInt32((int) 4, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_Peng: 		ProtoWriter.WriteInt32((int) 5, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_ChiZuo: 		ProtoWriter.WriteInt32((int) 6, b); break;
-				case global::Proto.LHQGame.LHQWord.lhqWordType.word_ChiCenter: 		ProtoWriter.WriteInt32((int) 7, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Chi: 		ProtoWriter.WriteInt32((int) 0, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Peng: 		ProtoWriter.WriteInt32((int) 1, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Kan: 		ProtoWriter.WriteInt32((int) 2, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Wei: 		ProtoWriter.WriteInt32((int) 3, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.ChouWei: 		ProtoWriter.WriteInt32((int) 4, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Pao: 		ProtoWriter.WriteInt32((int) 5, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Ti: 		ProtoWriter.WriteInt32((int) 6, b); break;
+				case global::Proto.LHQGame.LHQWord.lhqWordType.Bi: 		ProtoWriter.WriteInt32((int) 7, b); break;
 				default: 	ProtoWriter.ThrowEnumException(b, num); break;
 			}
 		}
@@ -510,9 +510,9 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			// The pao type has its own mapping, 0 to 2, with the same skip-on-default and
 			// throw-on-unknown rules.
 			switch(num1) {
-				case global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_Self: 		ProtoWriter.WriteInt32((int) 0, b); break;
-				case global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_RemotePlayer: 		ProtoWriter.WriteInt32((int) 1, b); break;
-				case global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_Remote: 		ProtoWriter.WriteInt32((int) 2, b); break;
+				case global::Proto.LHQGame.LHQWord.ePaoType.HandPao: 		ProtoWriter.WriteInt32((int) 0, b); break;
+				case global::Proto.LHQGame.LHQWord.ePaoType.WeiPao: 		ProtoWriter.WriteInt32((int) 1, b); break;
+				case global::Proto.LHQGame.LHQWord.ePaoType.PengPao: 		ProtoWriter.WriteInt32((int) 2, b); break;
 				default: 	ProtoWriter.ThrowEnumException(b, num1); break;
 			}
 		}
@@ -558,14 +558,14 @@ public sealed partial class ProtobufSerializer : TypeModel {
 					// Wire numbers 0 to 7 map one-to-one to the group types written above. For
 					// example, wire 5 becomes word_Peng.
 					switch(num2) {
-						case 0: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_Speical; break;
-						case 1: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_ChuPai; break;
-						case 2: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_MoPai; break;
-						case 3: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_Hu; break;
-						case 4: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_Gang; break;
-						case 5: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_Peng; break;
-						case 6: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_ChiZuo; break;
-						case 7: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.word_ChiCenter; break;
+						case 0: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Chi; break;
+						case 1: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Peng; break;
+						case 2: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Kan; break;
+						case 3: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Wei; break;
+						case 4: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.ChouWei; break;
+						case 5: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Pao; break;
+						case 6: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Ti; break;
+						case 7: 		_cp2 = global::Proto.LHQGame.LHQWord.lhqWordType.Bi; break;
 						default: 	b.ThrowEnumException(typeof(global::Proto.LHQGame.LHQWord.lhqWordType), num2); break;
 					}
 					a. type = _cp2;
@@ -586,9 +586,9 @@ public sealed partial class ProtobufSerializer : TypeModel {
 					int num4 = b.ReadInt32();
 					global::Proto.LHQGame.LHQWord.ePaoType _cp4 = default(global::Proto.LHQGame.LHQWord.ePaoType);
 					switch(num4) {
-						case 0: 		_cp4 = global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_Self; break;
-						case 1: 		_cp4 = global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_RemotePlayer; break;
-						case 2: 		_cp4 = global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_Remote; break;
+						case 0: 		_cp4 = global::Proto.LHQGame.LHQWord.ePaoType.HandPao; break;
+						case 1: 		_cp4 = global::Proto.LHQGame.LHQWord.ePaoType.WeiPao; break;
+						case 2: 		_cp4 = global::Proto.LHQGame.LHQWord.ePaoType.PengPao; break;
 						default: 	b.ThrowEnumException(typeof(global::Proto.LHQGame.LHQWord.ePaoType), num4); break;
 					}
 					a. paoType = _cp4;
@@ -625,9 +625,9 @@ public sealed partial class ProtobufSerializer : TypeModel {
 	private static void Write(global::Proto.LHQGame.LHQWord.ePaoType a, global::ProtoBuf.ProtoWriter b) {
 		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		switch(a) {
-			case global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_Self: 		ProtoWriter.WriteInt32((int) 0, b); break;
-			case global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_RemotePlayer: 		ProtoWriter.WriteInt32((int) 1, b); break;
-			case global::Proto.LHQGame.LHQWord.ePaoType.word_PaoType_Remote: 		ProtoWriter.WriteInt32((int) 2, b); break;
+			case global::Proto.LHQGame.LHQWord.ePaoType.HandPao: 		ProtoWriter.WriteInt32((int) 0, b); break;
+			case global::Proto.LHQGame.LHQWord.ePaoType.WeiPao: 		ProtoWriter.WriteInt32((int) 1, b); break;
+			case global::Proto.LHQGame.LHQWord.ePaoType.PengPao: 		ProtoWriter.WriteInt32((int) 2, b); break;
 			// An unlisted pao type throws instead of writing an undefined number.
 			default: 	ProtoWriter.ThrowEnumException(b, a); break;
 		}

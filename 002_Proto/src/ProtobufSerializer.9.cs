@@ -11,9 +11,9 @@ public sealed partial class ProtobufSerializer
         int raw = source.ReadInt32();
         switch (raw)
         {
-        case 0: value = Proto.LHQGame.LHQWord.ePaoType.ePaoType_Xiao; break;
-        case 1: value = Proto.LHQGame.LHQWord.ePaoType.ePaoType_Ban; break;
-        case 2: value = Proto.LHQGame.LHQWord.ePaoType.ePaoType_Da; break;
+        case 0: value = Proto.LHQGame.LHQWord.ePaoType.HandPao; break;
+        case 1: value = Proto.LHQGame.LHQWord.ePaoType.WeiPao; break;
+        case 2: value = Proto.LHQGame.LHQWord.ePaoType.PengPao; break;
         default: source.ThrowEnumException(typeof (Proto.LHQGame.LHQWord.ePaoType), raw); break;
         }
         return value;
@@ -23,14 +23,14 @@ public sealed partial class ProtobufSerializer
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_None: ProtoWriter.WriteInt32((int)0, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_LangHao_Jing1: ProtoWriter.WriteInt32((int)1, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_WenBu_Yan2: ProtoWriter.WriteInt32((int)2, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_GuYu_Luan3: ProtoWriter.WriteInt32((int)3, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_BiGen_Chai4: ProtoWriter.WriteInt32((int)4, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_YuRen_Da5: ProtoWriter.WriteInt32((int)5, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_YuRou_Wu6: ProtoWriter.WriteInt32((int)6, dest); break;
-        case Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_Liu7: ProtoWriter.WriteInt32((int)7, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Chi: ProtoWriter.WriteInt32((int)0, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Peng: ProtoWriter.WriteInt32((int)1, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Kan: ProtoWriter.WriteInt32((int)2, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Wei: ProtoWriter.WriteInt32((int)3, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.ChouWei: ProtoWriter.WriteInt32((int)4, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Pao: ProtoWriter.WriteInt32((int)5, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Ti: ProtoWriter.WriteInt32((int)6, dest); break;
+        case Proto.LHQGame.LHQWord.lhqWordType.Bi: ProtoWriter.WriteInt32((int)7, dest); break;
         default: ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -39,14 +39,14 @@ public sealed partial class ProtobufSerializer
         int raw = source.ReadInt32();
         switch (raw)
         {
-        case 0: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_None; break;
-        case 1: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_LangHao_Jing1; break;
-        case 2: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_WenBu_Yan2; break;
-        case 3: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_GuYu_Luan3; break;
-        case 4: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_BiGen_Chai4; break;
-        case 5: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_YuRen_Da5; break;
-        case 6: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_YuRou_Wu6; break;
-        case 7: value = Proto.LHQGame.LHQWord.lhqWordType.lhqWordType_Liu7; break;
+        case 0: value = Proto.LHQGame.LHQWord.lhqWordType.Chi; break;
+        case 1: value = Proto.LHQGame.LHQWord.lhqWordType.Peng; break;
+        case 2: value = Proto.LHQGame.LHQWord.lhqWordType.Kan; break;
+        case 3: value = Proto.LHQGame.LHQWord.lhqWordType.Wei; break;
+        case 4: value = Proto.LHQGame.LHQWord.lhqWordType.ChouWei; break;
+        case 5: value = Proto.LHQGame.LHQWord.lhqWordType.Pao; break;
+        case 6: value = Proto.LHQGame.LHQWord.lhqWordType.Ti; break;
+        case 7: value = Proto.LHQGame.LHQWord.lhqWordType.Bi; break;
         default: source.ThrowEnumException(typeof (Proto.LHQGame.LHQWord.lhqWordType), raw); break;
         }
         return value;
@@ -231,9 +231,9 @@ public sealed partial class ProtobufSerializer
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case Proto.onlineState.STATE_INVALID: ProtoWriter.WriteInt32((int)0, dest); break;
-        case Proto.onlineState.STATE_ONLINE: ProtoWriter.WriteInt32((int)1, dest); break;
-        case Proto.onlineState.STATE_OFFLINE: ProtoWriter.WriteInt32((int)2, dest); break;
+        case Proto.onlineState.Unknown: ProtoWriter.WriteInt32((int)0, dest); break;
+        case Proto.onlineState.Online: ProtoWriter.WriteInt32((int)1, dest); break;
+        case Proto.onlineState.Offline: ProtoWriter.WriteInt32((int)2, dest); break;
         default: ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -242,9 +242,9 @@ public sealed partial class ProtobufSerializer
         int raw = source.ReadInt32();
         switch (raw)
         {
-        case 0: value = Proto.onlineState.STATE_INVALID; break;
-        case 1: value = Proto.onlineState.STATE_ONLINE; break;
-        case 2: value = Proto.onlineState.STATE_OFFLINE; break;
+        case 0: value = Proto.onlineState.Unknown; break;
+        case 1: value = Proto.onlineState.Online; break;
+        case 2: value = Proto.onlineState.Offline; break;
         default: source.ThrowEnumException(typeof (Proto.onlineState), raw); break;
         }
         return value;
@@ -254,36 +254,36 @@ public sealed partial class ProtobufSerializer
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case Proto.opCode.Op_Base: ProtoWriter.WriteInt32((int)0, dest); break;
-        case Proto.opCode.Op_Out: ProtoWriter.WriteInt32((int)1, dest); break;
-        case Proto.opCode.Op_In: ProtoWriter.WriteInt32((int)2, dest); break;
-        case Proto.opCode.Op_Ready: ProtoWriter.WriteInt32((int)3, dest); break;
-        case Proto.opCode.Op_MyInfo: ProtoWriter.WriteInt32((int)4, dest); break;
-        case Proto.opCode.Op_Chat: ProtoWriter.WriteInt32((int)5, dest); break;
-        case Proto.opCode.Op_KickRoom: ProtoWriter.WriteInt32((int)6, dest); break;
-        case Proto.opCode.Op_StartGame: ProtoWriter.WriteInt32((int)7, dest); break;
-        case Proto.opCode.Op_EndGame: ProtoWriter.WriteInt32((int)8, dest); break;
-        case Proto.opCode.Op_Sort: ProtoWriter.WriteInt32((int)10, dest); break;
-        case Proto.opCode.Op_PHZ_Discard: ProtoWriter.WriteInt32((int)41, dest); break;
-        case Proto.opCode.Op_PHZ_Pass: ProtoWriter.WriteInt32((int)43, dest); break;
-        case Proto.opCode.Op_PHZ_Peng: ProtoWriter.WriteInt32((int)44, dest); break;
-        case Proto.opCode.Op_PHZ_Hu: ProtoWriter.WriteInt32((int)45, dest); break;
-        case Proto.opCode.Op_PHZ_Chi: ProtoWriter.WriteInt32((int)46, dest); break;
-        case Proto.opCode.Op_PHZ_Ti: ProtoWriter.WriteInt32((int)51, dest); break;
-        case Proto.opCode.Op_PHZ_Pao: ProtoWriter.WriteInt32((int)52, dest); break;
-        case Proto.opCode.Op_PHZ_Wei: ProtoWriter.WriteInt32((int)53, dest); break;
-        case Proto.opCode.Op_PHZ_Kan: ProtoWriter.WriteInt32((int)54, dest); break;
-        case Proto.opCode.Op_PHZ_Draw: ProtoWriter.WriteInt32((int)55, dest); break;
-        case Proto.opCode.Op_PHZ_AcTi: ProtoWriter.WriteInt32((int)56, dest); break;
-        case Proto.opCode.Op_PHZ_AcPao: ProtoWriter.WriteInt32((int)57, dest); break;
-        case Proto.opCode.Op_PHZ_AcWei: ProtoWriter.WriteInt32((int)58, dest); break;
-        case Proto.opCode.Op_PHZ_PassAcWei: ProtoWriter.WriteInt32((int)61, dest); break;
-        case Proto.opCode.Op_PHZ_chi2: ProtoWriter.WriteInt32((int)63, dest); break;
-        case Proto.opCode.Op_PHZ_ti2: ProtoWriter.WriteInt32((int)64, dest); break;
-        case Proto.opCode.Op_PHZ_ChangeCard: ProtoWriter.WriteInt32((int)65, dest); break;
-        case Proto.opCode.Op_LHQ_CS: ProtoWriter.WriteInt32((int)16, dest); break;
-        case Proto.opCode.Op_LHQ_CD: ProtoWriter.WriteInt32((int)17, dest); break;
-        case Proto.opCode.Op_LHQ_HZ: ProtoWriter.WriteInt32((int)18, dest); break;
+        case Proto.opCode.UserLogin: ProtoWriter.WriteInt32((int)0, dest); break;
+        case Proto.opCode.Battles: ProtoWriter.WriteInt32((int)1, dest); break;
+        case Proto.opCode.BattleDetail: ProtoWriter.WriteInt32((int)2, dest); break;
+        case Proto.opCode.BattleResultDetail: ProtoWriter.WriteInt32((int)3, dest); break;
+        case Proto.opCode.Video: ProtoWriter.WriteInt32((int)4, dest); break;
+        case Proto.opCode.Feedback: ProtoWriter.WriteInt32((int)5, dest); break;
+        case Proto.opCode.Shop: ProtoWriter.WriteInt32((int)6, dest); break;
+        case Proto.opCode.CreateDesk: ProtoWriter.WriteInt32((int)7, dest); break;
+        case Proto.opCode.EnterDesk: ProtoWriter.WriteInt32((int)8, dest); break;
+        case Proto.opCode.BreakDesk: ProtoWriter.WriteInt32((int)10, dest); break;
+        case Proto.opCode.PHZOutCard: ProtoWriter.WriteInt32((int)41, dest); break;
+        case Proto.opCode.PHZPeng: ProtoWriter.WriteInt32((int)43, dest); break;
+        case Proto.opCode.PHZChi: ProtoWriter.WriteInt32((int)44, dest); break;
+        case Proto.opCode.PHZCancelHuPengChi: ProtoWriter.WriteInt32((int)45, dest); break;
+        case Proto.opCode.PHZWUFUAlarm: ProtoWriter.WriteInt32((int)46, dest); break;
+        case Proto.opCode.WHZOutCard: ProtoWriter.WriteInt32((int)51, dest); break;
+        case Proto.opCode.WHZHu: ProtoWriter.WriteInt32((int)52, dest); break;
+        case Proto.opCode.WHZPeng: ProtoWriter.WriteInt32((int)53, dest); break;
+        case Proto.opCode.WHZChi: ProtoWriter.WriteInt32((int)54, dest); break;
+        case Proto.opCode.WHZCancelHuPengChi: ProtoWriter.WriteInt32((int)55, dest); break;
+        case Proto.opCode.WHZQin: ProtoWriter.WriteInt32((int)56, dest); break;
+        case Proto.opCode.WHZPiao: ProtoWriter.WriteInt32((int)57, dest); break;
+        case Proto.opCode.WHZWai: ProtoWriter.WriteInt32((int)58, dest); break;
+        case Proto.opCode.LHQOutCard: ProtoWriter.WriteInt32((int)61, dest); break;
+        case Proto.opCode.LHQPeng: ProtoWriter.WriteInt32((int)63, dest); break;
+        case Proto.opCode.LHQChi: ProtoWriter.WriteInt32((int)64, dest); break;
+        case Proto.opCode.LHQCancelHuPengChi: ProtoWriter.WriteInt32((int)65, dest); break;
+        case Proto.opCode.SendInteraction: ProtoWriter.WriteInt32((int)16, dest); break;
+        case Proto.opCode.Beat: ProtoWriter.WriteInt32((int)17, dest); break;
+        case Proto.opCode.SystemMessage: ProtoWriter.WriteInt32((int)18, dest); break;
         default: ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -292,43 +292,43 @@ public sealed partial class ProtobufSerializer
         int raw = source.ReadInt32();
         switch (raw)
         {
-        case 0: value = Proto.opCode.Op_Base; break;
-        case 1: value = Proto.opCode.Op_Out; break;
-        case 2: value = Proto.opCode.Op_In; break;
-        case 3: value = Proto.opCode.Op_Ready; break;
-        case 4: value = Proto.opCode.Op_MyInfo; break;
-        case 5: value = Proto.opCode.Op_Chat; break;
-        case 6: value = Proto.opCode.Op_KickRoom; break;
-        case 7: value = Proto.opCode.Op_StartGame; break;
-        case 8: value = Proto.opCode.Op_EndGame; break;
-        case 10: value = Proto.opCode.Op_Sort; break;
-        case 41: value = Proto.opCode.Op_PHZ_Discard; break;
-        case 43: value = Proto.opCode.Op_PHZ_Pass; break;
-        case 44: value = Proto.opCode.Op_PHZ_Peng; break;
-        case 45: value = Proto.opCode.Op_PHZ_Hu; break;
-        case 46: value = Proto.opCode.Op_PHZ_Chi; break;
-        case 51: value = Proto.opCode.Op_PHZ_Ti; break;
-        case 52: value = Proto.opCode.Op_PHZ_Pao; break;
-        case 53: value = Proto.opCode.Op_PHZ_Wei; break;
-        case 54: value = Proto.opCode.Op_PHZ_Kan; break;
-        case 55: value = Proto.opCode.Op_PHZ_Draw; break;
-        case 56: value = Proto.opCode.Op_PHZ_AcTi; break;
-        case 57: value = Proto.opCode.Op_PHZ_AcPao; break;
-        case 58: value = Proto.opCode.Op_PHZ_AcWei; break;
-        case 61: value = Proto.opCode.Op_PHZ_PassAcWei; break;
-        case 63: value = Proto.opCode.Op_PHZ_chi2; break;
-        case 64: value = Proto.opCode.Op_PHZ_ti2; break;
-        case 65: value = Proto.opCode.Op_PHZ_ChangeCard; break;
-        case 16: value = Proto.opCode.Op_LHQ_CS; break;
-        case 17: value = Proto.opCode.Op_LHQ_CD; break;
-        case 18: value = Proto.opCode.Op_LHQ_HZ; break;
+        case 0: value = Proto.opCode.UserLogin; break;
+        case 1: value = Proto.opCode.Battles; break;
+        case 2: value = Proto.opCode.BattleDetail; break;
+        case 3: value = Proto.opCode.BattleResultDetail; break;
+        case 4: value = Proto.opCode.Video; break;
+        case 5: value = Proto.opCode.Feedback; break;
+        case 6: value = Proto.opCode.Shop; break;
+        case 7: value = Proto.opCode.CreateDesk; break;
+        case 8: value = Proto.opCode.EnterDesk; break;
+        case 10: value = Proto.opCode.BreakDesk; break;
+        case 41: value = Proto.opCode.PHZOutCard; break;
+        case 43: value = Proto.opCode.PHZPeng; break;
+        case 44: value = Proto.opCode.PHZChi; break;
+        case 45: value = Proto.opCode.PHZCancelHuPengChi; break;
+        case 46: value = Proto.opCode.PHZWUFUAlarm; break;
+        case 51: value = Proto.opCode.WHZOutCard; break;
+        case 52: value = Proto.opCode.WHZHu; break;
+        case 53: value = Proto.opCode.WHZPeng; break;
+        case 54: value = Proto.opCode.WHZChi; break;
+        case 55: value = Proto.opCode.WHZCancelHuPengChi; break;
+        case 56: value = Proto.opCode.WHZQin; break;
+        case 57: value = Proto.opCode.WHZPiao; break;
+        case 58: value = Proto.opCode.WHZWai; break;
+        case 61: value = Proto.opCode.LHQOutCard; break;
+        case 63: value = Proto.opCode.LHQPeng; break;
+        case 64: value = Proto.opCode.LHQChi; break;
+        case 65: value = Proto.opCode.LHQCancelHuPengChi; break;
+        case 16: value = Proto.opCode.SendInteraction; break;
+        case 17: value = Proto.opCode.Beat; break;
+        case 18: value = Proto.opCode.SystemMessage; break;
         default: source.ThrowEnumException(typeof (Proto.opCode), raw); break;
         }
         return value;
     }
-    static void Write(Proto.PHZGame value, ProtoBuf.ProtoWriter dest)
+    static void Write(Proto.PHZGameInfo value, ProtoBuf.ProtoWriter dest)
     {
-        if (value.GetType() != typeof(Proto.PHZGame)) TypeModel.ThrowUnexpectedSubtype(typeof(Proto.PHZGame), value.GetType());
+        if (value.GetType() != typeof(Proto.PHZGameInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(Proto.PHZGameInfo), value.GetType());
         global::Proto.PHZOption writeOption;
         bool writeOption2 = (writeOption = value.option) != null;
         if (writeOption2)
@@ -351,7 +351,7 @@ public sealed partial class ProtobufSerializer
         
         ProtoWriter.AppendExtensionData(value, dest);
     }
-    static Proto.PHZGame Read(Proto.PHZGame value, ProtoBuf.ProtoReader source)
+    static Proto.PHZGameInfo Read(Proto.PHZGameInfo value, ProtoBuf.ProtoReader source)
     {
         int fieldNumber;
         while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -359,7 +359,7 @@ public sealed partial class ProtobufSerializer
             {
             case 1:
                 if (value == null) {
-                    global::Proto.PHZGame __newObj = new global::Proto.PHZGame();
+                    global::Proto.PHZGameInfo __newObj = new global::Proto.PHZGameInfo();
                     ProtoReader.NoteObject(__newObj, source);
                     value = __newObj;
                 }
@@ -371,7 +371,7 @@ public sealed partial class ProtobufSerializer
             
             case 2:
                 if (value == null) {
-                    global::Proto.PHZGame __newObj = new global::Proto.PHZGame();
+                    global::Proto.PHZGameInfo __newObj = new global::Proto.PHZGameInfo();
                     ProtoReader.NoteObject(__newObj, source);
                     value = __newObj;
                 }
@@ -383,7 +383,7 @@ public sealed partial class ProtobufSerializer
             
             default:
                 if (value == null) {
-                    global::Proto.PHZGame __newObj = new global::Proto.PHZGame();
+                    global::Proto.PHZGameInfo __newObj = new global::Proto.PHZGameInfo();
                     ProtoReader.NoteObject(__newObj, source);
                     value = __newObj;
                 }
@@ -392,7 +392,7 @@ public sealed partial class ProtobufSerializer
             }
         
         if (value == null) {
-            global::Proto.PHZGame __newObj = new global::Proto.PHZGame();
+            global::Proto.PHZGameInfo __newObj = new global::Proto.PHZGameInfo();
             ProtoReader.NoteObject(__newObj, source);
             value = __newObj;
         }
@@ -403,21 +403,21 @@ public sealed partial class ProtobufSerializer
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_PengPeng: ProtoWriter.WriteInt32((int)1, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_Chi: ProtoWriter.WriteInt32((int)2, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_Kan: ProtoWriter.WriteInt32((int)3, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_Ti: ProtoWriter.WriteInt32((int)4, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_Wei: ProtoWriter.WriteInt32((int)5, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_Pao: ProtoWriter.WriteInt32((int)6, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_Chi3Kan: ProtoWriter.WriteInt32((int)7, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_8: ProtoWriter.WriteInt32((int)8, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_9: ProtoWriter.WriteInt32((int)9, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_10: ProtoWriter.WriteInt32((int)10, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_11: ProtoWriter.WriteInt32((int)11, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_12: ProtoWriter.WriteInt32((int)12, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_13: ProtoWriter.WriteInt32((int)13, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_14: ProtoWriter.WriteInt32((int)14, dest); break;
-        case Proto.PHZGame.ePHZHuType.ePHZHuType_15: ProtoWriter.WriteInt32((int)15, dest); break;
+        case Proto.PHZGame.ePHZHuType.TIANHU: ProtoWriter.WriteInt32((int)1, dest); break;
+        case Proto.PHZGame.ePHZHuType.DITU: ProtoWriter.WriteInt32((int)2, dest); break;
+        case Proto.PHZGame.ePHZHuType.XIAOQIDUI: ProtoWriter.WriteInt32((int)3, dest); break;
+        case Proto.PHZGame.ePHZHuType.SHUANGLONG: ProtoWriter.WriteInt32((int)4, dest); break;
+        case Proto.PHZGame.ePHZHuType.WUFU: ProtoWriter.WriteInt32((int)5, dest); break;
+        case Proto.PHZGame.ePHZHuType.TILONGLIANHU: ProtoWriter.WriteInt32((int)6, dest); break;
+        case Proto.PHZGame.ePHZHuType.PAOQILIANHU: ProtoWriter.WriteInt32((int)7, dest); break;
+        case Proto.PHZGame.ePHZHuType.SIQINGLIANHU: ProtoWriter.WriteInt32((int)8, dest); break;
+        case Proto.PHZGame.ePHZHuType.SANDALIANHU: ProtoWriter.WriteInt32((int)9, dest); break;
+        case Proto.PHZGame.ePHZHuType.PENGHU: ProtoWriter.WriteInt32((int)10, dest); break;
+        case Proto.PHZGame.ePHZHuType.SAOSANDALIANHU: ProtoWriter.WriteInt32((int)11, dest); break;
+        case Proto.PHZGame.ePHZHuType.SAOSIQINGLIANHU: ProtoWriter.WriteInt32((int)12, dest); break;
+        case Proto.PHZGame.ePHZHuType.PINGHU: ProtoWriter.WriteInt32((int)13, dest); break;
+        case Proto.PHZGame.ePHZHuType.SAOHU: ProtoWriter.WriteInt32((int)14, dest); break;
+        case Proto.PHZGame.ePHZHuType.HUANGZHUANG: ProtoWriter.WriteInt32((int)15, dest); break;
         default: ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -426,21 +426,21 @@ public sealed partial class ProtobufSerializer
         int raw = source.ReadInt32();
         switch (raw)
         {
-        case 1: value = Proto.PHZGame.ePHZHuType.ePHZHuType_PengPeng; break;
-        case 2: value = Proto.PHZGame.ePHZHuType.ePHZHuType_Chi; break;
-        case 3: value = Proto.PHZGame.ePHZHuType.ePHZHuType_Kan; break;
-        case 4: value = Proto.PHZGame.ePHZHuType.ePHZHuType_Ti; break;
-        case 5: value = Proto.PHZGame.ePHZHuType.ePHZHuType_Wei; break;
-        case 6: value = Proto.PHZGame.ePHZHuType.ePHZHuType_Pao; break;
-        case 7: value = Proto.PHZGame.ePHZHuType.ePHZHuType_Chi3Kan; break;
-        case 8: value = Proto.PHZGame.ePHZHuType.ePHZHuType_8; break;
-        case 9: value = Proto.PHZGame.ePHZHuType.ePHZHuType_9; break;
-        case 10: value = Proto.PHZGame.ePHZHuType.ePHZHuType_10; break;
-        case 11: value = Proto.PHZGame.ePHZHuType.ePHZHuType_11; break;
-        case 12: value = Proto.PHZGame.ePHZHuType.ePHZHuType_12; break;
-        case 13: value = Proto.PHZGame.ePHZHuType.ePHZHuType_13; break;
-        case 14: value = Proto.PHZGame.ePHZHuType.ePHZHuType_14; break;
-        case 15: value = Proto.PHZGame.ePHZHuType.ePHZHuType_15; break;
+        case 1: value = Proto.PHZGame.ePHZHuType.TIANHU; break;
+        case 2: value = Proto.PHZGame.ePHZHuType.DITU; break;
+        case 3: value = Proto.PHZGame.ePHZHuType.XIAOQIDUI; break;
+        case 4: value = Proto.PHZGame.ePHZHuType.SHUANGLONG; break;
+        case 5: value = Proto.PHZGame.ePHZHuType.WUFU; break;
+        case 6: value = Proto.PHZGame.ePHZHuType.TILONGLIANHU; break;
+        case 7: value = Proto.PHZGame.ePHZHuType.PAOQILIANHU; break;
+        case 8: value = Proto.PHZGame.ePHZHuType.SIQINGLIANHU; break;
+        case 9: value = Proto.PHZGame.ePHZHuType.SANDALIANHU; break;
+        case 10: value = Proto.PHZGame.ePHZHuType.PENGHU; break;
+        case 11: value = Proto.PHZGame.ePHZHuType.SAOSANDALIANHU; break;
+        case 12: value = Proto.PHZGame.ePHZHuType.SAOSIQINGLIANHU; break;
+        case 13: value = Proto.PHZGame.ePHZHuType.PINGHU; break;
+        case 14: value = Proto.PHZGame.ePHZHuType.SAOHU; break;
+        case 15: value = Proto.PHZGame.ePHZHuType.HUANGZHUANG; break;
         default: source.ThrowEnumException(typeof (Proto.PHZGame.ePHZHuType), raw); break;
         }
         return value;

@@ -95,7 +95,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 									if (reader.WireType == WireType.String)
 									{
 										SubItemToken token2 = ProtoReader.StartSubItem(reader);
-										while (ProtoReader.HasSubValue(WireType.Varint, reader))
+										while (ProtoReader.HasSubValue(WireType.Variant, reader))
 										{
 											list.Add(reader.ReadInt32());
 										}
@@ -209,19 +209,19 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int seat = message.seat;
 		if (seat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(seat, writer);
 		}
 		int card = message.card;
 		if (card != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(card, writer);
 		}
 		int hutype = message.hutype;
 		if (hutype != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(hutype, writer);
 		}
 		List<LHQHuxi> list = message.localHuxi;
@@ -249,7 +249,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int fangpaoseat = message.fangpaoseat;
 		if (fangpaoseat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(fangpaoseat, writer);
 		}
 		ProtoWriter.AppendExtensionData(message, writer);
@@ -392,7 +392,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int paoseat = message.paoseat;
 		if (paoseat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(paoseat, writer);
 		}
 		LHQWord word = message.word;
@@ -406,13 +406,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int localHuxi = message.localHuxi;
 		if (localHuxi != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(localHuxi, writer);
 		}
 		int totalhuxi = message.totalhuxi;
 		if (totalhuxi != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(totalhuxi, writer);
 		}
 		List<int> handCards = message.handCards;
@@ -420,7 +420,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		{
 			foreach (int fieldValue in handCards)
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldValue, writer);
 			}
 		}
@@ -449,13 +449,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int leftcount = message.leftcount;
 		if (leftcount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(leftcount, writer);
 		}
 		int fromseat = message.fromseat;
 		if (fromseat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(fromseat, writer);
 		}
 		ProtoWriter.AppendExtensionData(message, writer);
@@ -580,7 +580,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 								if (reader.WireType == WireType.String)
 								{
 									SubItemToken token3 = ProtoReader.StartSubItem(reader);
-									while (ProtoReader.HasSubValue(WireType.Varint, reader))
+									while (ProtoReader.HasSubValue(WireType.Variant, reader))
 									{
 										list5.Add(reader.ReadInt32());
 									}
@@ -667,7 +667,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int seat = message.seat;
 		if (seat != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(seat, writer);
 		}
 		LHQWord word = message.word;
@@ -681,13 +681,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int localHuxi = message.localHuxi;
 		if (localHuxi != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(localHuxi, writer);
 		}
 		int totalhuxi = message.totalhuxi;
 		if (totalhuxi != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(totalhuxi, writer);
 		}
 		List<int> handCards = message.handCards;
@@ -695,7 +695,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		{
 			foreach (int fieldValue in handCards)
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldValue, writer);
 			}
 		}
@@ -724,7 +724,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int pengtype = message.pengtype;
 		if (pengtype != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(pengtype, writer);
 		}
 		ProtoWriter.AppendExtensionData(message, writer);
@@ -836,7 +836,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 								if (reader.WireType == WireType.String)
 								{
 									SubItemToken token3 = ProtoReader.StartSubItem(reader);
-									while (ProtoReader.HasSubValue(WireType.Varint, reader))
+									while (ProtoReader.HasSubValue(WireType.Variant, reader))
 									{
 										list5.Add(reader.ReadInt32());
 									}

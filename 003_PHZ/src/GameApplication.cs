@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using System.Collections;
 using FairyGUI;
 using System.Collections.Generic;
@@ -7,6 +6,7 @@ using DG.Tweening;
 using System;
 using MiniJSON;
 using PHZ;
+using Debugger = GALRALIX.Core.Debugger;
 
 public class GameApplication : MonoBehaviour
 {
@@ -244,7 +244,7 @@ public class GameApplication : MonoBehaviour
                 serverID.Add((string)ids[i]);
                 serverPeople.Add(int.Parse((string)peoples[i]));
             }
-            if ((Instance.debug == DebugType.Release && isLogin && GameApplication.maintain == false) || isReConnect)
+            if ((Instance.debug == DebugType.BuildApp && isLogin && GameApplication.maintain == false) || isReConnect)
             {
                 ControllerManager.ConnectServer();
             }

@@ -5,9 +5,8 @@
  * music source, playback lowers it to 0.1, and OnUpdate restores it to 0.5 once the clip length
  * has passed. voiceDic keeps the last clip played for each seat.
  */
-using DarkTonic.MasterAudio;
-using Message;
 using PHZ;
+using Debugger = GALRALIX.Core.Debugger;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -79,14 +79,14 @@ public abstract class BaseView
                     }
                     if (gameAction != null)
                     {
-                        MainView mainView = (MainView)ViewManager.ChangeView (ViewType.Main);
+                        MainView mainView = (MainView)ViewManager.ChangeView (ViewManager.View_Main);
                         mainView.InitAction = gameAction;
                         return;
                     }
 
                     if (response.ReturnCode == 0)
                     {
-                        ViewManager.ChangeView (ViewType.Hall);
+                        ViewManager.ChangeView (ViewManager.View_Lobby);
                     }
                     else
                     {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using FairyGUI;
-using GALRALIX.Core.LitJson;
 using PHZ;
-using PHZ.UI;
 
 namespace PHZ
 {
@@ -116,7 +114,7 @@ public class BattleResult1View
             _btn_head.SetUser(player.SelfUser, false);
             _tex_name.text = player.SelfUser.Nickname;
             _tex_id.text = "ID:"+player.SelfUser.Id;
-            if (ControllerManager.GType == GameType.HongZhong || ControllerManager.GType == GameType.LiuHuZi)
+            if (ControllerManager.GType == GameType.PenHuZi || ControllerManager.GType == GameType.LiuHuZi)
             {
                 _tex1.text = "胡牌次数";
                 _tex2.text = "中庄次数";

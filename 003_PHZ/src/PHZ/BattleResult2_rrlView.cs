@@ -14,18 +14,18 @@ namespace PHZ {
 
 		/* 结算界面 */
 		public BattleResult2_rrlView (RoomResult result) {
-			whzHuTypeFan [eWHZHuType.Msgsz] = ControllerManager.GType == GameType.WanHuZi ? "2翻" : "50须";
-			whzHuTypeFan [eWHZHuType.Msgyqc] = ControllerManager.GType == GameType.WanHuZi ? "3翻" : "100须";
+			whzHuTypeFan [eWHZHuType.xiangxiangxu] = ControllerManager.GType == GameType.WanHuZi ? "2翻" : "50须";
+			whzHuTypeFan [eWHZHuType.heihu] = ControllerManager.GType == GameType.WanHuZi ? "3翻" : "100须";
 			whzHuTypeFan [eWHZHuType.HUFD] = ControllerManager.GType == GameType.WanHuZi ? "封顶" : "200须";
-			whzHuTypeFan [eWHZHuType.Msczp] = ControllerManager.GType == GameType.WanHuZi ? "2翻" : "50须";
-			whzHuTypeFan [eWHZHuType.Msgszp] = ControllerManager.GType == GameType.WanHuZi ? "3翻" : "100须";
-			whzHuTypeFan [eWHZHuType.MsCxdp] = ControllerManager.GType == GameType.WanHuZi ? "2翻" : "50须";
+			whzHuTypeFan [eWHZHuType.yidianhong] = ControllerManager.GType == GameType.WanHuZi ? "2翻" : "50须";
+			whzHuTypeFan [eWHZHuType.quanpenghu] = ControllerManager.GType == GameType.WanHuZi ? "3翻" : "100须";
+			whzHuTypeFan [eWHZHuType.tianhu] = ControllerManager.GType == GameType.WanHuZi ? "2翻" : "50须";
 			whzHuTypeFan [eWHZHuType.MSMTFRONT] = "1翻";
 			whzHuTypeFan [eWHZHuType.MSMTCENTER] = "1翻";
 			whzHuTypeFan [eWHZHuType.MSMTBEHIND] = "1翻";
 			whzHuTypeFan [eWHZHuType.MSMTCLOSED] = "1翻";
-			whzHuTypeFan [eWHZHuType.Csymd] = "50须";
-			whzHuTypeFan [eWHZHuType.MsJdhx] = "100须";
+			whzHuTypeFan [eWHZHuType.dihu] = "50须";
+			whzHuTypeFan [eWHZHuType.jiudui] = "100须";
 
 
  			_result = result;
@@ -61,11 +61,11 @@ namespace PHZ {
 					if(ControllerManager.GType == GameType.WanHuZi) {
                         this._view.GetChild("txt6").text = "";
 						this._view.GetChild("txt2").text = string.Format("神邀:{0}翻  火:{1}翻  内圆:{2}翻  外圆:{3}翻\n项项须:{4}  黑胡:{5}  点胡{6}  名堂:{7}\n全碰胡:{8}  天胡:{9}  海底胡:{10}",
-							player.ShenCount, player.HuoCount, neiCount * 2, waicount, getFan (eWHZHuType.Msgsz), getFan (eWHZHuType.Msgyqc), getFan (eWHZHuType.Msczp), getMingTang(), getFan (eWHZHuType.Msgszp), getFan (eWHZHuType.MsCxdp), getFan (eWHZHuType.MSMTCLOSED));
+							player.ShenCount, player.HuoCount, neiCount * 2, waicount, getFan (eWHZHuType.xiangxiangxu), getFan (eWHZHuType.heihu), getFan (eWHZHuType.yidianhong), getMingTang(), getFan (eWHZHuType.quanpenghu), getFan (eWHZHuType.tianhu), getFan (eWHZHuType.MSMTCLOSED));
 					}else if(ControllerManager.GType == GameType.LX_WanHuZi) {
 						this._view.GetChild("txt6").text = "温馨提示:封顶为200须";
 						this._view.GetChild("txt2").text = string.Format("神邀:{0}翻  火:{1}翻  内圆:{2}翻  外圆:{3}翻\n项项须:{4}  黑胡:{5}  一点红:{6}  全碰胡:{7}\n天胡:{8}   地胡:{9}   九对:{10}",
-							player.ShenCount, player.HuoCount, neiCount * 2, waicount, getFan (eWHZHuType.Msgsz), getFan (eWHZHuType.Msgyqc), getFan (eWHZHuType.Msczp), getFan (eWHZHuType.Msgszp), getFan (eWHZHuType.MsCxdp), getFan (eWHZHuType.Csymd), getFan (eWHZHuType.MsJdhx));
+							player.ShenCount, player.HuoCount, neiCount * 2, waicount, getFan (eWHZHuType.xiangxiangxu), getFan (eWHZHuType.heihu), getFan (eWHZHuType.yidianhong), getFan (eWHZHuType.quanpenghu), getFan (eWHZHuType.tianhu), getFan (eWHZHuType.dihu), getFan (eWHZHuType.jiudui));
 					}
 					if(result.HuData != null) {
 						this._view.GetChild ("txt3").text = result.HuData.Difen.ToString ();

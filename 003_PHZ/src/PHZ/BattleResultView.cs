@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DS.ThreeGame;
 using Proto;
 using Proto.WHZGame;
 using GALRALIX.Core;
@@ -48,7 +47,7 @@ namespace PHZ
 					zhuang_ctr.selectedIndex = 1;
 				}
 				if (hudata != null) {   // 胡牌的玩家
-					bool huangzhuang = (int)ControllerManager.GType == 0 && hudata.Type == 15 || (ControllerManager.GType == GameType.WanHuZi) && (hudata.whzHuType != null) && hudata.whzHuType.Contains (eWHZHuType.HuangZhuang);
+					bool huangzhuang = (int)ControllerManager.GType == 0 && hudata.Type == 15 || (ControllerManager.GType == GameType.WanHuZi) && (hudata.whzHuType != null) && hudata.whzHuType.Contains (eWHZHuType.huangzhuang);
 					if (player.Seat == hudata.Seat) {
 						if(GameApplication.Instance.gameType == GameType.LX_WanHuZi) {
 							_tex_hu.text = string.Format ("神邀:{0}翻  火:{1}翻  内圆:{2}翻  外圆:{3}翻",player.ShenCount,player.HuoCount,

@@ -27,12 +27,12 @@ namespace PHZ
         void IController.OnNetEvent(DSEvent evt)
         {
             MessageResponse response = (MessageResponse)evt.Args[0];
-            if (response.OperationCode == (Int32)OperationCode.EventMessage && response.MessageData.Data != null)
+            if (response.OperationCode == (Int32)evCode.Message && response.MessageData.Data != null)
             {
                 Proto.EventMessage res = Util.Deserialize<Proto.EventMessage>(response.MessageData.Data);
                 Dispatcher.DispatchEvent(BoddyEvent.MessageEvent, res.message);
             }
-            if (response.OperationCode == (Int32)OperationCode.RefreshCard)
+            if (response.OperationCode == (Int32)evCode.RefreshCard)
             {
                 Proto.EventRefreshCard res = Util.Deserialize<Proto.EventRefreshCard>(response.MessageData.Data);
                 Dispatcher.DispatchEvent(BoddyEvent.RefreshCardEvent, res.cards);
@@ -47,7 +47,7 @@ namespace PHZ
         public void CreateRoomPHZ(int round, bool qiangzhihu, bool zhongzhuang, int people, Action<MessageResponse> callBack)
         {
             C2SCreateRoom request = new C2SCreateRoom();
-            request.gameType = Proto.gameType.PHZ;
+            request.gameType = Proto.gameType.PENGHUZI;
             request.round = round;
             request.people = people;
 
@@ -56,7 +56,7 @@ namespace PHZ
             request.phzOption.zhongzhuang = zhongzhuang;
 
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.CreateRoom, Util.Serialize(request), (MessageResponse response) =>
+            netClient.Send((Int32)opCode.CreateDesk, Util.Serialize(request), (MessageResponse response) =>
             {
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
                 {
@@ -76,7 +76,7 @@ namespace PHZ
         public void CreateRoomLHZ(int round, bool liuhudao, bool qiangzhihu, bool zhongzhuang, int people, Action<MessageResponse> callBack)
         {
             C2SCreateRoom request = new C2SCreateRoom();
-            request.gameType = Proto.gameType.LHQ;
+            request.gameType = Proto.gameType.LIUHUQIANG;
             request.round = round;
             request.people = people;
 
@@ -87,7 +87,7 @@ namespace PHZ
             request.lhqOption.zhongzhuang = zhongzhuang;
 
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.CreateRoom, Util.Serialize(request), (MessageResponse response) =>
+            netClient.Send((Int32)opCode.CreateDesk, Util.Serialize(request), (MessageResponse response) =>
             {
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
                 {
@@ -107,7 +107,7 @@ namespace PHZ
         public void CreateRoomWHZ(int round, int people, int hutype, int maxhuxi, int gtype, Action<MessageResponse> callBack)
         {
             C2SCreateRoom request = new C2SCreateRoom();
-            request.gameType = Proto.gameType.WHZ;
+            request.gameType = Proto.gameType.WAIHUZI;
             request.round = round;
             request.people = people;
 
@@ -117,7 +117,7 @@ namespace PHZ
             request.whzOption.type = gtype;
 
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.CreateRoom, Util.Serialize(request), (MessageResponse response) =>
+            netClient.Send((Int32)opCode.CreateDesk, Util.Serialize(request), (MessageResponse response) =>
             {
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
                 {
@@ -140,7 +140,7 @@ namespace PHZ
             request.roomname = roomname;
 
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.JoinRoom, Util.Serialize(request), (MessageResponse response) =>
+            netClient.Send((Int32)opCode.EnterDesk, Util.Serialize(request), (MessageResponse response) =>
             {
                 System.Action action = null;
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
@@ -162,7 +162,7 @@ namespace PHZ
         public void RequestRecord(Action<List<MRecord>> callBack)
         {
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.Battles, null, (MessageResponse response) =>
+            netClient.Send((Int32)opCode.Battles, null, (MessageResponse response) =>
             {
                 List<MRecord> list = null;
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
@@ -206,7 +206,7 @@ namespace PHZ
             request.id = r.Battle.Id;
 
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.BattlesDetail, Util.Serialize(request), (MessageResponse response) =>
+            netClient.Send((Int32)opCode.BattleDetail, Util.Serialize(request), (MessageResponse response) =>
             {
                 List<MBattle> dates = null;
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
@@ -241,7 +241,7 @@ namespace PHZ
         public void RequestSystemMessage(Action<string> callBack)
         {
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.SystemMessage, null, (MessageResponse response) =>
+            netClient.Send((Int32)opCode.SystemMessage, null, (MessageResponse response) =>
             {
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
                 {
@@ -261,7 +261,7 @@ namespace PHZ
             request.id = id;
 
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
-            netClient.Send((Int32)OperationCode.BattleResult, Util.Serialize(request), (MessageResponse response) =>
+            netClient.Send((Int32)opCode.BattleResultDetail, Util.Serialize(request), (MessageResponse response) =>
             {
                 RoomResult roomResult = null;
                 if (response.ReturnCode == (Int16)ReturnCode.Success)
@@ -320,7 +320,7 @@ namespace PHZ
             foreach (ZPPlayer item in players)
             {
                 Player roomp = new Player();
-                roomp.LineState = item.state;
+                roomp.LineState = (OnlineState)item.state;
                 roomp.Seat = item.seat + 1;
                 roomp.Ready = item.ready;
                 roomp.Cards = item.handCards;
@@ -333,20 +333,20 @@ namespace PHZ
                     case GameType.PenHuZi:
                         for (int i = 0; i < item.phzDownwords.Count; i++)
                         {
-                            PHZGame.PHZWord fangzi = item.phzDownwords[i];
+                            Proto.PHZGame.PHZWord fangzi = item.phzDownwords[i];
                             FZWord fz = new FZWord();
                             fz.Cards = fangzi.cards;
-                            fz.Type = fangzi.type;
+                            fz.Type = (WordType)fangzi.type;
                             roomp.FangziList.Add(fz);
                         }
                         break;
                     case GameType.WanHuZi:
                         for (int i = 0; i < item.whzDownwords.Count; i++)
                         {
-                            WHZGame.WHZWord fangzi = item.whzDownwords[i];
+                            Proto.WHZGame.WHZWord fangzi = item.whzDownwords[i];
                             FZWord fz = new FZWord();
                             fz.Cards = fangzi.cards;
-                            fz.Type = fangzi.type;
+                            fz.Type = (WordType)fangzi.type;
                             roomp.FangziList.Add(fz);
                         }
                         break;

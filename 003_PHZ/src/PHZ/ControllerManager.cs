@@ -77,13 +77,14 @@ namespace PHZ
 
             if (_client != null)
                 KillConnection();
+            IScoketLayer socket = GameApplication.Instance.debug == DebugType.OffLine ? new SimulateClient() : null;
             if (ByLocalNet)
             {
-                _client = new NetClient("127.0.0.1:4530","10");
+                _client = new NetClient("127.0.0.1:4530","10", socket);
             }
             else
             {
-                _client = new NetClient(GameApplication.Instance.serverIp[0] + ":4530",GameApplication.Instance.serverID[0]);
+                _client = new NetClient(GameApplication.Instance.serverIp[0] + ":4530",GameApplication.Instance.serverID[0], socket);
 
                 GameApplication.currentsvrid = GameApplication.Instance.serverID[0];
             }

@@ -1,12 +1,11 @@
 using GALRALIX.Core;
 using Proto;
-using DS.ThreeGame;
 using FairyGUI;
 
 namespace PHZ
 {
 	/*创建房间 */
-	public class CreateRoomView : EventDispatcher
+	public class CreateRoomView : FairyGUI.EventDispatcher
 	{
 		private GComponent _view;
         public EventListener onCeateRoom;

@@ -39,8 +39,9 @@ namespace PHZ
 
     /// <summary>
     /// Also numbered from 1. huangzhuang, at 16, comes after the scoring hands, as in ePHZHuType.
+    /// The members after it are the result view's 名堂 and 封顶 marks, which the protocol has no value for.
     /// </summary>
-    internal enum eWHZHuType
+    public enum eWHZHuType
     {
         jiudui = 1,     //	小七对
         xiangxiangxu = 2, //		湘湘胡
@@ -59,5 +60,10 @@ namespace PHZ
         pinghu = 15,      //		平胡	
 
         huangzhuang = 16,  //		荒庄
+        MSMTFRONT = 17,
+        MSMTCENTER = 18,
+        MSMTBEHIND = 19,
+        MSMTCLOSED = 20,
+        HUFD = 21,
     }
 }

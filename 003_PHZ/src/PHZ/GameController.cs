@@ -3,6 +3,7 @@ using System.Text;
 using GALRALIX.Core;
 using System.Collections.Generic;
 using Proto;
+using SocketGame = Proto.evCode;
 
 namespace PHZ
 {
@@ -29,7 +30,7 @@ namespace PHZ
             _eventmap[(int)SocketGame.PlayerLeave] = OnEventPlayerLeave;
             _eventmap[(int)SocketGame.SendCards] = OnEventSendCards;
             _eventmap[(int)SocketGame.OutCard] = OnEventOutCard;
-            _eventmap[(int)SocketGame.TakeCard] = OnEventTakeCard;
+            _eventmap[(int)SocketGame.GetCard] = OnEventTakeCard;
             _eventmap[(int)SocketGame.OutHint] = OnEventOutHint;
             _eventmap[(int)SocketGame.Turn] = OnEventTurn;
             _eventmap[(int)SocketGame.PlayerReady] = OnEventPlayerReady;
@@ -162,7 +163,7 @@ namespace PHZ
             evt.seat = seat - 1;
             evt.type = (eInterActionType)type;
             evt.para = parm;
-            _client.Send((int)SocketGame.C2SInteraction, Util.Serialize(evt), null);
+            _client.Send((int)opCode.SendInteraction, Util.Serialize(evt), null);
         }
 
         private void OnEventDeskBreak (MessageResponse msg)
@@ -197,7 +198,7 @@ namespace PHZ
                     break;
                 case 1:
                     Debugger.Log ("解散成功!");
-                    if (_room.CurnrenState == StateType.WaitingReady) {
+                    if (_room.CurnrenState == StateType.Ready) {
                         ViewManager.ChangeView (2);
                     }
                     break;
@@ -208,7 +209,7 @@ namespace PHZ
 
         private void OnEventPlayerEnter (MessageResponse msg)
         {
-            if (_room.CurnrenState != StateType.WaitingReady) {
+            if (_room.CurnrenState != StateType.Ready) {
                 return;
             }
             EventPlayerEnter evt = Util.Deserialize<EventPlayerEnter> (msg.MessageData.Data);
@@ -221,7 +222,7 @@ namespace PHZ
             play.HeadUrl = onlyPlayer.headimgurl;
             play.HostIp = onlyPlayer.ip;
             play.Sex = onlyPlayer.sex;
-            player.LineState = onlyPlayer.state;
+            player.LineState = (OnlineState)onlyPlayer.state;
             player.Seat = onlyPlayer.seat + 1;
             player.Ready = onlyPlayer.ready;
             DataManager.CurrenRoom.AddPlayer (player);
@@ -230,7 +231,7 @@ namespace PHZ
 
         private void OnEventPlayerLeave (MessageResponse msg)
         {
-            if (_room.CurnrenState != StateType.WaitingReady) {
+            if (_room.CurnrenState != StateType.Ready) {
                 return;
             }
             EventPlayerLeave evt = Util.Deserialize<EventPlayerLeave> (msg.MessageData.Data);
@@ -244,7 +245,7 @@ namespace PHZ
             EventPlayerState evt = Util.Deserialize<EventPlayerState> (msg.MessageData.Data);
 
             Player p = DataManager.CurrenRoom.GetPlayerBySeat (evt.seat + 1);
-            p.LineState = evt.state;
+            p.LineState = (OnlineState)evt.state;
             _dispatcher.DispatchEvent("PlayerState", new object[]{p});
         }
 

@@ -2,12 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using Proto.LHQGame;
 using Proto;
-using Debugger;
 using GALRALIX.Core;
-using DS.Unity;
-using Message;
 using DG.Tweening;
-using PHZGameClient;
 
 namespace PHZ
 {
@@ -50,7 +46,7 @@ namespace PHZ
                 data.MainWord = new FZWord();
                 data.Seat = player.Seat;
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
                 data.WordList.Add(data.MainWord);
 
@@ -149,7 +145,7 @@ namespace PHZ
                         list1.Add(new FZWord
                         {
                             Cards = word.cards,
-                            Type = word.type,
+                            Type = (WordType)word.type,
                             Mark = word.mark
                         });
                     }
@@ -165,7 +161,7 @@ namespace PHZ
                             list1.Add(new FZWord
                             {
                                 Cards = word.cards,
-                                Type = word.type,
+                                Type = (WordType)word.type,
                                 Mark = word.mark
                             });
                         }
@@ -180,7 +176,7 @@ namespace PHZ
                             list1.Add(new FZWord
                             {
                                 Cards = word.cards,
-                                Type = word.type,
+                                Type = (WordType)word.type,
                                 Mark = word.mark
                             });
                         }
@@ -207,7 +203,7 @@ namespace PHZ
                 data.Seat = player.Seat;
                 data.MainWord = new FZWord();
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
 
                 data.WordList.Add(data.MainWord);
@@ -244,7 +240,7 @@ namespace PHZ
                 data.MainWord = new FZWord();
                 data.Seat = player.Seat;
                 data.MainWord.Cards = evt_fz.chiword.cards;
-                data.MainWord.Type = evt_fz.chiword.type;
+                data.MainWord.Type = (WordType)evt_fz.chiword.type;
                 data.MainWord.Mark = evt_fz.chiword.mark;
                 data.WordList.Add(data.MainWord);
                 player.FangziList.Add(data.MainWord);
@@ -253,7 +249,7 @@ namespace PHZ
                 {
                     FZWord word = new FZWord();
                     word.Cards = evt_fz.fangzi1.cards;
-                    word.Type = evt_fz.fangzi1.type;
+                    word.Type = (WordType)evt_fz.fangzi1.type;
                     word.Mark = evt_fz.fangzi1.mark;
                     data.WordList.Add(word);
                     player.FangziList.Add(word);
@@ -263,7 +259,7 @@ namespace PHZ
                 {
                     FZWord word = new FZWord();
                     word.Cards = evt_fz.fagnzi2.cards;
-                    word.Type = evt_fz.fagnzi2.type;
+                    word.Type = (WordType)evt_fz.fagnzi2.type;
                     word.Mark = evt_fz.fagnzi2.mark;
                     data.WordList.Add(word);
                     player.FangziList.Add(word);
@@ -302,7 +298,7 @@ namespace PHZ
                 data.Seat = player.Seat;
                 data.MainWord = new FZWord();
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
                 data.WordList.Add(data.MainWord);
                 player.FangziList.Add(data.MainWord);
@@ -335,7 +331,7 @@ namespace PHZ
                 data.MainWord = new FZWord();
                 data.Seat = player.Seat;
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
 
 
@@ -399,7 +395,7 @@ namespace PHZ
 
                 LHQWord word = new LHQWord();
                 word.cards.AddRange(fz.WordList[i].Cards);
-                word.type = fz.WordList[i].Type;
+                word.type = (LHQWord.lhqWordType)fz.WordList[i].Type;
 
                 if (i == 0)
                 {
@@ -460,7 +456,7 @@ namespace PHZ
             result.BankerSeat = pr.owner + 1;
             result.CurrenRound = pr.thisround;
             result.ToalRound = pr.totalround;
-            result.Type = pr.resultType;
+            result.Type = (RoomResultType)pr.resultType;
             foreach (var p in pr.players)
             {
 
@@ -483,7 +479,7 @@ namespace PHZ
                     FZWord fzword = new FZWord()
                     {
                         Cards = w.cards,
-                        Type = w.type,
+                        Type = (WordType)w.type,
                     };
                     player.FangziList.Add(fzword);
                 }
@@ -497,7 +493,7 @@ namespace PHZ
                     result.HuData.DianPaoSeat = pr.fangpaoseat + 1;
                     result.HuData.Card = p.huData.hucard;
                     result.HuData.Cardtype = p.huData.hucardtype;
-                    result.HuData.Type = p.huData.huType == null || p.huData.huType.Count == 0 ? 0 : p.huData.huType[0];
+                    result.HuData.Type = p.huData.huType == null || p.huData.huType.Count == 0 ? 0 : (int)p.huData.huType[0];
                 }
             }
 

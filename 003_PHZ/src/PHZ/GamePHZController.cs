@@ -44,7 +44,7 @@ namespace PHZ
                 data.MainWord = new FZWord();
                 data.Seat = player.Seat;
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
                 data.WordList.Add(data.MainWord);
                 foreach (var v in evt_fz.localHuxi)
@@ -120,7 +120,7 @@ namespace PHZ
                     List<FZWord> list = new List<FZWord>();
                     foreach (var v in evt_tip.chiword)
                     {
-                        list.Add(new FZWord() { Cards = v.cards, Type = v.type, Mark = v.mark });
+                        list.Add(new FZWord() { Cards = v.cards, Type = (WordType)v.type, Mark = v.mark });
                     }
                     tip.MainWords.AddRange(list);
                     tip.WordsList.Add(list);
@@ -129,7 +129,7 @@ namespace PHZ
                         list = new List<FZWord>();
                         foreach (var v in evt_tip.fangwords1)
                         {
-                            list.Add(new FZWord() { Cards = v.cards, Type = v.type, Mark = v.mark });
+                            list.Add(new FZWord() { Cards = v.cards, Type = (WordType)v.type, Mark = v.mark });
                         }
                         tip.WordsList.Add(list);
                     }
@@ -138,7 +138,7 @@ namespace PHZ
                         list = new List<FZWord>();
                         foreach (var v in evt_tip.fangwords2)
                         {
-                            list.Add(new FZWord() { Cards = v.cards, Type = v.type, Mark = v.mark });
+                            list.Add(new FZWord() { Cards = v.cards, Type = (WordType)v.type, Mark = v.mark });
                         }
                         tip.WordsList.Add(list);
                     }
@@ -160,7 +160,7 @@ namespace PHZ
                 data.Seat = player.Seat;
                 data.MainWord = new FZWord();
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
                 data.WordList.Add(data.MainWord);
                 player.FangziList.Add(data.MainWord);
@@ -196,7 +196,7 @@ namespace PHZ
                 data.MainWord = new FZWord();
                 data.Seat = player.Seat;
                 data.MainWord.Cards = evt_fz.chiword.cards;
-                data.MainWord.Type = evt_fz.chiword.type;
+                data.MainWord.Type = (WordType)evt_fz.chiword.type;
                 data.MainWord.Mark = evt_fz.chiword.mark;
                 data.WordList.Add(data.MainWord);
                 player.FangziList.Add(data.MainWord);
@@ -204,7 +204,7 @@ namespace PHZ
                 {
                     FZWord word = new FZWord();
                     word.Cards = evt_fz.fangzi1.cards;
-                    word.Type = evt_fz.fangzi1.type;
+                    word.Type = (WordType)evt_fz.fangzi1.type;
                     word.Mark = evt_fz.fangzi1.mark;
                     data.WordList.Add(word);
                     player.FangziList.Add(word);
@@ -213,7 +213,7 @@ namespace PHZ
                 {
                     FZWord word = new FZWord();
                     word.Cards = evt_fz.fagnzi2.cards;
-                    word.Type = evt_fz.fagnzi2.type;
+                    word.Type = (WordType)evt_fz.fagnzi2.type;
                     word.Mark = evt_fz.fagnzi2.mark;
                     data.WordList.Add(word);
                     player.FangziList.Add(word);
@@ -248,7 +248,7 @@ namespace PHZ
                 data.Seat = player.Seat;
                 data.MainWord = new FZWord();
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
                 data.WordList.Add(data.MainWord);
                 player.FangziList.Add(data.MainWord);
@@ -284,7 +284,7 @@ namespace PHZ
                 data.MainWord = new FZWord();
                 data.Seat = player.Seat;
                 data.MainWord.Cards = evt_fz.word.cards;
-                data.MainWord.Type = evt_fz.word.type;
+                data.MainWord.Type = (WordType)evt_fz.word.type;
                 data.MainWord.Mark = evt_fz.word.mark;
                 data.WordList.Add(data.MainWord);
                 if (data.MainWord.Type == WordType.Pao && !string.IsNullOrEmpty(data.MainWord.Mark))
@@ -353,7 +353,7 @@ namespace PHZ
             {
                 Proto.PHZGame.PHZWord word = new Proto.PHZGame.PHZWord();
                 word.cards.AddRange(fz.WordList[i].Cards);
-                word.type = fz.WordList[i].Type;
+                word.type = (Proto.PHZGame.PHZWord.phzWordType)fz.WordList[i].Type;
                 if (i == 0) msg.word = word;
                 else if (i == 1) msg.fangwords1 = word;
                 else if (i == 2) msg.fangwords2 = word;
@@ -394,7 +394,7 @@ namespace PHZ
             result.BankerSeat = (int)(pr.owner + 1);
             result.CurrenRound = (int)pr.thisround;
             result.ToalRound = (int)pr.totalround;
-            result.Type = pr.resultType;
+            result.Type = (RoomResultType)pr.resultType;
             foreach (var v in pr.players)
             {
                 Player rp = new Player();
@@ -412,7 +412,7 @@ namespace PHZ
                 rp.Cards = v.cards;
                 foreach (var f in v.words)
                 {
-                    var fz = new FZWord() { Cards = f.cards, Type = f.type };
+                    var fz = new FZWord() { Cards = f.cards, Type = (WordType)f.type };
                     rp.FangziList.Add(fz);
                 }
                 result.PlayerList.Add(rp);

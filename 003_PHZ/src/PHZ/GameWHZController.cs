@@ -4,7 +4,6 @@ using GALRALIX.Core;
 using Proto;
 using Proto.WHZGame;
 using UnityEngine;
-using Debugger;
 
 namespace PHZ
 {
@@ -12,17 +11,17 @@ namespace PHZ
     {
         public GameWHZController()
         {
-            _eventmap[(int)GameEvent.PHZWei] = OnEventPHZWei;
-            _eventmap[(int)GameEvent.PHZPao] = OnEventPHZPao;
-            _eventmap[(int)GameEvent.PHZTi] = OnEventPHZTi;
-            _eventmap[(int)GameEvent.PHZHu] = OnEventPHZHu;
-            _eventmap[(int)GameEvent.PHZPengChiTip] = OnEventPHZPengChiTip;
-            _eventmap[(int)GameEvent.PHZPeng] = OnEventPHZPengCard;
-            _eventmap[(int)GameEvent.PHZChi] = OnEventPHZChiCard;
-            _eventmap[(int)GameEvent.PHZBadCard] = OnEventPHZBadCard;
+            _eventmap[(int)evCode.WHZWaiEvent] = OnEventPHZWei;
+            _eventmap[(int)evCode.WHZPiaoEvent] = OnEventPHZPao;
+            _eventmap[(int)evCode.WHZQinEvent] = OnEventPHZTi;
+            _eventmap[(int)evCode.WHZHuEvent] = OnEventPHZHu;
+            _eventmap[(int)evCode.WHZTipEvent] = OnEventPHZPengChiTip;
+            _eventmap[(int)evCode.WHZPengEvent] = OnEventPHZPengCard;
+            _eventmap[(int)evCode.WHZChiEvent] = OnEventPHZChiCard;
+            _eventmap[(int)evCode.WHZBadCardEvent] = OnEventPHZBadCard;
 
-            _eventmap[(int)GameEvent.WHZDingShen] = OnEventWHZDingShen;
-            _eventmap[(int)GameEvent.WHZZhongShen] = OnEventWHZZhongShen;
+            _eventmap[(int)evCode.WHZDingShen] = OnEventWHZDingShen;
+            _eventmap[(int)evCode.WHZZhongShen] = OnEventWHZZhongShen;
         }
 
         protected override bool _FirstRulerFind2
@@ -60,7 +59,7 @@ namespace PHZ
                     fzData.MainWord = new FZWord();
                     fzData.Seat = player.Seat;
                     fzData.MainWord.Cards = evt_fz.word.cards;
-                    fzData.MainWord.Type = evt_fz.word.type;
+                    fzData.MainWord.Type = (WordType)evt_fz.word.type;
                     fzData.MainWord.Mark = evt_fz.word.mark + "";
                     fzData.WordList.Add(fzData.MainWord);
 
@@ -121,7 +120,7 @@ namespace PHZ
                             List<FZWord> cbList = new List<FZWord>();
                             foreach (var word in evt_tip.chiword)
                             {
-                                cbList.Add(new FZWord() { Cards = word.cards, Type = word.type });
+                                cbList.Add(new FZWord() { Cards = word.cards, Type = (WordType)word.type });
                             }
                             cbTip.MainWords.AddRange(cbList);
                             cbTip.WordsList.Add(cbList);
@@ -131,7 +130,7 @@ namespace PHZ
                             List<FZWord> tiList = new List<FZWord>();
                             foreach (var word in evt_tip.qincards)
                             {
-                                tiList.Add(new FZWord() { Cards = word.cards, Type = word.type });
+                                tiList.Add(new FZWord() { Cards = word.cards, Type = (WordType)word.type });
                             }
                             cbTip.TiWords.AddRange(tiList);
                         }
@@ -140,7 +139,7 @@ namespace PHZ
                             List<FZWord> piaoList = new List<FZWord>();
                             foreach (var word in evt_tip.piaocards)
                             {
-                                piaoList.Add(new FZWord() { Cards = word.cards, Type = word.type });
+                                piaoList.Add(new FZWord() { Cards = word.cards, Type = (WordType)word.type });
                             }
                             cbTip.paoWords.AddRange(piaoList);
                         }
@@ -164,7 +163,7 @@ namespace PHZ
                     fzData.Seat = player.Seat;
                     fzData.MainWord = new FZWord();
                     fzData.MainWord.Cards = evt_fz.word.cards;
-                    fzData.MainWord.Type = evt_fz.word.type;
+                    fzData.MainWord.Type = (WordType)evt_fz.word.type;
                     fzData.MainWord.Mark = evt_fz.word.mark + "";
                     fzData.WordList.Add(fzData.MainWord);
                     player.FangziList.Add(fzData.MainWord);
@@ -189,7 +188,7 @@ namespace PHZ
                     fzData.MainWord = new FZWord();
                     fzData.Seat = player.Seat;
                     fzData.MainWord.Cards = evt_fz.chiword.cards;
-                    fzData.MainWord.Type = evt_fz.chiword.type;
+                    fzData.MainWord.Type = (WordType)evt_fz.chiword.type;
                     fzData.MainWord.Mark = evt_fz.chiword.mark + "";
                     fzData.WordList.Add(fzData.MainWord);
                     player.FangziList.Add(fzData.MainWord);
@@ -225,7 +224,7 @@ namespace PHZ
                     fzData.MainWord = new FZWord();
                     fzData.Seat = player.Seat;
                     fzData.MainWord.Cards = evt_fz.word.cards;
-                    fzData.MainWord.Type = evt_fz.word.type;
+                    fzData.MainWord.Type = (WordType)evt_fz.word.type;
                     fzData.MainWord.Mark = evt_fz.word.mark + "";
                     fzData.WordList.Add(fzData.MainWord);
                     player.FangziList.Add(fzData.MainWord);
@@ -250,7 +249,7 @@ namespace PHZ
                     fzData.MainWord = new FZWord();
                     fzData.Seat = player.Seat;
                     fzData.MainWord.Cards = evt_fz.word.cards;
-                    fzData.MainWord.Type = evt_fz.word.type;
+                    fzData.MainWord.Type = (WordType)evt_fz.word.type;
                     fzData.MainWord.Mark = evt_fz.word.mark + "";
                     fzData.WordList.Add(fzData.MainWord);
                     fzData.LocalHuxiList.Add(new HuxiData() { Seat = player.Seat, Score = evt_fz.localHuxi });
@@ -281,16 +280,16 @@ namespace PHZ
             {
                 WHZWord word = new WHZWord();
                 word.cards.AddRange(fz.WordList[i].Cards);
-                word.type = fz.WordList[i].Type;
+                word.type = (WHZWord.whzWordType)fz.WordList[i].Type;
                 if(i == 0)
                     data.word = word;
             }
 
-           _client.Send(SendTypef.WHZSendChi, Util.Serialize(data));
+           _client.Send((int)opCode.WHZChi, Util.Serialize(data), null);
         }
         public override void SendPassCard()
         {
-            _client.Send(SendTypef.WHZSendPassCard);
+            _client.Send((int)opCode.WHZCancelHuPengChi, null, null);
         }
         public override void SendFangzi(FangziType type, object data)
         {
@@ -300,23 +299,23 @@ namespace PHZ
                     __SendChi((FangziData)data);
                     break;
                 case FangziType.Peng:
-                    _client.Send(SendTypef.WHZSendPeng);
+                    _client.Send((int)opCode.WHZPeng, null, null);
                     break;
                 case FangziType.Hu:
-                    _client.Send(SendTypef.WHZSendHu);
+                    _client.Send((int)opCode.WHZHu, null, null);
                     break;
                 case FangziType.Pao:
                     C2SWHZPiao fz = new C2SWHZPiao();
                     fz.card = ((FangziData)data).MainWord.Cards[0];
-                    _client.Send(SendTypef.WHZSendPao, Util.Serialize(fz));
+                    _client.Send((int)opCode.WHZPiao, Util.Serialize(fz), null);
                     break;
                 case FangziType.Ti:
                     C2SWHZQin fz2 = new C2SWHZQin();
                     fz2.card = ((FangziData)data).MainWord.Cards[0];
-                    _client.Send(SendTypef.WHZSendTi, Util.Serialize(fz2));
+                    _client.Send((int)opCode.WHZQin, Util.Serialize(fz2), null);
                     break;
                 case FangziType.Wei:
-                    _client.Send(SendTypef.WHZSendWei);
+                    _client.Send((int)opCode.WHZWai, null, null);
                     break;
             }
         }
@@ -330,7 +329,7 @@ namespace PHZ
         {
             C2SWHZOutCard data = new C2SWHZOutCard();
             data.card = card;
-            _client.Send(SendTypef.WHZSendOutCard, Util.Serialize(data), callback);
+            _client.Send((int)opCode.WHZOutCard, Util.Serialize(data), callback);
         }
 
         protected override RoomResult GetRoomResult(EventZPResult evt_result)
@@ -346,7 +345,7 @@ namespace PHZ
             r.BankerSeat = pr.owner + 1;
             r.CurrenRound = pr.thisround;
             r.ToalRound = pr.totalround;
-            r.Type = pr.resultType;
+            r.Type = (RoomResultType)pr.resultType;
             foreach (var resultPlayer in pr.players)
             {
                 Player player = new Player();
@@ -368,7 +367,7 @@ namespace PHZ
 
                 foreach (var fz in resultPlayer.words)
                 {
-                    FZWord word = new FZWord() { Cards = fz.cards, Type = fz.type };
+                    FZWord word = new FZWord() { Cards = fz.cards, Type = (WordType)fz.type };
                     player.FangziList.Add(word);
                 }
 
@@ -380,7 +379,7 @@ namespace PHZ
                     r.HuData.DianPaoSeat = pr.fangpaoseat + 1;
                     r.HuData.Card = resultPlayer.huData.hucard;
                     r.HuData.Cardtype = resultPlayer.huData.hucardtype;
-                    r.HuData.whzHuType = resultPlayer.huData.huType;
+                    r.HuData.whzHuType = resultPlayer.huData.huType.ConvertAll(t => (eWHZHuType)t);
                     // 0 表示毛胡 1--10 表示番数，-1--- -10 表示倍数
                     r.HuData.Type = resultPlayer.huData.huType == null || resultPlayer.huData.huType.Count == 0 ? 0 : (int)resultPlayer.huData.huType[0];
                     r.HuData.Beishu = resultPlayer.huData.beishu;

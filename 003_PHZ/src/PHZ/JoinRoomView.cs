@@ -1,11 +1,10 @@
 using GALRALIX.Core;
 using Proto;
-using DS.ThreeGame;
 using FairyGUI;
 
 namespace PHZ {
     /*加入房间 */
-    public class JoinRoomView : EventDispatcher {
+    public class JoinRoomView : FairyGUI.EventDispatcher {
         private const string KEY_DEL = "del";
         private const string KEY_CLEAR = "c";
         private GComponent _view;

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using GALRALIX.Core;
 using FairyGUI;
-using Message.IDIP.Protocol;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -2,7 +2,7 @@ using System;
 using GALRALIX.Core;
 using Proto;
 using UnityEngine;
-using Debugger;
+using Debugger = GALRALIX.Core;
 
 namespace PHZ
 {
@@ -46,7 +46,7 @@ namespace PHZ
             data.headimgurl = user.HeadUrl;
             NetClient client = NetManager.GetNetClient(ControllerManager.NetClientID);
             Debugger.Debugger.Log("发送登陆:");
-            client.Send(SendTypef.Login, Util.Serialize(data), response =>
+            client.Send((int)opCode.UserLogin, Util.Serialize(data), response =>
             {
                 
                 var evt_data = Util.Deserialize<S2CLogin>(response.MessageData.Data);

@@ -1,6 +1,5 @@
 using GALRALIX.Core;
 using FairyGUI;
-using Message.IDIP.Protocol;
 using UnityEngine;
 
 namespace PHZ

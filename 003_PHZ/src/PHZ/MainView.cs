@@ -107,7 +107,7 @@ namespace PHZ
 					}
 					if (_room.CurnrenState == StateType.Ready)
 					{
-						ViewManager.ChangeView(ViewType.HALL);
+						ViewManager.ChangeView(ViewManager.View_Lobby);
 					}
 
 				});
@@ -515,7 +515,7 @@ namespace PHZ
 		   if (roomResult.CurrenRound == roomResult.ToalRound || roomResult.Type == RoomResultType.RoomBreak)
 		   {
 
-			   ViewManager.ChangeView(ViewType.HALL);
+			   ViewManager.ChangeView(ViewManager.View_Lobby);
 		   }
 
 	   });

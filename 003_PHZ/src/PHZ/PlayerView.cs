@@ -483,7 +483,7 @@ namespace PHZ
         {
             _biaoqing.icon = url;
          
-            MainView  _mainView = ViewManager.GetView<MainView>(UIViewType.Main);
+            MainView  _mainView = ViewManager.GetView<MainView>(ViewManager.View_Main);
             _mainView.StartCoroutine(WaitBiaoqing());
 
         }

@@ -87,7 +87,7 @@ namespace PHZ
                 PlayerPrefs.DeleteKey("OpenID");
  
                 NetManager.KillAllConnection();
-                ViewManager.ChangeView(UIViewType.Login);
+                ViewManager.ChangeView(ViewManager.View_Login);
                 HideImmediately();
             });
         }

@@ -61,6 +61,7 @@ public class SimulateClient : IScoketLayer
 
     public void OnOperationResponse(Message msg, object data, int returnCode = 0, string debugMessgae = "")
     {
+        byte[] _data = data != null ? Util.Serialize(data) : null;
         lock (_lock)
         {
             _messageQueue.Add(() =>
@@ -71,9 +72,8 @@ public class SimulateClient : IScoketLayer
                     messageResponse.MessageData = msg;
                     messageResponse.ReturnCode = returnCode;
                     messageResponse.DebugMessage = debugMessgae;
-                    if (returnCode == 0)
+                    if (_data != null)
                     {
-                        byte[] _data = Util.Serialize(data);
                         msg.Data = _data;
                     }
                     msg.CallBack(messageResponse);
@@ -84,6 +84,7 @@ public class SimulateClient : IScoketLayer
 
     public void OnOperationEvent(int returnCode, object data, string debugMessgae = "")
     {
+        byte[] _data = data != null ? Util.Serialize(data) : null;
         lock (_lock)
         {
             _messageQueue.Add(() =>
@@ -91,7 +92,6 @@ public class SimulateClient : IScoketLayer
                 MessageResponse e = MessageResponse.Get();
                 Message msg = Message.Get();
                 e.OperationCode = returnCode;
-                byte[] _data = Util.Serialize(data);
                 msg.Data = _data;
                 e.MessageData = msg;
                 e.DebugMessage = debugMessgae;

@@ -11,6 +11,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using PHZ;
+using Debugger = GALRALIX.Core.Debugger;
 
 namespace PHZ
 {

@@ -1,4 +1,4 @@
-namespace ProtoBuf.Meta {
+using ProtoBuf.Meta;
     using ProtoBuf;
     using System;
     using System.Collections.Generic;
@@ -316,16 +316,16 @@ namespace ProtoBuf.Meta {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Proto.EventPlayerState), obj.GetType());
             }
             Proto.onlineState tmp0 = obj.state;
-            if ((tmp0 != Proto.onlineState.OFFLINE)) {
+            if ((tmp0 != Proto.onlineState.Unknown)) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 Proto.onlineState tmp = tmp0;
-                if ((tmp == Proto.onlineState.OFFLINE)) {
+                if ((tmp == Proto.onlineState.Unknown)) {
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 }
-                else if ((tmp == Proto.onlineState.BREAK)) {
+                else if ((tmp == Proto.onlineState.Online)) {
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 }
-                else if ((tmp == Proto.onlineState.ONLINE)) {
+                else if ((tmp == Proto.onlineState.Offline)) {
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 }
                 else {
@@ -354,13 +354,13 @@ namespace ProtoBuf.Meta {
                     }
                     int token0 = source.ReadInt32();
                     if ((token0 == 0)) {
-                        iter = Proto.onlineState.OFFLINE;
+                        iter = Proto.onlineState.Unknown;
                     }
                     else if ((token0 == 1)) {
-                        iter = Proto.onlineState.BREAK;
+                        iter = Proto.onlineState.Online;
                     }
                     else if ((token0 == 2)) {
-                        iter = Proto.onlineState.ONLINE;
+                        iter = Proto.onlineState.Offline;
                     }
                     else {
                         source.ThrowEnumException(typeof(Proto.onlineState), token0);
@@ -688,4 +688,3 @@ namespace ProtoBuf.Meta {
         }
         #pragma warning restore CS0675
     }
-}

@@ -9,6 +9,9 @@ using System.Collections;
 
 namespace GALRALIX.Core
 {
+    // A listener delegate that receives a single DSEvent argument.
+    public delegate void EventListenerDelegate(DSEvent evt);
+
 	public class EventDispatcher
 	{
         object _target;

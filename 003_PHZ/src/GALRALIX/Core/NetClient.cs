@@ -188,12 +188,12 @@ namespace GALRALIX.Core
                 }
                 _connect = true;
                 // A saved "RefreshToken" key starts sign-in at once through loginView.WXLogin.
-                // Without one, only DebugMode.OffLine enables it, through EnableWXLogin.
+                // Without one, only DebugType.OffLine enables it, through EnableWXLogin.
                 if (PlayerPrefs.HasKey("RefreshToken"))
                 {
                     PHZ.WXCallBack.Instance.loginView.WXLogin();
                 }
-                else if (GameApplication.Instance.debug == DebugMode.OffLine)
+                else if (GameApplication.Instance.debug == DebugType.OffLine)
                 {
                     PHZ.WXCallBack.Instance.loginView.EnableWXLogin();
                 }
