@@ -35,11 +35,11 @@ namespace Stubs.WebServer
         private Thread _thread;
 
         /// <param name="initJsonPath">the document init.php answers; default init.json beside the program</param>
-        /// <param name="voiceFolder">where uploaded voice files go; default WebServer/voice in the current directory</param>
+        /// <param name="voiceFolder">where uploaded voice files go; default WebServer/voice beside the program</param>
         public WebServerStandIn(string initJsonPath = null, string voiceFolder = null)
         {
             InitJsonPath = initJsonPath ?? Path.Combine(AppContext.BaseDirectory, "init.json");
-            VoiceFolder = voiceFolder ?? Path.Combine(Directory.GetCurrentDirectory(), "WebServer", "voice");
+            VoiceFolder = voiceFolder ?? Path.Combine(AppContext.BaseDirectory, "WebServer", "voice");
         }
 
         public string InitJsonPath { get; private set; }

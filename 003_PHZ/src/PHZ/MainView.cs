@@ -23,7 +23,8 @@ namespace PHZ
 		string[] btnString = new string[]{
 			"phz",
 			"whz",
-			"lx"
+			"lx",
+			"lfd"
 		};
 
 		private static int[] arrow_rot_4 = new int[] { 180, 90, 0, -90 };
