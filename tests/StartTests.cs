@@ -27,14 +27,33 @@ public class StartTests : IDisposable
         _init = Path.GetTempFileName();
         File.WriteAllText(_init, "{\"version\":\"1.0\",\"mustupdate\":\"0\",\"iosversion\":\"1.0\",\"shareurl\":\"\",\"maintain\":\"" + maintain
             + "\",\"android\":\"\",\"ios\":\"\",\"servers\":{\"ip\":[\"127.0.0.1\",\"127.0.0.2\"],\"id\":[\"10\",\"11\"],\"people\":[\"3\",\"0\"]}}");
-        _web = new WebServerStandIn(_init);
-        _web.Start();
+        _web = StartWeb(_init);
         Host.Reset();
         ControllerManager.NetConnectNum = 0;    // a new run: no connection made yet
         PlayerPrefs.DeleteKey("RefreshToken");
         GameApplication app = Program.CreateScene(gameType, DebugType.OffLine, 1.0f);
         Until(() => app.serverIp.Count > 0);
         return app;
+    }
+
+    // The web server stand-in on a free port, with the WWW host mapping pointed at it, so that test
+    // runs side by side don't share the program's port.
+    internal static WebServerStandIn StartWeb(string init)
+    {
+        System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        WebServerStandIn web = new WebServerStandIn(init);
+        web.Start(port);
+        string hosts = string.Empty;
+        foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "hosts.txt")))
+        {
+            if (line.Contains("=") && !line.StartsWith("#"))
+                hosts += line.Substring(0, line.IndexOf('=')) + "=" + web.Url.TrimEnd('/') + ";";
+        }
+        Environment.SetEnvironmentVariable("PHZ_HOSTS", hosts);
+        return web;
     }
 
     public void Dispose()
