@@ -998,6 +998,15 @@ namespace Proto
 			get { return _whzResult; }
 			set { _whzResult = value; }
 		}
+
+		private global::Proto.LHQGame.LHQResult _lhqResult = null;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = "lhqResult", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public global::Proto.LHQGame.LHQResult lhqResult
+		{
+			get { return _lhqResult; }
+			set { _lhqResult = value; }
+		}
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{
 			return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

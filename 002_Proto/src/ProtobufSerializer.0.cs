@@ -906,6 +906,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 			Write(instance.whzResult, w);
 			ProtoWriter.EndSubItem(token, w);
 		}
+		if (instance.lhqResult != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, w);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.lhqResult, w);
+			Write(instance.lhqResult, w);
+			ProtoWriter.EndSubItem(token, w);
+		}
 		ProtoWriter.AppendExtensionData(instance, w);
 	}
 
@@ -943,6 +950,21 @@ public sealed partial class ProtobufSerializer : TypeModel
 				if (value != null)
 				{
 					instance.whzResult = value;
+				}
+				break;
+			}
+			case 3:
+			{
+				if (instance == null)
+				{
+					ProtoReader.NoteObject(instance = new global::Proto.BattleResult(), r);
+				}
+				SubItemToken token = ProtoReader.StartSubItem(r);
+				global::Proto.LHQGame.LHQResult value = Read(instance.lhqResult, r);
+				ProtoReader.EndSubItem(token, r);
+				if (value != null)
+				{
+					instance.lhqResult = value;
 				}
 				break;
 			}

@@ -117,6 +117,18 @@ namespace FairyGUI
 			return true;
 		}
 
+		// Whether the object is on the screen: under a root, and shown (itself, its group, its display
+		// gear and every parent).
+		public static bool OnScreen(GObject obj)
+		{
+			if (obj == null || obj.disposed || !Shown(obj))
+				return false;
+			GObject root = obj;
+			while (root.parent != null)
+				root = root.parent;
+			return Roots().Contains(root as GComponent);
+		}
+
 		public static void Click(GObject obj)
 		{
 			if (!Touchable(obj, "Click"))

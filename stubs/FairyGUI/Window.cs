@@ -1,7 +1,8 @@
 /*
  * Stand-in for FairyGUI's Window: a component shown on GRoot around a content pane. The first Show
  * runs OnInit at once, then DoShowAnimation (by default it calls OnShown); Hide runs DoHideAnimation
- * (by default HideImmediately). frame is the content pane's child named "frame".
+ * (by default HideImmediately). frame is the content pane's child named "frame"; a tap on the frame's
+ * "closeButton" hides the window.
  */
 namespace FairyGUI
 {
@@ -32,6 +33,9 @@ namespace FairyGUI
 					AddChild(value);
 					SetSize(value.width, value.height);
 					_frame = value.GetChild("frame") as GComponent;
+					GObject close = _frame != null ? _frame.GetChild("closeButton") : null;
+					if (close != null)
+						close.onClick.Add(Hide);
 				}
 			}
 		}

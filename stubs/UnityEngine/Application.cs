@@ -22,11 +22,16 @@ namespace UnityEngine
 
         public static bool runInBackground { get; set; }
 
+        /// <summary>Stand-in addition (not Unity API): when set, platform answers this instead of PHZ_PLATFORM (for tests).</summary>
+        public static RuntimePlatform? platformOverride;
+
         /// <summary>Android or IPhonePlayer when PHZ_PLATFORM names them, the desktop player otherwise.</summary>
         public static RuntimePlatform platform
         {
             get
             {
+                if (platformOverride.HasValue)
+                    return platformOverride.Value;
                 string p = Environment.GetEnvironmentVariable("PHZ_PLATFORM");
                 if (string.Equals(p, "Android", StringComparison.OrdinalIgnoreCase))
                     return RuntimePlatform.Android;

@@ -72,7 +72,7 @@ namespace PHZ {
 						this._view.GetChild ("txt4").text = result.HuData.Beishu != 10000 ? result.HuData.Beishu.ToString () :  DataManager.CurrenRoom.whzOption.fengding.ToString();
 					}
 				}
-				if(player.Seat == DataManager.CurrenRoom.SelfPlayer.Seat) {
+				if(player.SelfUser.Id == DataManager.SelfUser.Id) {
 					this._view.GetChild ("txt5").text = player.CurrenHuxi.ToString ();
 				}
 			}

@@ -271,6 +271,10 @@ namespace PHZ
                     {
                         roomResult = ((GamePHZController)ControllerManager.GetController<GameController>()).GetPHZRoomResult(res.record.phzResult);
                     }
+                    else if (GameApplication.Instance.gameType == GameType.LiuHuZi)
+                    {
+                        roomResult = ((GameLHQController)ControllerManager.GetController<GameController>()).GetPHZRoomResult(res.record.lhqResult);
+                    }
                     else
                     {
                         roomResult = ((GameWHZController)ControllerManager.GetController<GameController>()).GetWHZRoomResult(res.record.whzResult);

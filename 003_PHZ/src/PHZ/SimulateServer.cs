@@ -198,12 +198,13 @@ public class SimulateServer
             player.state = onlineState.Online;
             player.headimgurl = userInfo.headimgurl;
             player.sex = userInfo.sex;
-            userInfo.game = _desk.id;
             _playerMap.Add(userInfo.unionid, player);
             if (seat == 0)
                 _desk.players.Add(player);  //其他玩家随后进入
             seat++;
         }
+        if (_self != null)
+            _self.game = _desk.id;
         res.zpDesk = _desk;
         _client.OnOperationResponse(msg, res);
 
@@ -257,7 +258,6 @@ public class SimulateServer
             player.state = onlineState.Online;
             player.headimgurl = userInfo.headimgurl;
             player.sex = userInfo.sex;
-            userInfo.game = _desk.id;
 
             int countBad = random.Next(1, 7);
             for (int i = 0; i < countBad; i++)
@@ -290,6 +290,8 @@ public class SimulateServer
         }
 
         RandomCard(true);
+        if (_self != null)
+            _self.game = _desk.id;
         S2CJoinRoom res = new S2CJoinRoom();
         res.desk = _desk;
         _client.OnOperationResponse(msg, res);
@@ -440,6 +442,8 @@ public class SimulateServer
         res.record = new BattleResult();
         if ((_desk != null ? _desk.gameType : ConfigType()) == gameType.PENGHUZI)
             res.record.phzResult = GetRoomResult();
+        else if ((_desk != null ? _desk.gameType : ConfigType()) == gameType.LIUHUQIANG)
+            res.record.lhqResult = GetLHQResult(0, 1, 0);
         else
             res.record.whzResult = GetWHZResult(0, 1, 0);
         Thread.Sleep(10);
@@ -1299,10 +1303,10 @@ public class SimulateServer
     private LHQResult GetLHQResult(int huseat, int paoseat, int type)
     {
         LHQResult result = new LHQResult();
-        result.id = _desk.id;
-        result.owner = _desk.owner;
-        result.thisround = _desk.currentRound;
-        result.totalround = _desk.round;
+        result.id = _desk != null ? _desk.id : 100000 + random.Next(1001, 9999);
+        result.owner = _desk != null ? _desk.owner : 0;
+        result.thisround = _desk != null ? _desk.currentRound : 1;
+        result.totalround = _desk != null ? _desk.round : 8;
         result.showfinal = result.thisround >= result.totalround || type == (int)gameResultType.JieSan;
         result.resultType = (gameResultType)type;
         result.hupaiseat = huseat;

@@ -44,7 +44,7 @@ namespace PHZ
         {
             Debugger.Log("CheckAccessToken = ");
             // Does nothing unless both the access token and the open id are set.
-            if (WXData.AccessToken != string.Empty && WXData.OpenID != string.Empty)
+            if (!string.IsNullOrEmpty(WXData.AccessToken) && !string.IsNullOrEmpty(WXData.OpenID))
             {
                 StartCoroutine(WXCheckToken());
             }

@@ -189,11 +189,12 @@ namespace GALRALIX.Core
                 _connect = true;
                 // A saved "RefreshToken" key starts sign-in at once through loginView.WXLogin.
                 // Without one, only DebugType.OffLine enables it, through EnableWXLogin.
-                if (PlayerPrefs.HasKey("RefreshToken"))
+                // After a login (loginView cleared), the view shown logs in again on "connect".
+                if (PHZ.WXCallBack.Instance.loginView != null && PlayerPrefs.HasKey("RefreshToken"))
                 {
                     PHZ.WXCallBack.Instance.loginView.WXLogin();
                 }
-                else if (GameApplication.Instance.debug == DebugType.OffLine)
+                else if (PHZ.WXCallBack.Instance.loginView != null && GameApplication.Instance.debug == DebugType.OffLine)
                 {
                     PHZ.WXCallBack.Instance.loginView.EnableWXLogin();
                 }

@@ -1,0 +1,264 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using FairyGUI;
+using PHZ;
+using Stubs.WebServer;
+using UnityEngine;
+using Xunit;
+
+// The jobs that rest on a phone platform, the sign-in service, the microphone and the debug overlay:
+// the host example's scene with the web server stand-in (own port, mapped through PHZ_HOSTS) and the
+// platform set to Android; the phone's native side speaks through the host's `send`.
+[Collection("Scene")]
+public class PlatformTests : IDisposable
+{
+    private WebServerStandIn _web;
+    private string _init;
+    private readonly List<string> _java = new List<string>();
+    private readonly List<string> _exceptions = new List<string>();
+
+    private GameApplication Start(DebugType debug, RuntimePlatform platform, string version = "1.0", string mustupdate = "0")
+    {
+        _init = Path.GetTempFileName();
+        File.WriteAllText(_init, "{\"version\":\"" + version + "\",\"mustupdate\":\"" + mustupdate + "\",\"iosversion\":\"" + version
+            + "\",\"shareurl\":\"http://share.example/phz\",\"maintain\":\"\",\"android\":\"http://apk.example/phz.apk\",\"ios\":\"\","
+            + "\"servers\":{\"ip\":[\"127.0.0.1\"],\"id\":[\"10\"],\"people\":[\"3\"]}}");
+        _web = new WebServerStandIn(_init, Path.Combine(Path.GetTempPath(), "phz-voice-" + Guid.NewGuid().ToString("N")));
+        int port = FreePort();
+        _web.Start(port);
+        string to = "=http://127.0.0.1:" + port;
+        Environment.SetEnvironmentVariable("PHZ_HOSTS", "http://203.0.113.10:88" + to + ";https://api.weixin.qq.com" + to);
+        Application.platformOverride = platform;
+        Host.Reset();
+        GALRALIX.Core.NetManager.KillAllConnection();     // the connections of an earlier run end with it
+        DataManager.SelfUser = new User();
+        DataManager.CurrenRoom = null;
+        ControllerManager.NetConnectNum = 0;
+        typeof(SimulateServer).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Application.logMessageReceived += OnLog;
+        PlayerPrefs.DeleteKey("RefreshToken");
+        GameApplication app = Program.CreateScene(GameType.PenHuZi, debug, 1.0f);
+        Until(() => app.serverIp.Count > 0);
+        return app;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        Application.platformOverride = null;
+        Environment.SetEnvironmentVariable("PHZ_HOSTS", null);
+        PlayerPrefs.DeleteKey("RefreshToken");
+        if (_web != null)
+        {
+            _web.Stop();
+            Directory.Delete(_web.VoiceFolder, true);
+        }
+        if (_init != null)
+            File.Delete(_init);
+        Assert.True(_exceptions.Count == 0, string.Join("\n", _exceptions));
+    }
+
+    // What the client asks of the phone's Java side (the AndroidJavaObject stand-in logs each call);
+    // an exception the loop logs fails the test at Dispose.
+    private void OnLog(string condition, string stackTrace, LogType type)
+    {
+        if (type == LogType.Exception)
+            _exceptions.Add(condition + "\n" + stackTrace);
+        const string activity = "[Java] com.unity3d.player.UnityPlayer.currentActivity.";
+        if (condition.StartsWith(activity))
+            _java.Add(condition.Substring(activity.Length));
+    }
+
+    private static GObject On(string path)
+    {
+        return StageInput.Find(path);
+    }
+
+    private static void Until(Func<bool> done)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!done() && watch.ElapsedMilliseconds < 10000)
+        {
+            Host.Step();
+            Thread.Sleep(5);
+        }
+        Assert.True(done(), "timed out");
+    }
+
+    private static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    private static void TestLogin(string unionid, int user)
+    {
+        Program.Execute("click btn_connect");
+        Until(() => On("Main/btn_login").visible);
+        Program.Execute("type tex_unionid " + unionid);
+        Program.Execute("page Main user " + user);
+        Program.Execute("click btn_login");
+    }
+
+    [Fact]
+    public void ASavedSignInThatNoLongerRefreshesAsksWeChatAgainAndItsCodeReachesTheLobby()
+    {
+        Start(DebugType.OffLine, RuntimePlatform.Android);
+        PlayerPrefs.SetString("RefreshToken", "revoked");
+        PlayerPrefs.SetString("AccessToken", "revoked");
+        PlayerPrefs.SetString("OpenID", "o-revoked");
+
+        Program.Execute("click btn_connect");
+        Until(() => _java.Contains("WeChatLogin(\"\")"));
+        // The phone's WeChat app answers the Java side, which hands the code on.
+        Program.Execute("send WXCallBack WXGetToken test1");
+        Until(() => On("Main/tex_name") != null);
+
+        Assert.Equal("测试1", On("Main/tex_name").text);
+        Assert.Equal("1007", On("Main/tex_pid").text);
+        Assert.Equal("test1", DataManager.SelfUser.Unionid);
+        Assert.NotEqual("revoked", PlayerPrefs.GetString("RefreshToken"));
+    }
+
+    [Fact]
+    public void ASavedRefreshTokenSignsInAtConnectAndRenewsAnExpiredAccessToken()
+    {
+        Start(DebugType.OffLine, RuntimePlatform.Android);
+        // Tokens of an earlier start for union id test3, its access token since gone stale.
+        WWW earlier = new WWW(WXData.GetApplyTokenURL("test3"));
+        Until(() => earlier.isDone);
+        Hashtable tokens = (Hashtable)MiniJSON.Json.Deserialize(earlier.text);
+        PlayerPrefs.SetString("RefreshToken", (string)tokens["refresh_token"]);
+        PlayerPrefs.SetString("AccessToken", "expired");
+        PlayerPrefs.SetString("OpenID", (string)tokens["openid"]);
+
+        Program.Execute("click btn_connect");
+        Until(() => On("Main/tex_name") != null);
+
+        Assert.Equal("测试3", On("Main/tex_name").text);
+        Assert.NotEqual("expired", PlayerPrefs.GetString("AccessToken"));
+    }
+
+    [Fact]
+    public void AnOfferedUpdateDownloadsOnOkAndShowsTheProgressOfTheNativeSide()
+    {
+        Start(DebugType.OffLine, RuntimePlatform.Android, "1.5", "0");
+        Assert.Equal("当前版本(v1)过低，是否升级至最新版本？", On("message").text);
+        Assert.False(On("Main/process").visible);
+
+        Program.Execute("click btn_ok");
+        Until(() => _java.Contains("DownloadApk(\"http://apk.example/phz.apk\")"));
+        Assert.True(On("Main/process").visible);
+        Assert.Equal("正在更新...", On("Main/tex_tip").text);
+
+        Program.Execute("send PlatformAndroid DownloadUpdate 42");
+        Assert.Equal(42, ((GProgressBar)On("Main/process")).value);
+    }
+
+    [Fact]
+    public void AForcedUpdateDownloadsWithoutAsking()
+    {
+        Start(DebugType.OffLine, RuntimePlatform.Android, "1.5", "1");
+        Until(() => _java.Contains("DownloadApk(\"http://apk.example/phz.apk\")"));
+
+        Assert.Null(On("btn_ok"));
+        Assert.True(On("Main/process").visible);
+    }
+
+    [Fact]
+    public void AVoiceMessageIsRecordedUploadedEchoedAndPlayed()
+    {
+        GameApplication app = Start(DebugType.OffLine, RuntimePlatform.Android);
+        Record.voiceDic.Clear();
+        TestLogin("test", 0);
+        Until(() => On("Main/btn_crateroom1") != null);
+        Program.Execute("click btn_crateroom1");
+        Program.Execute("click btn_createroom");
+        Until(() => On("btn_audio_record") != null);
+
+        Program.Execute("down btn_audio_record");
+        for (int i = 0; i < 45; i++)       // 1.5 s of the frame clock
+            Host.Step();
+        Program.Execute("up btn_audio_record");
+        int seat = DataManager.CurrenRoom.SelfPlayer.Seat;
+        Until(() => Record.voiceDic.ContainsKey(seat));
+
+        string[] uploaded = Directory.GetFiles(_web.VoiceFolder);
+        Assert.Single(uploaded);
+        byte[] wav = File.ReadAllBytes(uploaded[0]);
+        Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(wav, 0, 4));
+        Assert.Equal(44 + 2 * (int)(Record.voiceDic[seat].length * 8000), wav.Length);
+        Assert.Equal(0.1f, app.musicSource.volume);
+
+        // Another player's note is not held here: it is downloaded from the web server and played.
+        File.Copy(uploaded[0], Path.Combine(_web.VoiceFolder, "other.wav"));
+        int other = seat % 4 + 1;
+        ControllerManager.GetController<GameController>().SendInteraction(other, 2, "other.wav");
+        Until(() => Record.voiceDic.ContainsKey(other));
+        Assert.Equal("other.wav", Record.voiceDic[other].name);
+        Assert.Equal(Record.voiceDic[seat].samples, Record.voiceDic[other].samples);
+    }
+
+    [Fact]
+    public void TheLobbyLinkAndAScreenShotAreSharedThroughTheNativeSide()
+    {
+        Start(DebugType.OffLine, RuntimePlatform.Android);
+        TestLogin("test", 0);
+        Until(() => On("Main/btn_share") != null);
+        Program.Execute("click btn_share");
+        Assert.Equal("ShareLink(\"http://share.example/phz\", \"【永乐碰胡】\", \"永乐碰胡，大家都玩疯啦，快来一起愉快的玩耍啊~\")", _java[_java.Count - 1]);
+
+        string shot = Path.Combine(Application.persistentDataPath, "screenshot.jpg");
+        string thumb = Path.Combine(Application.persistentDataPath, "thumb.jpg");
+        File.Delete(shot);
+        File.Delete(thumb);
+        Program.Execute("send GameApplication ShareScreenShot");
+        Until(() => _java[_java.Count - 1].StartsWith("ShareScreenShot("));
+
+        Assert.Equal("ShareScreenShot(\"" + Application.persistentDataPath + "\")", _java[_java.Count - 1]);
+        Assert.Equal(1280, SixLabors.ImageSharp.Image.Identify(shot).Width);
+        var small = SixLabors.ImageSharp.Image.Identify(thumb);
+        Assert.Equal(new[] { 134, 75 }, new[] { small.Width, small.Height });
+    }
+
+    [Fact]
+    public void ThePrintDebugOverlayShowsTheLastTenLogLines()
+    {
+        Start(DebugType.PrintDebug, RuntimePlatform.Android);
+        Host.Step();
+        Assert.Contains("SvrVersion:1.0  /  ClientVersion1", GUI.lastFrameText);
+
+        for (int i = 1; i <= 10; i++)
+            UnityEngine.Debug.Log("line " + i);
+        Host.Step();
+        Assert.DoesNotContain("SvrVersion", GUI.lastFrameText);
+        Assert.StartsWith("line 1\n", GUI.lastFrameText);
+        Assert.Contains("line 10\n", GUI.lastFrameText);
+    }
+
+    [Fact]
+    public void AnUnknownUserAtTestLoginIsAnsweredAndMayTryAgain()
+    {
+        Start(DebugType.OffLine, RuntimePlatform.Android);
+        TestLogin("nobody", 0);
+        Until(() => On("message") != null);
+
+        Assert.Equal("用户不存在:nobody1", On("message").text);
+        Assert.True(On("Main/btn_login").visible);
+        Program.Execute("click btn_ok");
+        Program.Execute("type tex_unionid test");
+        Program.Execute("click btn_login");
+        Until(() => On("Main/tex_name") != null);
+        Assert.Equal("测试1", On("Main/tex_name").text);
+    }
+}
