@@ -1,11 +1,8 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Threading;
 using GALRALIX.Core;
 using PHZ;
-using UnityEngine;
 using Xunit;
+using static SceneHelper;
 
 // The client's own classes as the program joins them: sign-in through LoginController over the
 // offline connection (NetClient with a SimulateClient, answered by SimulateServer), and the hand
@@ -13,17 +10,6 @@ using Xunit;
 [Collection("Scene")]
 public class ClientTests
 {
-    private static void Until(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done() && watch.ElapsedMilliseconds < 10000)
-        {
-            Host.Step();
-            Thread.Sleep(10);
-        }
-        Assert.True(done(), "timed out");
-    }
-
     private static MessageResponse Login(string unionid)
     {
         DataManager.SelfUser.Unionid = unionid;
@@ -36,15 +22,7 @@ public class ClientTests
     [Fact]
     public void LoginFillsTheSelfUserWithWhatTheServerGave()
     {
-        Host.Reset();
-        PlayerPrefs.DeleteKey("RefreshToken");
-        GameApplication app = Program.CreateScene(GameType.PenHuZi, DebugType.OffLine, 1.0f);
-        Host.Step();
-        // The game server init.php names (the offline connection goes to SimulateServer whatever it is).
-        app.serverIp.Add("127.0.0.1");
-        app.serverID.Add("10");
-        GameApplication.maintain = false;
-        try
+        using (new SceneHelper(GameType.PenHuZi))
         {
             ControllerManager.ConnectServer();
             Until(() => NetManager.GetNetClient(ControllerManager.NetClientID).IsConnected);
@@ -58,10 +36,6 @@ public class ClientTests
             Assert.Equal(1008, DataManager.SelfUser.Id);
             Assert.Equal("测试2", DataManager.SelfUser.Nickname);
             Assert.Equal("test2", DataManager.SelfUser.Unionid);
-        }
-        finally
-        {
-            ControllerManager.KillConnection();
         }
     }
 

@@ -1,17 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using FairyGUI;
 using PHZ;
-using Stubs.WebServer;
 using UnityEngine;
 using Xunit;
+using static SceneHelper;
 
 // The jobs that rest on a phone platform, the sign-in service, the microphone and the debug overlay:
 // the host example's scene with the web server stand-in (own port, mapped through PHZ_HOSTS) and the
@@ -19,86 +14,29 @@ using Xunit;
 [Collection("Scene")]
 public class PlatformTests : IDisposable
 {
-    private WebServerStandIn _web;
-    private string _init;
+    private SceneHelper _scene;
     private readonly List<string> _java = new List<string>();
-    private readonly List<string> _exceptions = new List<string>();
 
     private GameApplication Start(DebugType debug, RuntimePlatform platform, string version = "1.0", string mustupdate = "0")
     {
-        _init = Path.GetTempFileName();
-        File.WriteAllText(_init, "{\"version\":\"" + version + "\",\"mustupdate\":\"" + mustupdate + "\",\"iosversion\":\"" + version
-            + "\",\"shareurl\":\"http://share.example/phz\",\"maintain\":\"\",\"android\":\"http://apk.example/phz.apk\",\"ios\":\"\","
-            + "\"servers\":{\"ip\":[\"127.0.0.1\"],\"id\":[\"10\"],\"people\":[\"3\"]}}");
-        _web = new WebServerStandIn(_init, Path.Combine(Path.GetTempPath(), "phz-voice-" + Guid.NewGuid().ToString("N")));
-        int port = FreePort();
-        _web.Start(port);
-        string to = "=http://127.0.0.1:" + port;
-        Environment.SetEnvironmentVariable("PHZ_HOSTS", "http://203.0.113.10:88" + to + ";https://api.weixin.qq.com" + to);
-        Application.platformOverride = platform;
-        Host.Reset();
-        GALRALIX.Core.NetManager.KillAllConnection();     // the connections of an earlier run end with it
-        DataManager.SelfUser = new User();
-        DataManager.CurrenRoom = null;
-        ControllerManager.NetConnectNum = 0;
-        typeof(SimulateServer).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Application.logMessageReceived += OnLog;
-        PlayerPrefs.DeleteKey("RefreshToken");
-        GameApplication app = Program.CreateScene(GameType.PenHuZi, debug, 1.0f);
-        Until(() => app.serverIp.Count > 0);
-        return app;
+        _scene = new SceneHelper(GameType.PenHuZi, debug, InitJson(version, mustupdate), platform);
+        return _scene.App;
     }
 
     public void Dispose()
     {
         Application.logMessageReceived -= OnLog;
-        Application.platformOverride = null;
-        Environment.SetEnvironmentVariable("PHZ_HOSTS", null);
-        PlayerPrefs.DeleteKey("RefreshToken");
-        if (_web != null)
-        {
-            _web.Stop();
-            Directory.Delete(_web.VoiceFolder, true);
-        }
-        if (_init != null)
-            File.Delete(_init);
-        Assert.True(_exceptions.Count == 0, string.Join("\n", _exceptions));
+        if (_scene != null)
+            _scene.Dispose();
     }
 
-    // What the client asks of the phone's Java side (the AndroidJavaObject stand-in logs each call);
-    // an exception the loop logs fails the test at Dispose.
+    // What the client asks of the phone's Java side (the AndroidJavaObject stand-in logs each call).
     private void OnLog(string condition, string stackTrace, LogType type)
     {
-        if (type == LogType.Exception)
-            _exceptions.Add(condition + "\n" + stackTrace);
         const string activity = "[Java] com.unity3d.player.UnityPlayer.currentActivity.";
         if (condition.StartsWith(activity))
             _java.Add(condition.Substring(activity.Length));
-    }
-
-    private static GObject On(string path)
-    {
-        return StageInput.Find(path);
-    }
-
-    private static void Until(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done() && watch.ElapsedMilliseconds < 10000)
-        {
-            Host.Step();
-            Thread.Sleep(5);
-        }
-        Assert.True(done(), "timed out");
-    }
-
-    private static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
     }
 
     private static void TestLogin(string unionid, int user)
@@ -193,7 +131,7 @@ public class PlatformTests : IDisposable
         int seat = DataManager.CurrenRoom.SelfPlayer.Seat;
         Until(() => Record.voiceDic.ContainsKey(seat));
 
-        string[] uploaded = Directory.GetFiles(_web.VoiceFolder);
+        string[] uploaded = Directory.GetFiles(_scene.Web.VoiceFolder);
         Assert.Single(uploaded);
         byte[] wav = File.ReadAllBytes(uploaded[0]);
         Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(wav, 0, 4));
@@ -201,7 +139,7 @@ public class PlatformTests : IDisposable
         Assert.Equal(0.1f, app.musicSource.volume);
 
         // Another player's note is not held here: it is downloaded from the web server and played.
-        File.Copy(uploaded[0], Path.Combine(_web.VoiceFolder, "other.wav"));
+        File.Copy(uploaded[0], Path.Combine(_scene.Web.VoiceFolder, "other.wav"));
         int other = seat % 4 + 1;
         ControllerManager.GetController<GameController>().SendInteraction(other, 2, "other.wav");
         Until(() => Record.voiceDic.ContainsKey(other));

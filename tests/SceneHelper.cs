@@ -23,25 +23,48 @@ public sealed class SceneHelper : IDisposable
 
     public GameApplication App { get; private set; }
 
-    public SceneHelper(GameType gameType)
+    public WebServerStandIn Web { get { return _web; } }
+
+    public SceneHelper(GameType gameType, DebugType debug = DebugType.OffLine, string init = null, RuntimePlatform? platform = null)
     {
         _init = Path.GetTempFileName();
-        File.WriteAllText(_init, "{\"version\":\"1.0\",\"mustupdate\":\"0\",\"iosversion\":\"1.0\",\"shareurl\":\"\",\"maintain\":\"\""
-            + ",\"android\":\"\",\"ios\":\"\",\"servers\":{\"ip\":[\"127.0.0.1\"],\"id\":[\"10\"],\"people\":[\"0\"]}}");
-        _web = new WebServerStandIn(_init);
-        // a free port of its own (other runs may hold 8088), named to the WWW stand-in by PHZ_HOSTS
+        File.WriteAllText(_init, init ?? InitJson());
+        _web = StartWeb(_init, Path.Combine(Path.GetTempPath(), "phz-voice-" + Guid.NewGuid().ToString("N")));
+        Application.platformOverride = platform;
+        NewRun();
+        PlayerPrefs.DeleteKey("RefreshToken");
+        Application.logMessageReceived += OnLog;
+        App = Program.CreateScene(gameType, debug, 1.0f);
+        Until(() => App.serverIp.Count > 0);
+    }
+
+    /// <summary>The web server stand-in on a free port of its own (other runs may hold 8088), named to the
+    /// WWW stand-in by PHZ_HOSTS in place of the addresses hosts.txt names.</summary>
+    public static WebServerStandIn StartWeb(string init, string voiceFolder = null)
+    {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         int port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
-        _web.Start(port);
-        Environment.SetEnvironmentVariable("PHZ_HOSTS", "http://203.0.113.10:88=http://127.0.0.1:" + port
-            + ";http://203.0.113.20:88=http://127.0.0.1:" + port + ";http://203.0.113.30:88=http://127.0.0.1:" + port);
-        NewRun();
-        PlayerPrefs.DeleteKey("RefreshToken");
-        Application.logMessageReceived += OnLog;
-        App = Program.CreateScene(gameType, DebugType.OffLine, 1.0f);
-        Until(() => App.serverIp.Count > 0);
+        WebServerStandIn web = new WebServerStandIn(init, voiceFolder);
+        web.Start(port);
+        string hosts = string.Empty;
+        foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "hosts.txt")))
+        {
+            if (line.Contains("=") && !line.StartsWith("#"))
+                hosts += line.Substring(0, line.IndexOf('=')) + "=http://127.0.0.1:" + port + ";";
+        }
+        Environment.SetEnvironmentVariable("PHZ_HOSTS", hosts);
+        return web;
+    }
+
+    /// <summary>The init.php document of the web server stand-in.</summary>
+    public static string InitJson(string version = "1.0", string mustupdate = "0", string maintain = "",
+        string ips = "\"127.0.0.1\"", string ids = "\"10\"", string people = "\"0\"")
+    {
+        return "{\"version\":\"" + version + "\",\"mustupdate\":\"" + mustupdate + "\",\"iosversion\":\"" + version
+            + "\",\"shareurl\":\"http://share.example/phz\",\"maintain\":\"" + maintain + "\",\"android\":\"http://apk.example/phz.apk\""
+            + ",\"ios\":\"\",\"servers\":{\"ip\":[" + ips + "],\"id\":[" + ids + "],\"people\":[" + people + "]}}";
     }
 
     // What a new start of the program has: no objects, no connections, no user or room, and in the
@@ -52,6 +75,7 @@ public sealed class SceneHelper : IDisposable
         NetManager.KillAllConnection();
         DataManager.SelfUser = new User();
         DataManager.CurrenRoom = null;
+        ControllerManager.NetConnectNum = 0;
         typeof(SimulateServer).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
@@ -66,7 +90,10 @@ public sealed class SceneHelper : IDisposable
         Application.logMessageReceived -= OnLog;
         NewRun();
         _web.Stop();
+        Directory.Delete(_web.VoiceFolder, true);
         Environment.SetEnvironmentVariable("PHZ_HOSTS", null);
+        Application.platformOverride = null;
+        PlayerPrefs.DeleteKey("RefreshToken");
         File.Delete(_init);
         Assert.True(_exceptions.Count == 0, string.Join("\n", _exceptions));
     }
