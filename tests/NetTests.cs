@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using FairyGUI;
 using GALRALIX.Core;
+using PHZ;
 using Proto;
 using Stubs.GameServer;
 using UnityEngine;
@@ -12,7 +15,8 @@ using Xunit;
 
 // The game-server connection as the client makes it: NetClient with the PhotonClient it creates,
 // over TCP to the game-server stand-in (which answers through the project's SimulateServer),
-// pumped like GameApplication.Update does through NetManager.ProcessEvents.
+// pumped like GameApplication.Update does through NetManager.ProcessEvents; and in the scene, the
+// connect of the release and debug modes and the reconnect after the game server goes away.
 [Collection("Scene")]
 public class NetTests
 {
@@ -58,23 +62,62 @@ public class NetTests
         }
     }
 
-    [Fact]
-    public void ConnectWithNothingListeningReportsDisconnectError()
+    // The scene (host example) in a network mode: ControllerManager connects to the fixed port 4530,
+    // so the game-server stand-in is started there.
+    static void InScene(DebugType debug, Action<SceneHelper, GameServerStandIn> test)
     {
-        NetClient client = new NetClient("127.0.0.1:" + FreePort(), "10");
+        GameServerStandIn game = new GameServerStandIn();
+        game.Start();
         try
         {
-            List<SocketCode> codes = new List<SocketCode>();
-            client.AddEventListener("connect", e => codes.Add((SocketCode)e.Args[0]));
-            client.Connect();
-            PumpUntil(() => codes.Count > 0);
-            Assert.Equal(new[] { SocketCode.DisconnectError }, codes);
-            Assert.False(client.IsConnected);
+            using (SceneHelper scene = new SceneHelper(GameType.PenHuZi, debug))
+                test(scene, game);
         }
         finally
         {
-            NetManager.KillConnection(client.Id);
+            game.Stop();
         }
+    }
+
+    [Fact]
+    public void ReleaseConnectsAfterInitWithoutAClick()
+    {
+        InScene(DebugType.BuildApp, (scene, game) =>
+        {
+            SceneHelper.Until(() => SceneHelper.Shown("Main/btn_login"));
+            Assert.True(NetManager.GetNetClient(ControllerManager.NetClientID).IsConnected);
+        });
+    }
+
+    [Fact]
+    public void AfterADisconnectTheReconnectWindowFetchesTheServersAndLogsInAgain()
+    {
+        InScene(DebugType.Network, (scene, game) =>
+        {
+            SceneHelper.Do("page Main server remote");
+            SceneHelper.Do("click btn_connect");
+            SceneHelper.Until(() => SceneHelper.Shown("Main/btn_login"));
+            Assert.Equal("10", GameApplication.currentsvrid);
+            SceneHelper.Do("type tex_unionid test");
+            SceneHelper.Do("page Main user 1");
+            SceneHelper.Do("click btn_login");
+            SceneHelper.Until(() => SceneHelper.Shown("tex_pid"));
+
+            // The game server goes away: DisconnectError brings the reconnect window, the server list
+            // is fetched again and connected to, and the attempts fail while nothing listens.
+            File.WriteAllText(scene.Web.InitJsonPath, SceneHelper.InitJson(ids: "\"11\""));
+            game.Stop();
+            SceneHelper.Until(() => GameApplication.currentsvrid == "11");
+            SceneHelper.Frames(0.5f);
+            Assert.True(SceneHelper.Shown("NetResetConnectWindow"));
+            Assert.True(scene.App.isReConnect);
+            Assert.False(NetManager.GetNetClient(ControllerManager.NetClientID).IsConnected);
+
+            game.Start();
+            SceneHelper.Until(() => !SceneHelper.Shown("NetResetConnectWindow") && SceneHelper.Shown("tex_pid"));
+            Assert.Contains("重新连接成功!", StageInput.Dump());
+            Assert.Equal("1007", SceneHelper.On("tex_pid").text);
+        });
     }
 
     static int FreePort()

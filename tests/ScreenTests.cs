@@ -231,19 +231,4 @@ public class ScreenTests
             Assert.False(Shown("Room_Result"));
         }
     }
-
-    // Job 2's window: a lost connection (as the net layer reports it) shows the reconnect window until the
-    // new connection has logged in again.
-    [Fact]
-    public void ALostConnectionShowsTheReconnectWindowUntilLoggedInAgain()
-    {
-        using (SceneHelper s = new SceneHelper(GameType.LX_WanHuZi))
-        {
-            s.Login();
-            ControllerManager.OnNetConnectState(GALRALIX.Core.SocketCode.DisconnectError, null);
-            Assert.True(Shown("NetResetConnectWindow/NetConnect"));
-            Until(() => !Shown("NetResetConnectWindow") && Shown("Main/btn_crateroom1"));
-            Assert.Equal("测试1", On("Main/tex_name").text);
-        }
-    }
 }

@@ -19,11 +19,6 @@ public class StartTests
         return new SceneHelper(gameType, init: InitJson(maintain: maintain, ips: "\"127.0.0.1\",\"127.0.0.2\"", ids: "\"10\",\"11\"", people: "\"3\",\"0\""));
     }
 
-    internal static Stubs.WebServer.WebServerStandIn StartWeb(string init)
-    {
-        return SceneHelper.StartWeb(init);
-    }
-
     private static void Connect()
     {
         Do("click btn_connect");

@@ -67,8 +67,6 @@ public abstract class BaseView
                     _view.Dispose();
                 if (_beginLogin)
                     return;
-                if (GameApplication.Instance.debug == DebugType.Network)
-                    return;
                 _beginLogin = true;
                 LoginController c = ControllerManager.GetController<LoginController>();
                 c.Login((response, gameAction) =>
