@@ -130,7 +130,7 @@ public class ScreenTests
             Assert.False(Shown("Msg"));
 
             Do("click btn_tipmsg");
-            Assert.True(Shown("Tipmsg/txt"));
+            Assert.StartsWith("温馨提示", On("Tipmsg/txt").text);
             Do("click Tipmsg/btn_close");
             Assert.False(Shown("Tipmsg"));
 

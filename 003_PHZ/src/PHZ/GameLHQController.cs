@@ -60,6 +60,7 @@ namespace PHZ
                     Seat = player.Seat,
                     Score = evt_fz.totalhuxi,
                 });
+                player.CurrenHuxi = evt_fz.totalhuxi;
 
                 bool update = false;
 
@@ -220,6 +221,7 @@ namespace PHZ
                     Seat = player.Seat,
                     Score = evt_fz.totalhuxi,
                 });
+                player.CurrenHuxi = evt_fz.totalhuxi;
 
                 _dispatcher.DispatchEvent("PHZ_Fangzi", data, player,evt_fz.pengtype== 0);
 
@@ -312,6 +314,7 @@ namespace PHZ
                     Seat = player.Seat,
                     Score = evt_fz.totalhuxi,
                 });
+                player.CurrenHuxi = evt_fz.totalhuxi;
 
                 _dispatcher.DispatchEvent("PHZ_Fangzi", data, player);
 
@@ -357,6 +360,7 @@ namespace PHZ
                     Seat = player.Seat,
                     Score = evt_fz.totalhuxi,
                 });
+                player.CurrenHuxi = evt_fz.totalhuxi;
 
                 data.PaoFromSeat = evt_fz.fromseat + 1;
 

@@ -56,7 +56,7 @@ namespace PHZ
 		private GObject _dingShenCard;
 
 		//表情
-		private static GComponent _pop_biaoqing;
+		private GComponent _pop_biaoqing;
 		static GButton _btn_audio_record;
 
 		//吃牌弹窗

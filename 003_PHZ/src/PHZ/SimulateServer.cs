@@ -29,6 +29,7 @@ public class SimulateServer
     private int _tipCard = 0;          //提示吃碰的牌
     private int _vote = 0;             //进行中的解散投票
     private int _votes = 0;
+    private int _asks = 0;             //其他玩家申请解散的次数
     private object _lock = new object();
     //事件码: 偎 胡 跑 提 碰 吃 吃碰提示 废牌 (碰胡子 歪胡子 六胡抢)
     private static readonly int[][] _codes = new int[][] {
@@ -56,6 +57,9 @@ public class SimulateServer
             eventd.type = req.type;
             eventd.para = req.para;
             _client.OnOperationEvent(30, eventd);
+            //下家回一个表情
+            if (_desk != null && req.type == eInterActionType.BiaoQing && req.seat == SelfSeat())
+                _client.OnOperationEvent(30, new EventInteraction { seat = Next(1), type = req.type, para = "face_2" });
         });
         //碰胡子: 碰 吃 过 五福报警
         _registerMap.Add(43, Peng);
@@ -90,6 +94,7 @@ public class SimulateServer
             userInfo.game = 0;
             userInfo.city = "wwww";
             userInfo.card = 888;
+            userInfo.tipmsg = "温馨提示: 创建房间消耗1张房卡, 房卡不足请联系客服。请文明游戏, 拒绝赌博!";
             _userMap.Add(userInfo.unionid, userInfo);
         }
     }
@@ -204,7 +209,14 @@ public class SimulateServer
             seat++;
         }
         if (_self != null)
+        {
             _self.game = _desk.id;
+            //创建房间消耗1张房卡
+            _self.card--;
+            EventRefreshCard refresh = new EventRefreshCard();
+            refresh.cards = _self.card;
+            _client.OnOperationEvent(23, refresh);
+        }
         res.zpDesk = _desk;
         _client.OnOperationResponse(msg, res);
 
@@ -312,52 +324,65 @@ public class SimulateServer
         if (_begin)
         {
             if (req.agree == -1 && _vote == 0)
-                StartVote();
+                StartVote(SelfSeat());
             else if (req.agree != -1 && _vote != 0)
-                EndVote(req.agree == 1);
+                EndVote(req.agree == 1, SelfSeat());
             return;
         }
 
         ClearDesk();
     }
 
-    void StartVote()
+    void StartVote(int applyseat)
     {
-        int self = SelfSeat();
         EventDeskBreak ev = new EventDeskBreak();
         ev.dismiss = -1;
         ev.deskBreak = new ZPDesk.DeskBreak();
         ev.deskBreak.time = 90;
-        ev.deskBreak.applyseat = self;
-        ev.deskBreak.title = "【" + At(self).nickname + "】申请解散房间，90秒内做出选择";
+        ev.deskBreak.applyseat = applyseat;
+        ev.deskBreak.title = "【" + At(applyseat).nickname + "】申请解散房间，90秒内做出选择";
         foreach (ZPPlayer player in _desk.players)
         {
-            if (player.seat == self)
+            if (player.seat == applyseat)
                 continue;
             ev.deskBreak.result.Add("【" + player.nickname + "】未做出选择");
             ev.deskBreak.noselectedseat.Add(player.seat);
         }
         _desk.deskbreak = ev.deskBreak;
+        int vote = _vote = ++_votes;
         _client.OnOperationEvent(6, ev);
+        if (applyseat != SelfSeat())
+        {
+            _asks++;
+            return;     //等自己选择
+        }
 
         //其他玩家稍后同意
-        int vote = _vote = ++_votes;
-        Thread voteThread = new Thread(() =>
+        Later(3000, () =>
         {
-            Thread.Sleep(3000);
-            lock (_lock)
-            {
-                if (_vote == vote && _desk != null && _client != null)
-                    EndVote(true);
-            }
+            if (_vote == vote)
+                EndVote(true, applyseat);
         });
-        voteThread.IsBackground = true;
-        voteThread.Start();
     }
 
-    void EndVote(bool agree)
+    /// <summary>
+    /// 下家申请解散(第二局开局时, 被拒绝后再申请一次)
+    /// </summary>
+    void AskVote()
     {
-        int self = SelfSeat();
+        int votes = _votes;
+        Later(1500, () =>
+        {
+            if (_begin && _vote == 0 && _votes == votes && _asks < 2)
+                StartVote(Next(1));
+        });
+    }
+
+    /// <summary>
+    /// 投票结束: 同意时其他玩家也同意, 房间解散
+    /// </summary>
+    void EndVote(bool agree, int seat)
+    {
         EventDeskBreak ev = new EventDeskBreak();
         ev.dismiss = agree ? 1 : 0;
         ev.deskBreak = _desk.deskbreak;
@@ -369,15 +394,45 @@ public class SimulateServer
                 ev.deskBreak.result.Add("【" + player.nickname + "】同意");
         }
         if (!agree)
-            ev.deskBreak.result.Add("【" + At(self).nickname + "】拒绝");
+            ev.deskBreak.result.Add("【" + At(seat).nickname + "】拒绝");
         _desk.deskbreak = null;
         _vote = 0;
         _client.OnOperationEvent(6, ev);
         if (!agree)
+        {
+            if (ev.deskBreak.applyseat != SelfSeat())
+                AskVote();
             return;
+        }
         //解散结算
         SendResult(-1, -1, (int)gameResultType.JieSan);
         ClearDesk();
+    }
+
+    /// <summary>
+    /// 稍后执行(其他玩家的动作), 房间已换或已解散时不执行
+    /// </summary>
+    void Later(int ms, Action action)
+    {
+        ZPDesk desk = _desk;
+        Thread thread = new Thread(() =>
+        {
+            Thread.Sleep(ms);
+            lock (_lock)
+            {
+                try
+                {
+                    if (_desk == desk && _desk != null && _client != null)
+                        action();
+                }
+                catch (Exception e)
+                {
+                    Debugger.LogError("SimulateServer 出错:" + e);
+                }
+            }
+        });
+        thread.IsBackground = true;
+        thread.Start();
     }
 
     /// <summary>
@@ -513,6 +568,7 @@ public class SimulateServer
         _begin = false;
         _stage = 0;
         _vote = 0;
+        _asks = 0;
     }
 
     int SelfSeat()
@@ -547,14 +603,45 @@ public class SimulateServer
             _client.OnOperationEvent(4, new EventPlayerEnter { player = player });
             last = player;
         }
-        if (last != null)
+        if (last == null)
         {
-            //离开后再进入, 掉线后再上线
-            _client.OnOperationEvent(5, new EventPlayerLeave { leaveSeat = last.seat });
-            _client.OnOperationEvent(4, new EventPlayerEnter { player = last });
-            _client.OnOperationEvent(26, new EventPlayerState { seat = last.seat, state = onlineState.Offline });
-            _client.OnOperationEvent(26, new EventPlayerState { seat = last.seat, state = onlineState.Online });
+            Deal();
+            return;
         }
+        //最后进入的玩家离开, 稍后再进入并掉线, 其他玩家准备; 然后他上线准备, 发牌
+        _desk.players.Remove(last);
+        _client.OnOperationEvent(5, new EventPlayerLeave { leaveSeat = last.seat });
+        Later(700, () =>
+        {
+            if (_desk.begin != 0 || _desk.players.Contains(last))
+                return;
+            _desk.players.Add(last);
+            _client.OnOperationEvent(4, new EventPlayerEnter { player = last });
+            last.state = onlineState.Offline;
+            _client.OnOperationEvent(26, new EventPlayerState { seat = last.seat, state = onlineState.Offline });
+            foreach (ZPPlayer player in _desk.players)
+            {
+                if (player.ready || player == last)
+                    continue;
+                player.ready = true;
+                _client.OnOperationEvent(27, new EventPlayerReady { seat = player.seat });
+            }
+            Later(700, () =>
+            {
+                if (_desk.begin != 0)
+                    return;
+                last.state = onlineState.Online;
+                _client.OnOperationEvent(26, new EventPlayerState { seat = last.seat, state = onlineState.Online });
+                Deal();
+            });
+        });
+    }
+
+    /// <summary>
+    /// 都准备后发牌
+    /// </summary>
+    void Deal()
+    {
         foreach (ZPPlayer player in _desk.players)
         {
             if (player.ready)
@@ -568,6 +655,8 @@ public class SimulateServer
         _client.OnOperationEvent(28, notice);
 
         RandomCard();
+        if (_desk.currentRound == 2)
+            AskVote();
     }
 
     /// <summary>
@@ -799,7 +888,15 @@ public class SimulateServer
     {
         _stage = 3;
         int a = Next(1), b = Next(2);
-        int y = random.Next(1, 21), z = random.Next(1, 21), w = random.Next(1, 21), v = random.Next(1, 21);
+        //四张不同的牌
+        List<int> picks = new List<int>();
+        while (picks.Count < 4)
+        {
+            int c = random.Next(1, 21);
+            if (!picks.Contains(c))
+                picks.Add(c);
+        }
+        int y = picks[0], z = picks[1], w = picks[2], v = picks[3];
         Turn(b);
         TakeCard(b, y);
         SendWord(WordType.Wei, b, Same(y, 3), b);
