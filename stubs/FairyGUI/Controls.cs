@@ -23,12 +23,6 @@ namespace FairyGUI
 			get { return _onChanged ?? (_onChanged = new EventListener(this, "onChanged")); }
 		}
 
-		public string title
-		{
-			get { return text; }
-			set { text = value; }
-		}
-
 		public bool selected
 		{
 			get
@@ -124,12 +118,6 @@ namespace FairyGUI
 
 	public class GTextInput : GTextField
 	{
-		EventListener _onChanged;
-
-		public EventListener onChanged
-		{
-			get { return _onChanged ?? (_onChanged = new EventListener(this, "onChanged")); }
-		}
 	}
 
 	public class GImage : GObject

@@ -12,7 +12,6 @@ namespace FairyGUI
 	{
 		public EventDispatcher sender { get; internal set; }
 		public object data { get; internal set; }
-		internal string type;
 	}
 
 	public class EventDispatcher
@@ -45,7 +44,6 @@ namespace FairyGUI
 			EventContext context = new EventContext();
 			context.sender = this;
 			context.data = data;
-			context.type = type;
 			foreach (Delegate d in list.ToArray())
 			{
 				EventCallback0 c0 = d as EventCallback0;

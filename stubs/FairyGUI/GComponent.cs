@@ -1,7 +1,7 @@
 /*
  * Stand-in for FairyGUI's GComponent and Controller: a component holds its children in display order
  * (last = on top) and its controllers; ConstructFromXML builds both from the component's package
- * description. A controller is a list of page names with a selected page; changing it fires onChanged.
+ * description. A controller is a list of page names with a selected page.
  */
 using System;
 using System.Collections.Generic;
@@ -150,16 +150,10 @@ namespace FairyGUI
 	public class Controller : EventDispatcher
 	{
 		int _selectedIndex = -1;
-		EventListener _onChanged;
 
 		internal string name;
 		internal GComponent parent;
 		internal readonly List<string> pageNames = new List<string>();
-
-		public EventListener onChanged
-		{
-			get { return _onChanged ?? (_onChanged = new EventListener(this, "onChanged")); }
-		}
 
 		public int selectedIndex
 		{
@@ -171,10 +165,7 @@ namespace FairyGUI
 					UIPackage.Warn("controller '" + name + "' of '" + (parent != null ? parent.name : "") + "' has no page " + value);
 					return;
 				}
-				if (_selectedIndex == value)
-					return;
 				_selectedIndex = value;
-				Dispatch("onChanged", null);
 			}
 		}
 

@@ -1,7 +1,7 @@
 /*
  * Stand-in for FairyGUI's GRoot, Stage, Timers and UIConfig. GRoot is the screen's top component:
- * windows, popups and the modal-wait pane are its children. Stage keeps the sound volume and the last
- * sound played. Timers call their callbacks on the frame clock (UnityEngine.Host.onFrame, Time.deltaTime).
+ * windows, popups and the modal-wait pane are its children. Stage keeps the sound volume (sounds are
+ * not heard here). Timers call their callbacks on the frame clock (UnityEngine.Host.onFrame, Time.deltaTime).
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -141,8 +141,6 @@ namespace FairyGUI
 	{
 		static Stage _inst;
 
-		internal AudioClip lastSound;
-
 		public static Stage inst
 		{
 			get { return _inst ?? (_inst = new Stage()); }
@@ -150,11 +148,9 @@ namespace FairyGUI
 
 		public float soundVolume { get; set; } = 1;
 
-		// Sounds are not heard here; the last one played at a volume above zero is kept.
+		// Sounds are not heard here.
 		public void PlayOneShotSound(AudioClip clip)
 		{
-			if (clip != null && soundVolume > 0)
-				lastSound = clip;
 		}
 
 		internal static void Reset()
@@ -197,11 +193,6 @@ namespace FairyGUI
 			item.elapsed = 0;
 			Host.onFrame -= Tick;
 			Host.onFrame += Tick;
-		}
-
-		public void Remove(TimerCallback callback)
-		{
-			_items.RemoveAll(i => i.callback == callback);
 		}
 
 		void Tick()

@@ -1,7 +1,7 @@
 /*
  * The FairyGUI stand-in's own entry for the host example and the tests (not FairyGUI API): finds
  * objects on the screen by path, delivers input as a touch screen would (the events FairyGUI fires
- * for a tap, a press, a drag, typed text or a chosen controller page), and writes the screen as text.
+ * for a tap, a press or a drag; typed text; a chosen controller page), and writes the screen as text.
  * Input on an object that is hidden, untouchable/disabled, off the screen or under a modal window
  * or the modal-wait pane does nothing (a log line says why).
  */
@@ -15,12 +15,6 @@ namespace FairyGUI
 	public static class StageInput
 	{
 		static GObject _pressed;
-
-		// Name of the last sound played through Stage (null if none).
-		public static string lastSound
-		{
-			get { return Stage.inst.lastSound != null ? Stage.inst.lastSound.name : null; }
-		}
 
 		// Roots bottom-up: the UIPanels' components, then GRoot.
 		static List<GComponent> Roots()
@@ -190,7 +184,6 @@ namespace FairyGUI
 			if (!Touchable(obj, "Type"))
 				return;
 			input.text = text;
-			input.Dispatch("onChanged", null);
 		}
 
 		public static void SelectPage(GObject owner, string controller, string pageNameOrIndex)

@@ -32,12 +32,10 @@ namespace FairyGUI
 	{
 		static readonly Dictionary<string, UIPackage> _packages = new Dictionary<string, UIPackage>();
 
-		readonly string _name;
 		readonly Dictionary<string, XElement> _items = new Dictionary<string, XElement>();
 
 		UIPackage(string name, XElement root)
 		{
-			_name = name;
 			foreach (XElement e in root.Elements())
 			{
 				string n = (string)e.Attribute("name");

@@ -38,7 +38,7 @@ namespace Stubs.Photon
     public static class FrameCodec
     {
         /// <summary>Frames larger than this are refused on reading.</summary>
-        public const int MaxBodySize = 16 * 1024 * 1024;
+        private const int MaxBodySize = 16 * 1024 * 1024;
 
         private const byte TagNull = 0, TagInt = 1, TagString = 2, TagBytes = 3, TagShort = 4;
 

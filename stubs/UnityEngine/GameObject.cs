@@ -88,8 +88,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        internal IEnumerable<Component> components { get { return _components; } }
-
         public void SendMessage(string methodName)
         {
             SendMessage(methodName, null);

@@ -117,16 +117,14 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs frames at Application.targetFrameRate (30 when unset), on the real clock, until
-        /// Application.Quit() or until beforeFrame returns false; then OnApplicationQuit runs.
+        /// Application.Quit(); then OnApplicationQuit runs.
         /// </summary>
-        public static void Run(Func<bool> beforeFrame = null)
+        public static void Run()
         {
             Stopwatch sw = Stopwatch.StartNew();
             double last = -1;
             while (!_quitting)
             {
-                if (beforeFrame != null && !beforeFrame())
-                    break;
                 double now = sw.Elapsed.TotalSeconds;
                 float dt = last < 0 ? 1f / FrameRate : (float)Math.Min(now - last, 1.0 / 3.0);
                 last = now;

@@ -13,9 +13,6 @@ namespace UnityEngine
 {
     public class Texture : Object
     {
-        public virtual int width { get { return 0; } }
-
-        public virtual int height { get { return 0; } }
     }
 
     /// <summary>
@@ -28,10 +25,6 @@ namespace UnityEngine
         private Color[] _pixels;
         private readonly TextureFormat _format;
 
-        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
-        {
-        }
-
         public Texture2D(int width, int height, TextureFormat format, bool mipChain)
         {
             if (width < 0 || height < 0)
@@ -40,9 +33,9 @@ namespace UnityEngine
             Allocate(width, height);
         }
 
-        public override int width { get { return _width; } }
+        public int width { get { return _width; } }
 
-        public override int height { get { return _height; } }
+        public int height { get { return _height; } }
 
         private void Allocate(int w, int h)
         {

@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine.WWW and WWWForm: real HTTP through .NET's HttpClient, run off the main
 // thread (a coroutine that yields the WWW resumes once it is done). Before sending, fixed server
 // addresses are mapped to this machine: entries "from=to" (URL prefixes scheme://authority) from
-// the PHZ_HOSTS setting (';'-separated) and from hosts.txt beside the program (one a line).
+// the PHZ_HOSTS setting (';'-separated) and from hosts.txt beside the program (one a line); an
+// address that is still not on this machine fails without being asked.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -138,6 +139,8 @@ namespace UnityEngine
         {
             try
             {
+                if (!new Uri(target).IsLoopback)
+                    throw new InvalidOperationException("not on this machine (no host mapping): " + target);
                 using (HttpRequestMessage req = new HttpRequestMessage(form == null ? HttpMethod.Get : HttpMethod.Post, target))
                 {
                     if (form != null)
