@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using FairyGUI;
 using GALRALIX.Core;
@@ -26,7 +24,7 @@ public class NetTests
         // NetClient's connect handler reads the application and the saved sign-in token.
         GameApplication.Instance = new GameApplication();
         PlayerPrefs.DeleteKey("RefreshToken");
-        int port = FreePort();
+        int port = SceneHelper.FreePort();
         GameServerStandIn server = new GameServerStandIn(port);
         server.Start();
         NetClient client = new NetClient("127.0.0.1:" + port, "10");
@@ -95,13 +93,8 @@ public class NetTests
         InScene(DebugType.Network, (scene, game) =>
         {
             SceneHelper.Do("page Main server remote");
-            SceneHelper.Do("click btn_connect");
-            SceneHelper.Until(() => SceneHelper.Shown("Main/btn_login"));
+            scene.Login();
             Assert.Equal("10", GameApplication.currentsvrid);
-            SceneHelper.Do("type tex_unionid test");
-            SceneHelper.Do("page Main user 1");
-            SceneHelper.Do("click btn_login");
-            SceneHelper.Until(() => SceneHelper.Shown("tex_pid"));
 
             // The game server goes away: DisconnectError brings the reconnect window, the server list
             // is fetched again and connected to, and the attempts fail while nothing listens.
@@ -118,15 +111,6 @@ public class NetTests
             Assert.Contains("重新连接成功!", StageInput.Dump());
             Assert.Equal("1007", SceneHelper.On("tex_pid").text);
         });
-    }
-
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
     }
 
     static void PumpUntil(Func<bool> done)

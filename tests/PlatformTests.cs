@@ -39,15 +39,6 @@ public class PlatformTests : IDisposable
             _java.Add(condition.Substring(activity.Length));
     }
 
-    private static void TestLogin(string unionid, int user)
-    {
-        Program.Execute("click btn_connect");
-        Until(() => On("Main/btn_login").visible);
-        Program.Execute("type tex_unionid " + unionid);
-        Program.Execute("page Main user " + user);
-        Program.Execute("click btn_login");
-    }
-
     [Fact]
     public void ASavedSignInThatNoLongerRefreshesAsksWeChatAgainAndItsCodeReachesTheLobby()
     {
@@ -118,8 +109,7 @@ public class PlatformTests : IDisposable
     {
         GameApplication app = Start(DebugType.OffLine, RuntimePlatform.Android);
         Record.voiceDic.Clear();
-        TestLogin("test", 0);
-        Until(() => On("Main/btn_crateroom1") != null);
+        _scene.Login();
         Program.Execute("click btn_crateroom1");
         Program.Execute("click btn_createroom");
         Until(() => On("btn_audio_record") != null);
@@ -151,8 +141,7 @@ public class PlatformTests : IDisposable
     public void TheLobbyLinkAndAScreenShotAreSharedThroughTheNativeSide()
     {
         Start(DebugType.OffLine, RuntimePlatform.Android);
-        TestLogin("test", 0);
-        Until(() => On("Main/btn_share") != null);
+        _scene.Login();
         Program.Execute("click btn_share");
         Assert.Equal("ShareLink(\"http://share.example/phz\", \"【永乐碰胡】\", \"永乐碰胡，大家都玩疯啦，快来一起愉快的玩耍啊~\")", _java[_java.Count - 1]);
 
@@ -188,7 +177,9 @@ public class PlatformTests : IDisposable
     public void AnUnknownUserAtTestLoginIsAnsweredAndMayTryAgain()
     {
         Start(DebugType.OffLine, RuntimePlatform.Android);
-        TestLogin("nobody", 0);
+        Connect();
+        Program.Execute("type tex_unionid nobody");
+        Program.Execute("click btn_login");
         Until(() => On("message") != null);
 
         Assert.Equal("用户不存在:nobody1", On("message").text);

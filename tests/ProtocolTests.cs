@@ -43,37 +43,9 @@ public class ProtocolTests
         .Where(t => t.IsClass && t.GetCustomAttribute<ProtoContractAttribute>() != null)
         .OrderBy(t => t.FullName).ToArray();
 
-    public static IEnumerable<object[]> Families => new[]
-    {
-        new object[] { "login", new[] { typeof(Proto.C2SLogin), typeof(Proto.S2CLogin) } },
-        new object[] { "rooms", new[] { typeof(Proto.C2SCreateRoom), typeof(Proto.S2CCreateRoom), typeof(Proto.C2SJoinRoom), typeof(Proto.S2CJoinRoom), typeof(Proto.S2CSystemMessage) } },
-        new object[] { "records", new[] { typeof(Proto.S2CBattles), typeof(Proto.C2SBattleDetail), typeof(Proto.S2CBattleDetail), typeof(Proto.C2SBattleResult), typeof(Proto.S2CBattleResult) } },
-        new object[] { "desk break", new[] { typeof(Proto.C2SDeskBreak), typeof(Proto.EventDeskBreak) } },
-        new object[] { "interaction", new[] { typeof(Proto.C2SInteraction), typeof(Proto.EventInteraction), typeof(Proto.EventMessage) } },
-        new object[] { "table", new[] { typeof(Proto.ZPDesk), typeof(Proto.EventPlayerEnter), typeof(Proto.EventPlayerLeave), typeof(Proto.EventPlayerState), typeof(Proto.EventPlayerReady), typeof(Proto.EventSendCards), typeof(Proto.EventTakeCard), typeof(Proto.EventOutCard), typeof(Proto.EventOutHint), typeof(Proto.EventTurn), typeof(Proto.EventRefreshCard), typeof(Proto.EventZPResult) } },
-        new object[] { "PHZ", messages.Where(t => t.Name.Contains("PHZ") || t.Name == "C2SWUFUTip" || t.Name == "EventWUFUTip").ToArray() },
-        new object[] { "WHZ", messages.Where(t => t.Name.Contains("WHZ") || t.Name == "EventTip" || t.Name == "EventDingShen" || t.Name == "EventZhongShen").ToArray() },
-        new object[] { "LHQ", messages.Where(t => t.Name.Contains("LHQ")).ToArray() },
-    };
-
-    [Theory]
-    [MemberData(nameof(Families))]
-    public void FilledMessageComesBackEqual(string family, Type[] types)
-    {
-        Assert.NotEmpty(types);
-        foreach (var type in types)
-        {
-            object sent = Fill(type, 0);
-            object received = Deserialize(Serialize(sent), type);
-            Assert.IsType(type, received);
-            // every [ProtoMember] value, nested and repeated ones included, is the same again
-            Assert.True(SerializeFromAttributes(sent).SequenceEqual(SerializeFromAttributes(received)), family + ": " + type.FullName);
-        }
-    }
-
     // Every contract type the model knows writes exactly the bytes its attributes describe
-    // (field numbers, wire types, enum values, defaults left out), for each value of each enum member;
-    // so does every enum at the root.
+    // (field numbers, wire types, enum values, defaults left out), for each value of each enum member,
+    // and a filled one is read back with every value again; so does every enum at the root.
     [Fact]
     public void EveryMessageWritesTheBytesOfItsAttributes()
     {
@@ -82,6 +54,10 @@ public class ProtocolTests
         {
             object filled = Fill(type, 0);
             Compare(type.FullName, filled, failures);
+            // every [ProtoMember] value, nested and repeated ones included, is the same again
+            object received = Deserialize(Serialize(filled), type);
+            if (received.GetType() != type || !SerializeFromAttributes(filled).SequenceEqual(SerializeFromAttributes(received)))
+                failures.Add(type.FullName + " read back wrong");
             Compare(type.FullName + " (empty)", Activator.CreateInstance(type), failures);
             foreach (var p in Members(type).Where(p => p.PropertyType.IsEnum))
             {

@@ -42,10 +42,7 @@ public sealed class SceneHelper : IDisposable
     /// WWW stand-in by PHZ_HOSTS in place of the addresses hosts.txt names.</summary>
     public static WebServerStandIn StartWeb(string init, string voiceFolder = null)
     {
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        int port = FreePort();
         WebServerStandIn web = new WebServerStandIn(init, voiceFolder);
         web.Start(port);
         string hosts = string.Empty;
@@ -56,6 +53,15 @@ public sealed class SceneHelper : IDisposable
         }
         Environment.SetEnvironmentVariable("PHZ_HOSTS", hosts);
         return web;
+    }
+
+    public static int FreePort()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
     }
 
     /// <summary>The init.php document of the web server stand-in.</summary>
@@ -98,11 +104,17 @@ public sealed class SceneHelper : IDisposable
         Assert.True(_exceptions.Count == 0, string.Join("\n", _exceptions));
     }
 
-    /// <summary>Connects to the simulated server and logs in as test user 1: the lobby is shown.</summary>
-    public void Login()
+    /// <summary>Connects to the game server: the login button is shown.</summary>
+    public static void Connect()
     {
         Do("click btn_connect");
         Until(() => On("Main/btn_login").visible);
+    }
+
+    /// <summary>Connects to the simulated server and logs in as test user 1: the lobby is shown.</summary>
+    public void Login()
+    {
+        Connect();
         Do("click btn_login");
         Until(() => On("Main/tex_name") != null);
     }
@@ -140,10 +152,10 @@ public sealed class SceneHelper : IDisposable
         }
     }
 
-    public static void Until(Func<bool> done)
+    public static void Until(Func<bool> done, int milliseconds = 10000)
     {
         Stopwatch watch = Stopwatch.StartNew();
-        while (!done() && watch.ElapsedMilliseconds < 10000)
+        while (!done() && watch.ElapsedMilliseconds < milliseconds)
         {
             Host.Step();
             Thread.Sleep(10);

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Reflection;
-using System.Threading;
 using FairyGUI;
 using GALRALIX.Core;
 using PHZ;
@@ -20,13 +18,7 @@ public class SimulateServerTests
 {
     private static void Wait(Func<bool> done)
     {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done() && watch.ElapsedMilliseconds < 30000)
-        {
-            Host.Step();
-            Thread.Sleep(10);
-        }
-        Assert.True(done(), "timed out");
+        Until(done, 30000);
     }
 
     // The events the client receives: operation code and data.

@@ -19,12 +19,6 @@ public class StartTests
         return new SceneHelper(gameType, init: InitJson(maintain: maintain, ips: "\"127.0.0.1\",\"127.0.0.2\"", ids: "\"10\",\"11\"", people: "\"3\",\"0\""));
     }
 
-    private static void Connect()
-    {
-        Do("click btn_connect");
-        Until(() => On("Main/btn_login").visible);
-    }
-
     [Fact]
     public void StartShowsTheLoginScreenWithTheServersOfInit()
     {

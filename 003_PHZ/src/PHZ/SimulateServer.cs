@@ -31,11 +31,11 @@ public class SimulateServer
     private int _votes = 0;
     private int _asks = 0;             //其他玩家申请解散的次数
     private object _lock = new object();
-    //事件码: 偎 胡 跑 提 碰 吃 吃碰提示 废牌 (碰胡子 歪胡子 六胡抢)
+    //事件码: 偎 跑 提 碰 (碰胡子 歪胡子 六胡抢)
     private static readonly int[][] _codes = new int[][] {
-        new int[] { 13, 14, 15, 16, 17, 18, 19, 21 },
-        new int[] { 42, 43, 44, 45, 46, 47, 48, 49 },
-        new int[] { 63, 64, 65, 66, 67, 68, 69, 70 },
+        new int[] { 13, 15, 16, 17 },
+        new int[] { 42, 44, 45, 46 },
+        new int[] { 63, 65, 66, 67 },
     };
 
     private SimulateServer()
@@ -495,9 +495,10 @@ public class SimulateServer
     {
         S2CBattleResult res = new S2CBattleResult();
         res.record = new BattleResult();
-        if ((_desk != null ? _desk.gameType : ConfigType()) == gameType.PENGHUZI)
+        gameType type = _desk != null ? _desk.gameType : ConfigType();
+        if (type == gameType.PENGHUZI)
             res.record.phzResult = GetRoomResult();
-        else if ((_desk != null ? _desk.gameType : ConfigType()) == gameType.LIUHUQIANG)
+        else if (type == gameType.LIUHUQIANG)
             res.record.lhqResult = GetLHQResult(0, 1, 0);
         else
             res.record.whzResult = GetWHZResult(0, 1, 0);
@@ -1028,7 +1029,7 @@ public class SimulateServer
         string mark = type == WordType.Pao ? fromseat + "0" : string.Empty;
         if (type == WordType.Pao)
             At(fromseat).badCards.Remove(cards[0]);
-        int code = _codes[(int)_desk.gameType][type == WordType.Wei ? 0 : type == WordType.Pao ? 2 : type == WordType.Ti ? 3 : 4];
+        int code = _codes[(int)_desk.gameType][type == WordType.Wei ? 0 : type == WordType.Pao ? 1 : type == WordType.Ti ? 2 : 3];
         object ev;
         switch (_desk.gameType)
         {
