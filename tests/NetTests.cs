@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Text;
 using System.Threading;
 using FairyGUI;
 using GALRALIX.Core;
@@ -111,6 +113,64 @@ public class NetTests
             Assert.Contains("重新连接成功!", StageInput.Dump());
             Assert.Equal("1007", SceneHelper.On("tex_pid").text);
         });
+    }
+
+    // NetClient's send queue: sends from several threads at once each run once, and a Start right
+    // after a Stop runs what is queued.
+    [Fact]
+    public void EveryQueuedSendRunsOnceAlsoAfterAStopAndAStart()
+    {
+        ThreadManager sender = new ThreadManager();
+        int sent = 0;
+        sender.Start();
+        Thread[] threads = new Thread[4];
+        for (int t = 0; t < threads.Length; t++)
+        {
+            threads[t] = new Thread(() =>
+            {
+                for (int i = 0; i < 250000; i++)
+                    sender.EnqueueSend(m => Interlocked.Increment(ref sent), null);
+            });
+            threads[t].Start();
+        }
+        foreach (Thread t in threads)
+            t.Join();
+        SpinWait.SpinUntil(() => sent >= 1000000, 10000);
+        Thread.Sleep(50);
+        Assert.Equal(1000000, sent);
+
+        sender.Stop();
+        sender.Start();
+        sender.EnqueueSend(m => Interlocked.Increment(ref sent), null);
+        Assert.True(SpinWait.SpinUntil(() => sent == 1000001, 5000));
+        sender.Stop();
+    }
+
+    // GALRALIX.Core.HttpClient: a body without Content-Length is read whole, and a failed download
+    // ends the wait with its error.
+    [Fact]
+    public void ADownloadReadsABodyOfUnknownLengthAndAFailedOneEndsTheWait()
+    {
+        string url = "http://127.0.0.1:" + SceneHelper.FreePort() + "/";
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add(url);
+        listener.Start();
+        ThreadPool.QueueUserWorkItem(_ =>
+        {
+            HttpListenerResponse response = listener.GetContext().Response;
+            response.SendChunked = true;
+            byte[] body = Encoding.UTF8.GetBytes("分块的内容");
+            response.OutputStream.Write(body, 0, body.Length);
+            response.Close();
+        });
+        HttpClient chunked = new HttpClient(url + "init.php");
+        Assert.True(SpinWait.SpinUntil(() => chunked.WaitDone, 10000));
+        Assert.Equal("分块的内容", chunked.Text);
+        listener.Stop();
+
+        HttpClient failed = new HttpClient(url + "init.php");
+        Assert.True(SpinWait.SpinUntil(() => failed.WaitDone, 10000));
+        Assert.NotNull(failed.Error);
     }
 
     static void PumpUntil(Func<bool> done)

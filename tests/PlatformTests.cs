@@ -135,6 +135,11 @@ public class PlatformTests : IDisposable
         Until(() => Record.voiceDic.ContainsKey(other));
         Assert.Equal("other.wav", Record.voiceDic[other].name);
         Assert.Equal(Record.voiceDic[seat].samples, Record.voiceDic[other].samples);
+
+        // A note held until the 20-second buffer is full is ended by the time limit and kept whole.
+        Program.Execute("down btn_audio_record");
+        Host.Step(21f);
+        Until(() => Record.voiceDic[seat].length == 20f);
     }
 
     [Fact]

@@ -45,6 +45,7 @@ public class ScreenTests
     // Job 7: the keypad (both of its packages): digits, delete, clear, and six digits enter the room.
     [Theory]
     [InlineData(GameType.PenHuZi)]
+    [InlineData(GameType.LX_WanHuZi)]
     [InlineData(GameType.LiuHuZi)]
     public void JoinRoomByItsNumberOnTheKeypadOpensTheTable(GameType gameType)
     {
@@ -64,6 +65,9 @@ public class ScreenTests
             Until(() => Shown("tex_roominfo"));
             Assert.StartsWith("游戏号:123456\n", On("tex_roominfo").text);
             Assert.False(Shown("btn_joinroom1"));
+            // the players' laid-down words come with the room (LiuHuZi's table keeps none)
+            if (gameType != GameType.LiuHuZi)
+                Assert.All(DataManager.CurrenRoom.PlayerList, p => Assert.NotEmpty(p.FangziList));
         }
     }
 

@@ -121,10 +121,13 @@ public class GameApplication : MonoBehaviour
         GALRALIX.Core.NetManager.ProcessEvents();
     }
 
+    IEnumerator _getSvr;
+
     public void InitGetSvr()
     {
-        StopCoroutine(GetSvr());
-        StartCoroutine(GetSvr());
+        if (_getSvr != null)
+            StopCoroutine(_getSvr);
+        StartCoroutine(_getSvr = GetSvr());
     }
 
     IEnumerator GetSvr()
@@ -161,8 +164,8 @@ public class GameApplication : MonoBehaviour
             Hashtable jsonArray = (Hashtable)Json.Deserialize(www.text);
             Debug.Log("SvrVersion:" + (string)jsonArray["version"] + "  /  ClientVersion" + Version);
             bool mustupdate = ((string)jsonArray["mustupdate"] == "0") ? false : true;
-            float androidversion = float.Parse((string)jsonArray["version"]);
-            float iosversion = float.Parse((string)jsonArray["iosversion"]);
+            float androidversion = float.Parse((string)jsonArray["version"], System.Globalization.CultureInfo.InvariantCulture);
+            float iosversion = float.Parse((string)jsonArray["iosversion"], System.Globalization.CultureInfo.InvariantCulture);
             shareurl = (string)jsonArray["shareurl"];
             string maintainstr = jsonArray["maintain"].ToString();;
             bool isLogin = true;
@@ -252,7 +255,7 @@ public class GameApplication : MonoBehaviour
         else
         {
             yield return new WaitForSeconds(5);
-            StartCoroutine(GetSvr());
+            StartCoroutine(_getSvr = GetSvr());
         }
     }
 

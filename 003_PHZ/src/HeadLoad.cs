@@ -40,11 +40,13 @@ public static class HeadLoad
         WWW www = new WWW(url);
         yield return www;
         // check for errors
-        if (string.IsNullOrEmpty(www.error) && www.texture != null)
+        Texture texture = string.IsNullOrEmpty(www.error) ? www.texture : null;
+        www.Dispose();
+        if (texture != null)
         {
-            headAssetMap[url] = www.texture;
+            headAssetMap[url] = texture;
             if (callback != null)
-                callback(www.texture);
+                callback(texture);
         }
         else
         {

@@ -69,12 +69,12 @@ public static class Record
         }
         else
         {
-            // When capture has already stopped, this fixed value only needs to pass the one-second
-            // check below.
+            // When capture has already stopped, the 20-second buffer is full and this fixed value
+            // only needs to pass the one-second check below.
             time = 10;
         }
 
-        var sss = Microphone.GetPosition(null);
+        var sss = Microphone.IsRecording(null) ? Microphone.GetPosition(null) : _clip.samples;
         Microphone.End(null);
 
         if (time < 1)
@@ -269,12 +269,15 @@ public static class Record
         var upPath = VoiceUpload;
         WWW www = new WWW(upPath, form);
 
-        // After the request completes, announces the file name for this player's seat through
+        // After the request succeeds, announces the file name for this player's seat through
         // GameController.SendInteraction with the code 2.
         yield return www;
 
-        var _gamectr = ControllerManager.GetController<GameController>();
-        _gamectr.SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, 2, filename);
+        if (string.IsNullOrEmpty(www.error))
+        {
+            var _gamectr = ControllerManager.GetController<GameController>();
+            _gamectr.SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, 2, filename);
+        }
     }
 
     /// <summary>

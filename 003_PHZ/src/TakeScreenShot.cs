@@ -50,8 +50,8 @@ public class TakeScreenShot : MonoBehaviour
         BackFunction = function;
         if (FileExist(screenshotpath))
             File.Delete(screenshotpath);
-        if (FileExist(screenshotpath))
-            File.Delete(screenshotpath);
+        if (FileExist(thumbpath))
+            File.Delete(thumbpath);
 
         StartCoroutine(CheckFile1());
     }
@@ -71,6 +71,11 @@ public class TakeScreenShot : MonoBehaviour
             yield return new WaitForEndOfFrame();
 
             // Pixels are read only after the end-of-frame wait, so the rendered frame is complete.
+            // The textures of an earlier capture are destroyed before new ones take their place.
+            if (screenShot != null)
+                Destroy(screenShot);
+            if (thumb != null)
+                Destroy(thumb);
             screenShot = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
             thumb = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 

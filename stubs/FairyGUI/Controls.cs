@@ -192,6 +192,13 @@ namespace FairyGUI
 			return item;
 		}
 
+		// Items go back to the pool; the stand-in keeps no pool, so they are disposed.
+		public void RemoveChildrenToPool()
+		{
+			for (int i = numChildren - 1; i >= 0; i--)
+				RemoveChildAt(i).Dispose();
+		}
+
 		// A tap on an item selects it (single selection) and fires onClickItem with the item.
 		internal void OnItemTap(GObject item)
 		{

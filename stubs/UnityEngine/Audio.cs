@@ -28,7 +28,7 @@ namespace UnityEngine
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
-            if (lengthSamples < 0 || channels < 1 || frequency < 1)
+            if (lengthSamples < 1 || channels < 1 || frequency < 1)
                 throw new ArgumentException("AudioClip.Create: bad length, channels or frequency");
             AudioClip clip = new AudioClip();
             clip.name = name;

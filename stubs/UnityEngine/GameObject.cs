@@ -22,6 +22,16 @@ namespace UnityEngine
         {
             return name + " (" + GetType().FullName + ")";
         }
+
+        /// <summary>Releases what the object holds (a texture its pixels).</summary>
+        public static void Destroy(Object obj)
+        {
+            obj.Release();
+        }
+
+        internal virtual void Release()
+        {
+        }
     }
 
     public class GameObject : Object

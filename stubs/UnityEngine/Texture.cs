@@ -47,6 +47,11 @@ namespace UnityEngine
                 _pixels[i] = new Color(0f, 0f, 0f, alpha);
         }
 
+        internal override void Release()
+        {
+            Allocate(0, 0);
+        }
+
         public Color[] GetPixels()
         {
             return (Color[])_pixels.Clone();
@@ -173,7 +178,7 @@ namespace UnityEngine
         private static readonly Dictionary<string, Object> _loaded = new Dictionary<string, Object>();
 
         /// <summary>
-        /// No asset is shipped: an AudioClip path gives an empty clip, a texture path a small blank
+        /// No asset is shipped: an AudioClip path gives a silent one-sample clip, a texture path a small blank
         /// Texture2D (the same object for the same path); other types give null. Never throws.
         /// </summary>
         public static T Load<T>(string path) where T : Object
@@ -185,7 +190,7 @@ namespace UnityEngine
                 if (_loaded.TryGetValue(key, out o))
                     return o as T;
                 if (typeof(T) == typeof(AudioClip))
-                    o = AudioClip.Create(Name(path), 0, 1, 44100, false);
+                    o = AudioClip.Create(Name(path), 1, 1, 44100, false);
                 else if (typeof(T) == typeof(Texture2D) || typeof(T) == typeof(Texture))
                     o = new Texture2D(4, 4, TextureFormat.RGBA32, false) { name = Name(path) };
                 if (o != null)

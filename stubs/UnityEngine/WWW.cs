@@ -94,6 +94,13 @@ namespace UnityEngine
 
         public bool isDone { get { return _done; } }
 
+        /// <summary>Drops the body; a texture already taken stays.</summary>
+        public void Dispose()
+        {
+            _bytes = new byte[0];
+            _texture = null;
+        }
+
         /// <summary>Null on success; the status ("404 Not Found") or the failure otherwise.</summary>
         public string error { get { return _done ? _error : null; } }
 

@@ -63,8 +63,6 @@ public abstract class BaseView
         switch (code)
         {
             case SocketCode.ConnectionSuccess:
-                if(_view != null)
-                    _view.Dispose();
                 if (_beginLogin)
                     return;
                 _beginLogin = true;
@@ -75,6 +73,8 @@ public abstract class BaseView
                     {
                         _connectWin.Hide();
                     }
+                    if(_view != null && response.ReturnCode == 0)
+                        _view.Dispose();
                     if (gameAction != null)
                     {
                         MainView mainView = (MainView)ViewManager.ChangeView (ViewManager.View_Main);

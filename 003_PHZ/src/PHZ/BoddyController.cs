@@ -345,6 +345,7 @@ namespace PHZ
                         }
                         break;
                     case GameType.WanHuZi:
+                    case GameType.LX_WanHuZi:
                         for (int i = 0; i < item.whzDownwords.Count; i++)
                         {
                             Proto.WHZGame.WHZWord fangzi = item.whzDownwords[i];

@@ -1542,7 +1542,7 @@ namespace PHZ
 		{
 			if (_chipeng_tip != null)
 			{
-				_chipeng_tip.Dispose();
+				__CloseTip();
 			}
 			_popEvent = false;
 			HuCardData fz = (HuCardData)evt.Args[0];

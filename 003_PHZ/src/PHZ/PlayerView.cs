@@ -228,7 +228,7 @@ namespace PHZ
         {
             if (_outPai != null)
             {
-                _outPai.Dispose();
+                SetOut_TakePai(null);
             }
         }
 
@@ -443,6 +443,8 @@ namespace PHZ
             if (DataManager.CurrenRoom.BankerSeat == player.Seat) //庄
 
                 _ctr_zhuang.selectedIndex = 1;
+            else
+                _ctr_zhuang.selectedIndex = 0;
             if (player.ZhongZhuangNum > 1) //中庄
                 _ctr_zhuang.selectedIndex = 2;
 

@@ -80,7 +80,7 @@ namespace PHZ
 
         private void __FillRoomResultList(MRecord r, List<MBattle> _list)
         {
-            _lt_plist1.RemoveChildren();
+            _lt_plist1.RemoveChildrenToPool();
             _room = true;
             _ctr_c1.selectedIndex = 1;
 

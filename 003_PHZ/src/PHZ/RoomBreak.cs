@@ -81,7 +81,7 @@ namespace PHZ
                 Player p = PlayerList[i];
                 if (p.SelfUser.Id == player.SelfUser.Id)
                 {
-                    p = player;
+                    PlayerList[i] = player;
                     return;
                 }
             }

@@ -113,6 +113,7 @@ namespace PHZ
             }
             else
             {
+                loginView.LoginCallBack(false);
                 GameApplication.Instance.ShowTips("微信登陆Check:" + www.error, true);
             }
         }

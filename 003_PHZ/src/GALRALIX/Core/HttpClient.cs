@@ -1,7 +1,7 @@
 /*
  * Downloads a URL on a new thread as soon as the client is constructed and exposes the body as
  * bytes or UTF-8 text. It implements IWaitCoroutine so a coroutine can yield it. WaitDone turns
- * true only after the whole body is read, while a failure sets only Error.
+ * true once the whole body is read, or once a failure has set Error.
  */
 using System;
 using System.Net;
@@ -41,11 +41,20 @@ namespace GALRALIX.Core
                 req.KeepAlive = true;
 
                 //响应数据
-                HttpWebResponse response = (HttpWebResponse)req.GetResponse();
+                using HttpWebResponse response = (HttpWebResponse)req.GetResponse();
                 Stream stream = response.GetResponseStream();
                 long length = response.ContentLength;
+                if (length < 0)
+                {
+                    // No Content-Length (e.g. chunked): the body is first read to its end.
+                    MemoryStream body = new MemoryStream();
+                    stream.CopyTo(body);
+                    body.Position = 0;
+                    stream = body;
+                    length = body.Length;
+                }
 
-                // The buffer is sized from Content-Length. Reading loops because one Read may
+                // The buffer is sized from the length. Reading loops because one Read may
                 // return fewer bytes than asked, and a non-positive count ends the loop.
                 byte[] bytes = new byte[length];
                 int offset = 0;
@@ -71,6 +80,7 @@ namespace GALRALIX.Core
             {
                 Debugger.LogError(ex);
                 Error = ex.Message;
+                _waitDone = true;
             }
         }
 

@@ -2,7 +2,8 @@
  * Runs a single background thread that executes queued send delegates in order. EnqueueSend wraps
  * a delegate and its message in a pooled holder and adds it to a locked queue. The worker wakes
  * every 5 ms, drains the whole queue under the same lock and calls each delegate with its message.
- * Nothing is processed before Start, and Stop ends the loop asynchronously from a separate thread.
+ * Nothing is processed before Start, and Stop ends the loop at once; the old worker is joined on a
+ * separate thread.
  */
 using System;
 using System.Collections;
@@ -55,10 +56,13 @@ namespace GALRALIX.Core
         /// <returns></returns>
         MessgaeThread MessgaeThreadGet()
         {
-            if (pool.Count > 0)
+            lock (pool)
             {
-                MessgaeThread item = pool.Pop();
-                return item;
+                if (pool.Count > 0)
+                {
+                    MessgaeThread item = pool.Pop();
+                    return item;
+                }
             }
 
             return new MessgaeThread();
@@ -71,10 +75,11 @@ namespace GALRALIX.Core
         void MessgaeThreadReturn(MessgaeThread value)
         {
             // Both fields are cleared so a pooled holder keeps no reference to the old delegate or
-            // message.
-            pool.Push(value);
+            // message, before it goes back to the pool that sending threads take from.
             value._dataDelegate = null;
             value._message = null;
+            lock (pool)
+                pool.Push(value);
         }
 
         private static void Sleep(int ms)
@@ -84,7 +89,8 @@ namespace GALRALIX.Core
 
         private void OutThread()
         {
-            while (_running)
+            // A worker that Stop has let go ends even when a later Start has set _running again.
+            while (_running && _outThread == Thread.CurrentThread)
             {
                 // Polling interval: a queued send waits up to about 5 ms before the worker picks
                 // it up.
@@ -141,26 +147,26 @@ namespace GALRALIX.Core
 
         public void Stop()
         {
-            // Join runs on this extra thread, so Stop returns without waiting for the worker to
-            // finish.
+            // The flag and the handle are cleared here, so a Start right after creates a new
+            // worker. Join runs on this extra thread, so Stop returns without waiting for the worker
+            // to finish.
+            _running = false;
             Thread stopThread = new Thread(StopThread);
-            stopThread.Start();
+            stopThread.Start(_outThread);
+            _outThread = null;
         }
 
         /// <summary>
         /// 结束线程
         /// </summary>
-        private void StopThread()
+        private void StopThread(object worker)
         {
             // The worker exits after its current sleep or drain. Items still queued at that moment
             // are not processed.
-            _running = false;
-            if (_outThread != null)
+            if (worker != null)
             {
-                _outThread.Join();
+                ((Thread)worker).Join();
             }
-            // Cleared after Join so that a later Start can create a new worker.
-            _outThread = null;
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
 /*
- * Static helpers for two jobs: keeping one text file per player id under a fixed directory, and
+ * Static helpers for two jobs: keeping one text file per player id under the data directory, and
  * converting objects to and from protobuf bytes through one shared ProtobufSerializer. Each file
- * path is _fileDir plus the id, so id 42 maps to "/UserData/42". Serialize produces a byte array
- * that either Deserialize overload reads back when given the same type.
+ * path is _fileDir plus the id, so id 42 maps to "<persistentDataPath>/UserData/42". Serialize
+ * produces a byte array that either Deserialize overload reads back when given the same type.
  */
 using ProtoBuf.Meta;
 using System.IO;
@@ -14,10 +14,13 @@ namespace GALRALIX.Core
     public static class Util
     {
         /// <summary>
-        /// One directory shared by all three file methods. It starts with a slash, so it is a
-        /// rooted path.
+        /// One directory shared by all three file methods, under the application's writable data
+        /// folder.
         /// </summary>
-        private static readonly string _fileDir = "/UserData/";
+        private static string _fileDir
+        {
+            get { return UnityEngine.Application.persistentDataPath + "/UserData/"; }
+        }
 
         //protobuff序列化插件 在编辑器 Protogen工具目录
         public static ProtobufSerializer protoserizlizer = new ProtobufSerializer();
