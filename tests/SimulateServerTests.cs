@@ -346,10 +346,7 @@ public class SimulateServerTests
             int room = DataManager.CurrenRoom.Id, client = ControllerManager.NetClientID;
             List<int> cards = new List<int>(DataManager.CurrenRoom.SelfPlayer.Cards);
 
-            // the socket layer reports the connection lost
-            IScoketLayer socket = (IScoketLayer)typeof(NetClient).GetField("_scoket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetNetClient(client));
-            socket.OnConnect(SocketCode.DisconnectError);
-            Wait(() => Shown("NetResetConnectWindow"));
+            LoseConnection(client);
             Wait(() => ControllerManager.NetClientID != client && DataManager.CurrenRoom.Id == room && !Shown("NetResetConnectWindow"));
             WaitDeal();
 
@@ -358,5 +355,28 @@ public class SimulateServerTests
             Assert.Equal(cards, DataManager.CurrenRoom.SelfPlayer.Cards);
             Assert.Contains("重新连接成功!", StageInput.Dump());
         }
+    }
+
+    [Fact]
+    public void AReconnectWhoseLoginIsRefusedLeavesTheLobbyShown()
+    {
+        using (SceneHelper s = new SceneHelper(GameType.PenHuZi))
+        {
+            s.Login();
+            int client = ControllerManager.NetClientID;
+            DataManager.SelfUser.Unionid = "nobody";
+            LoseConnection(client);
+            Wait(() => ControllerManager.NetClientID != client && !Shown("NetResetConnectWindow"));
+            Frames(0.5f);
+            Assert.True(Shown("Main/tex_name"));
+        }
+    }
+
+    // The socket layer reports the connection lost: the reconnect window comes.
+    private static void LoseConnection(int client)
+    {
+        IScoketLayer socket = (IScoketLayer)typeof(NetClient).GetField("_scoket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetNetClient(client));
+        socket.OnConnect(SocketCode.DisconnectError);
+        Wait(() => Shown("NetResetConnectWindow"));
     }
 }
