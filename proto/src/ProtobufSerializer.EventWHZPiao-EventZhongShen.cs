@@ -9,7 +9,6 @@ using Proto.WHZGame;
 
 public sealed partial class ProtobufSerializer : TypeModel
 {
-    // Methods
     private static void Write(EventWHZPiao message, ProtoWriter writer) {
         if (message.GetType() != typeof(EventWHZPiao)) {
             ThrowUnexpectedSubtype(typeof(EventWHZPiao), message.GetType());
