@@ -47,7 +47,7 @@ namespace PHZ
 					zhuang_ctr.selectedIndex = 1;
 				}
 				if (hudata != null) {   // 胡牌的玩家
-					bool huangzhuang = (int)ControllerManager.GType == 0 && hudata.Type == 15 || (ControllerManager.GType == GameType.WanHuZi) && (hudata.whzHuType != null) && hudata.whzHuType.Contains (eWHZHuType.huangzhuang);
+					bool huangzhuang = ControllerManager.GType == GameType.PenHuZi && hudata.Type == (int)ePHZHuType.HUANGZHUANG || (ControllerManager.GType == GameType.WanHuZi) && (hudata.whzHuType != null) && hudata.whzHuType.Contains (eWHZHuType.huangzhuang);
 					if (player.Seat == hudata.Seat) {
 						if(GameApplication.Instance.gameType == GameType.LX_WanHuZi) {
 							_tex_hu.text = string.Format ("神邀:{0}翻  火:{1}翻  内圆:{2}翻  外圆:{3}翻",player.ShenCount,player.HuoCount,
@@ -132,10 +132,10 @@ namespace PHZ
 					if (response.ReturnCode != 0) {
 						var msgwind = new MsgWindow (response.DebugMessage, null, MsgWindow.MsgMode.OnlyOk);
 						msgwind.Show ();
-						ViewManager.ChangeView (2);
+						ViewManager.ChangeView (ViewManager.View_Lobby);
 						return;
 					}// 加入成功
-					ViewManager.ChangeView(3);
+					ViewManager.ChangeView(ViewManager.View_Main);
 			});
 		});
 	}
@@ -220,7 +220,7 @@ namespace PHZ
 						cardCom = UIPackage.CreateObject ("Common", "result_kan").asCom;
 						break;
 					case WordType.Ti: 
-						if ((int)GameApplication.Instance.gameType == 0  || GameApplication.Instance.gameType == GameType.LiuHuZi) {
+						if (GameApplication.Instance.gameType == GameType.PenHuZi  || GameApplication.Instance.gameType == GameType.LiuHuZi) {
 							cardCom = UIPackage.CreateObject ("Common", "result_ti").asCom;
 						} else {
 							cardCom = UIPackage.CreateObject ("Common", "result_qin").asCom;
@@ -230,7 +230,7 @@ namespace PHZ
 						cardCom = UIPackage.CreateObject ("Common", "result_peng").asCom;
 						break;
 					case WordType.Wei:
-						if ((int)GameApplication.Instance.gameType == 0  || GameApplication.Instance.gameType == GameType.LiuHuZi) {
+						if (GameApplication.Instance.gameType == GameType.PenHuZi  || GameApplication.Instance.gameType == GameType.LiuHuZi) {
 							cardCom = UIPackage.CreateObject ("Common", "result_sao").asCom;
 						} else {
 							cardCom = UIPackage.CreateObject ("Common", "result_wai").asCom;
@@ -238,7 +238,7 @@ namespace PHZ
 
 						break;
 					case WordType.Pao:
-						if ((int)GameApplication.Instance.gameType == 0  || GameApplication.Instance.gameType == GameType.LiuHuZi) {
+						if (GameApplication.Instance.gameType == GameType.PenHuZi  || GameApplication.Instance.gameType == GameType.LiuHuZi) {
 							cardCom = UIPackage.CreateObject ("Common", "result_pao").asCom;
 						} else {
 							cardCom = UIPackage.CreateObject ("Common", "result_piao").asCom;

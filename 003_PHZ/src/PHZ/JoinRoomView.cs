@@ -13,7 +13,7 @@ namespace PHZ {
         public EventListener onJoinRoom;
 
         public JoinRoomView() {
-            if ((int)ControllerManager.GType == 0) {
+            if (ControllerManager.GType == GameType.PenHuZi) {
                 this._view = UIPackage.CreateObject("Lobby", "JoinRoom_phz").asCom;
             } else {
                 this._view = UIPackage.CreateObject("Lobby", "JoinRoom").asCom;

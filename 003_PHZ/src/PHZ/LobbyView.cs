@@ -34,12 +34,12 @@ namespace PHZ
             _createRoomView = new CreateRoomView();
             _createRoomView.onCeateRoom.Add(() =>
             {
-                MainView _gameView = (MainView)ViewManager.ChangeView(3);
+                MainView _gameView = (MainView)ViewManager.ChangeView(ViewManager.View_Main);
             });
             _joinRoomView = new JoinRoomView();
             _joinRoomView.onJoinRoom.Add((EventContext context) =>
             {
-                MainView _gameView = (MainView)ViewManager.ChangeView(3);
+                MainView _gameView = (MainView)ViewManager.ChangeView(ViewManager.View_Main);
                 _gameView.InitAction = context.data == null ? null : (System.Action)context.data;
             });
             _settingView = new SettingView();

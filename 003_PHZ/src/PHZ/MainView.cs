@@ -1603,7 +1603,7 @@ namespace PHZ
 
 			String gamename = btnString[(int)GameApplication.Instance.gameType];
 			//翻牌动画
-			StartCoroutine(__RunFZAni(info, "ani_" + gamename + 4));
+			StartCoroutine(__RunFZAni(info, "ani_" + gamename + (int)FangziType.Hu));
 
 
 
@@ -1613,7 +1613,7 @@ namespace PHZ
 					|| GameApplication.Instance.gameType == GameType.LiuHuZi)
 				{
 					PlayerView DianPaoInfo = _player_info[GetPos(fz.DianPaoSeat)];
-					StartCoroutine(__RunFZAni(DianPaoInfo, "ani_" + gamename + 7));
+					StartCoroutine(__RunFZAni(DianPaoInfo, "ani_" + gamename + (int)FangziType.DianPao));
 				}
 			}
 		}
