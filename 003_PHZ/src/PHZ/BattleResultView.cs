@@ -266,7 +266,7 @@ namespace PHZ
 
 				if (hudata != null && hudata.Card > 0) {
 					GButton card = null;
-					card = (GButton)UIPackage.CreateObject ("Common", "result_hutake_card").asButton;
+					card = UIPackage.CreateObject ("Common", "result_hutake_card").asButton;
 					_x += card.width;
 					card.SetPivot (0.5f, 0.5f, true);
 					card.touchable = false;

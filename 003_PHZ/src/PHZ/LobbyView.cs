@@ -34,7 +34,7 @@ namespace PHZ
             _createRoomView = new CreateRoomView();
             _createRoomView.onCeateRoom.Add(() =>
             {
-                MainView _gameView = (MainView)ViewManager.ChangeView(ViewManager.View_Main);
+                ViewManager.ChangeView(ViewManager.View_Main);
             });
             _joinRoomView = new JoinRoomView();
             _joinRoomView.onJoinRoom.Add((EventContext context) =>

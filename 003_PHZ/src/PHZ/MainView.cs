@@ -812,8 +812,7 @@ namespace PHZ
 							List<FZWord> chiWordList = new List<FZWord>();
 							for (int m = 0; m < wordList.Count; m++)
 							{
-								string str2 = wordList[m].Mark;
-								string str3 = str2.Substring(0, index + 1).Trim();
+								string str3 = wordList[m].Mark.Substring(0, index + 1).Trim();
 								if (str3.Contains(str))
 								{
 									chiWordList.Add(wordList[m]);

@@ -72,8 +72,7 @@ namespace PHZ
 
             _biaoqing = GetChild("biaoqing").asLoader;
             GTextField data = GetChild("area_mask").asTextField;
-            var str = data.text;
-            mask_data = Json.Deserialize(str) as Hashtable;
+            mask_data = Json.Deserialize(data.text) as Hashtable;
 
             _ctr_wufu = GetController("wufu");
         }
@@ -485,8 +484,7 @@ namespace PHZ
         {
             _biaoqing.icon = url;
          
-            MainView  _mainView = ViewManager.GetView<MainView>(ViewManager.View_Main);
-            _mainView.StartCoroutine(WaitBiaoqing());
+            ViewManager.GetView<MainView>(ViewManager.View_Main).StartCoroutine(WaitBiaoqing());
 
         }
 
