@@ -720,9 +720,9 @@ namespace PHZ
 
 		void __TipAction(EventContext context)
 		{
-			object[] array = (object[])((GObject)context.sender).data;
-			FZTip tip = (FZTip)array[0];
-			FZTip.TipData data = (FZTip.TipData)array[1];
+			object[] tipArgs = (object[])((GObject)context.sender).data;
+			FZTip tip = (FZTip)tipArgs[0];
+			FZTip.TipData data = (FZTip.TipData)tipArgs[1];
 			switch (data.Type)
 			{
 				case FZTip.FZTipType.Chi://吃
@@ -777,7 +777,7 @@ namespace PHZ
 		}
 
 		//吃牌选择动作
-		void __chiAction(FZTip evt_tip, List<FZWord> chiword, int index, FangziData g)
+		void __chiAction(FZTip evt_tip, List<FZWord> chiword, int index, FangziData fangzi)
 		{
 			_chiView(chiword, index, (int code, int type) =>
 			{
@@ -790,41 +790,41 @@ namespace PHZ
 				}
 				else
 				{
-					g.WordList.Add(chiword[code]);
+					fangzi.WordList.Add(chiword[code]);
 					if (index == 0)
 					{
-						g.MainWord = chiword[code];
+						fangzi.MainWord = chiword[code];
 					}
 
-					if (g.Type == FangziType.Chi)
+					if (fangzi.Type == FangziType.Chi)
 					{
 						//吃牌
 						if (index >= evt_tip.WordsList.Count - 1)
 						{
-							_gamectr.SendFangzi(g.Type, g);
+							_gamectr.SendFangzi(fangzi.Type, fangzi);
 						}
 						else
 						{
-							string str = chiword[code].Mark.Trim();
+							string chosenMark = chiword[code].Mark.Trim();
 
 							List<FZWord> wordList = evt_tip.WordsList[index + 1];
 
 							List<FZWord> chiWordList = new List<FZWord>();
 							for (int m = 0; m < wordList.Count; m++)
 							{
-								string str3 = wordList[m].Mark.Substring(0, index + 1).Trim();
-								if (str3.Contains(str))
+								string markPrefix = wordList[m].Mark.Substring(0, index + 1).Trim();
+								if (markPrefix.Contains(chosenMark))
 								{
 									chiWordList.Add(wordList[m]);
 								}
 							}
 							if (chiWordList.Count > 0)
 							{
-								__chiAction(evt_tip, chiWordList, index + 1, g);
+								__chiAction(evt_tip, chiWordList, index + 1, fangzi);
 							}
 							else
 							{
-								_gamectr.SendFangzi(FangziType.Chi, g);
+								_gamectr.SendFangzi(FangziType.Chi, fangzi);
 							}
 						}
 					}
@@ -832,7 +832,7 @@ namespace PHZ
 					{
 						//别的牌走这
 
-						_gamectr.SendFangzi(g.Type, g);
+						_gamectr.SendFangzi(fangzi.Type, fangzi);
 					}
 				}
 			});
@@ -945,8 +945,8 @@ namespace PHZ
 		private IEnumerator RunSendCard()
 		{
 			//牌堆数量
-			int num = 80;
-			_tex_cardnum.text = num.ToString();
+			int pileNum = 80;
+			_tex_cardnum.text = pileNum.ToString();
 
 			//真实手牌数据
 			List<int> cards = _room.SelfPlayer.Cards;
@@ -970,7 +970,7 @@ namespace PHZ
 				info.AddChild(card);
 
 				//发牌剩余数
-				num = num - 4;
+				pileNum = pileNum - 4;
 				_tex_cardnum.text = _room.LeftNum.ToString();
 				GameApplication.Instance.PlaySound("takecard");
 				yield return new DSWaitForSeconds(0.05f);
@@ -1057,20 +1057,18 @@ namespace PHZ
 				//出牌成功
 				if (response.ReturnCode == 0)
 				{
-					_not = false;
-
-					CardView arg_ = arg;
+					_layoutUnchanged = false;
 
 					bool isLineChange = false;
 					for (int i = 0; i < _carViewList.Count; i++)
 					{
 						CardView cv = _carViewList[i];
-						if (arg_ == cv)
+						if (_dragView == cv)
 						{
 							_carViewList.RemoveAt(i);
 							i--;
 						}
-						else if (cv.Column == arg_.Column)
+						else if (cv.Column == _dragView.Column)
 						{
 							isLineChange = true;
 						}
@@ -1084,11 +1082,11 @@ namespace PHZ
 					for (int i = 0; i < _carViewList.Count; i++)
 					{
 						CardView card_view = _carViewList[i];
-						if (!isLineChange && card_view.Column > arg_.Column)
+						if (!isLineChange && card_view.Column > _dragView.Column)
 						{
 							card_view.NewColnum = card_view.Column - 1;
 						}
-						else if (card_view.Column == arg_.Column && card_view.Row > arg_.Row)
+						else if (card_view.Column == _dragView.Column && card_view.Row > _dragView.Row)
 						{
 							card_view.NewRow = card_view.Row - 1;
 						}
@@ -1636,27 +1634,27 @@ namespace PHZ
 		}
 
 		private GObject _agent;
-		private CardView arg;
-		private bool _not;
+		private CardView _dragView;
+		private bool _layoutUnchanged;
 
 		private void __dragEnd(EventContext evt)
 		{
 			_agent = (GObject)evt.sender;
-			arg = (CardView)_agent.data;
-			_not = true;
+			_dragView = (CardView)_agent.data;
+			_layoutUnchanged = true;
 			//动作
 			_agent.onDragEnd.Remove(__dragEnd);
 
-			if (!_room.SelfPlayer.ForbiddenCards.Contains(arg.CardItem) &&
+			if (!_room.SelfPlayer.ForbiddenCards.Contains(_dragView.CardItem) &&
 				_agent.y < _selfPlayerView._area_cards.y - 100 &&
 				_room.CurrenOutCardSeat == _room.SelfPlayer.Seat &&
 				!_dingshenIng)
 			{
-				OutCard(arg.CardItem);
+				OutCard(_dragView.CardItem);
 			}
 			else
 			{
-				int _col = arg.Column;
+				int oldCol = _dragView.Column;
 
 				float centerX = _selfPlayerView._area_cards.x + 40;
 				int col = Mathf.FloorToInt((_agent.x - centerX + 43f) / 86f);
@@ -1672,7 +1670,7 @@ namespace PHZ
 				//2:如果滑动结束后同列的牌为1 说明需要2个判断
 				//<1>滑动的牌是单独一列则在滑动的结果上减1
 				//<2>之前存在的滑动列结果 >arg-col  减一
-				if (col != _col)
+				if (col != oldCol)
 				{
 					for (int i = 0; i < _carViewList.Count; i++)
 					{
@@ -1682,34 +1680,34 @@ namespace PHZ
 
 					if (cols[col] < 3)
 					{
-						_not = false;
-						arg.NewColnum = col;
-						arg.NewRow = cols[col];
+						_layoutUnchanged = false;
+						_dragView.NewColnum = col;
+						_dragView.NewRow = cols[col];
 
-						cols[_col]--;
+						cols[oldCol]--;
 						cols[col]++;
 
 						if (cols[col] == 1)//新列
 						{
 							_maxCol++;
 						}
-						if (cols[_col] <= 0)//老列
+						if (cols[oldCol] <= 0)//老列
 						{
 							_maxCol--;
-							if (_col < _maxCol)
+							if (oldCol < _maxCol)
 							{
 
-								if (col > _col)
+								if (col > oldCol)
 								{
-									arg.Column = arg.NewColnum;
-									arg.Row = arg.NewRow;
+									_dragView.Column = _dragView.NewColnum;
+									_dragView.Row = _dragView.NewRow;
 								}
 
 								for (int i = 0; i < _carViewList.Count; i++)
 								{
 									CardView view = _carViewList[i];
 									//调整老列
-									if (view.Column > _col)
+									if (view.Column > oldCol)
 									{
 										view.NewColnum = view.Column - 1;
 									}
@@ -1722,7 +1720,7 @@ namespace PHZ
 							for (int i = 0; i < _carViewList.Count; i++)
 							{
 								CardView view = _carViewList[i];
-								if (view.Column == _col && view.Row > arg.Row)
+								if (view.Column == oldCol && view.Row > _dragView.Row)
 								{
 									view.NewRow = view.Row - 1;
 								}
@@ -1742,14 +1740,14 @@ namespace PHZ
 				_agent.RemoveFromParent();
 			}
 
-			if (_not)
+			if (_layoutUnchanged)
 			{
-				arg.StartPostion = _agent.xy;
-				arg.ChangePostion = arg.GetPosition() - _agent.xy;
-				GComponent ctn = _group.GetChildAt(arg.Column).asCom;
-				ctn.AddChildAt(_agent, ctn.numChildren - arg.Row);
+				_dragView.StartPostion = _agent.xy;
+				_dragView.ChangePostion = _dragView.GetPosition() - _agent.xy;
+				GComponent ctn = _group.GetChildAt(_dragView.Column).asCom;
+				ctn.AddChildAt(_agent, ctn.numChildren - _dragView.Row);
 
-				_twList.Add(arg);
+				_twList.Add(_dragView);
 			}
 			else
 			{
