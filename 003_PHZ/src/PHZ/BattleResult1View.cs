@@ -15,10 +15,10 @@ public class BattleResult1View
         _view.SetSize(GRoot.inst.width, GRoot.inst.height);
         GRoot.inst.AddChild(_view);
 		
-		int DPS = -1;
-		int DNJ = -1;
-		int DYS = 1;
-		int DPB = 1;
+		int dianpaoSeat = -1;
+		int dayingjiaSeat = -1;
+		int maxDianpao = 1;
+		int maxHuxi = 1;
 
         for (int i = 1; i <= 4; i++)
         {
@@ -36,13 +36,13 @@ public class BattleResult1View
         {
             Player player = result.PlayerList[i - 1];
 
-			if (player.DiaoPaoNum > DYS) {
-					DYS = player.DiaoPaoNum;
-					DPS = player.Seat;
+			if (player.DiaoPaoNum > maxDianpao) {
+					maxDianpao = player.DiaoPaoNum;
+					dianpaoSeat = player.Seat;
 			}
-			if (player.ToalHuxi > DPB) {
-					DPB = player.ToalHuxi;
-					DNJ = player.Seat;
+			if (player.ToalHuxi > maxHuxi) {
+					maxHuxi = player.ToalHuxi;
+					dayingjiaSeat = player.Seat;
 			}
 			
             ItemView itemView = _view.GetChild("result_item"+i) as ItemView;
@@ -51,11 +51,11 @@ public class BattleResult1View
         }
 			for (int i = 1; i <= result.PlayerList.Count; i++) {
 				Player player = result.PlayerList [i - 1];
-				if (player.Seat == DPS) {
+				if (player.Seat == dianpaoSeat) {
 					ItemView itemView = _view.GetChild ("result_item" + i) as ItemView;
 					itemView._ctr_dp.selectedIndex=1;
 				}
-				if(player.Seat == DNJ){
+				if(player.Seat == dayingjiaSeat){
 					ItemView itemView = _view.GetChild ("result_item" + i) as ItemView;
 					itemView._ctr_dyj.selectedIndex=1;
 				}

@@ -29,18 +29,18 @@ namespace PHZ
 			BoddyController _boddyCtr = ControllerManager.GetController<BoddyController> ();
 			switch (GameApplication.Instance.gameType) {
 			case GameType.PenHuZi:
-				int _count = this._view.GetController ("num_group").selectedIndex == 0 ? 8 : 16;
-				bool gui = this._view.GetController ("force_group").selectedIndex == 0;
-				bool burst = this._view.GetController ("game_group").selectedIndex == 0;
+				int phzRound = this._view.GetController ("num_group").selectedIndex == 0 ? 8 : 16;
+				bool qiangzhihu = this._view.GetController ("force_group").selectedIndex == 0;
+				bool zhongzhuang = this._view.GetController ("game_group").selectedIndex == 0;
 			
-				_boddyCtr.CreateRoomPHZ (_count, gui, burst, 4, (response) => {
+				_boddyCtr.CreateRoomPHZ (phzRound, qiangzhihu, zhongzhuang, 4, (response) => {
 					this.__OnCreateRoomAction (response);
 				});
 				break;
 			case GameType.WanHuZi:
                 case GameType.LX_WanHuZi:
 				Controller countCtr = this._view.GetController("num_group");
-				int _count1 = countCtr.selectedIndex == 0 ? 10 : 20; 
+				int whzRound = countCtr.selectedIndex == 0 ? 10 : 20; 
 				
 				int _fdingIndex = this._view.GetController ("fd").selectedIndex;
 				int _jieSuanIndex = this._view.GetController ("game_group").selectedIndex;
@@ -51,18 +51,18 @@ namespace PHZ
                     maxFanIndex = 1;
                     _jieSuanIndex = 0;
                     _fdingIndex = 0;
-                    _count1 = countCtr.selectedIndex == 0 ? 9 : 20;            
+                    whzRound = countCtr.selectedIndex == 0 ? 9 : 20;            
                 }
 
-				_boddyCtr.CreateRoomWHZ (_count1, rendingNum, _jieSuanIndex + 1, WHZ_FD [_fdingIndex], maxFanIndex, (response) => {
+				_boddyCtr.CreateRoomWHZ (whzRound, rendingNum, _jieSuanIndex + 1, WHZ_FD [_fdingIndex], maxFanIndex, (response) => {
 					this.__OnCreateRoomAction (response);
 				});			
 				break;
 			case GameType.LiuHuZi:
-				int _count2 = this._view.GetController ("num_group").selectedIndex == 0 ? 9 : 20;
-				int _rendingIndex3 = this._view.GetController ("people").selectedIndex ==  0 ? 3 : 4;
+				int lhzRound = this._view.GetController ("num_group").selectedIndex == 0 ? 9 : 20;
+				int lhzPeople = this._view.GetController ("people").selectedIndex ==  0 ? 3 : 4;
 				bool tianFang = this._view.GetController ("game_group").selectedIndex == 0 ? true : false;
-				_boddyCtr.CreateRoomLHZ (_count2, tianFang , true , true, _rendingIndex3, (response) => {
+				_boddyCtr.CreateRoomLHZ (lhzRound, tianFang , true , true, lhzPeople, (response) => {
 					this.__OnCreateRoomAction (response);
 				});		
 				break;

@@ -111,8 +111,8 @@ namespace PHZ
             _view.GetChild("tex_pid").text = DataManager.SelfUser.Id.ToString();
             GLoader title = _view.GetChild("png_title").asLoader;
             title.texture = ViewUtil.LoadTitle("title");
-            GComponent _noitfy = _view.GetChild("notify").asCom;
-            _tex_message = _noitfy.GetChild("txtMsgMask").asCom.GetChild("tex_message").asTextField;
+            GComponent notify = _view.GetChild("notify").asCom;
+            _tex_message = notify.GetChild("txtMsgMask").asCom.GetChild("tex_message").asTextField;
             _tex_message.visible = false;
             HeadView _self = (HeadView)_view.GetChild("btn_head");
             _self.SetUser(DataManager.SelfUser, true);

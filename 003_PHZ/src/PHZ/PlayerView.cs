@@ -395,7 +395,7 @@ namespace PHZ
 
         private IEnumerator __RunCoin(int num, PlayerView info)
         {
-            List<GObject> _list = new List<GObject>();
+            List<GObject> coins = new List<GObject>();
             for (int i = 0; i < Mathf.Abs(num); i++)
             {
                 GObject coin = UIPackage.CreateObject("Game", "coin");
@@ -408,12 +408,12 @@ namespace PHZ
                 coin.xy = xy1;
                 coin.touchable = false;
                 coin.TweenMove(xy2, .5f);
-                _list.Add(coin);
+                coins.Add(coin);
                 
                 yield return new DSWaitForSeconds(0.03f);
             }
             yield return new DSWaitForSeconds(0.5f);
-            foreach (GObject coin in _list)
+            foreach (GObject coin in coins)
             {
                 coin.Dispose();
             }

@@ -14,7 +14,7 @@ namespace PHZ
         private string _itemurl2;
         private Controller _ctr_c1;
         private List<MRecord> _list;
-        private bool _room;
+        private bool _battleListShown;
 
         public RecordView(List<MRecord> list)
         {
@@ -64,30 +64,30 @@ namespace PHZ
             }
             GRoot.inst.ShowModalWait();
             var boddy = ControllerManager.GetController<BoddyController>();
-            boddy.RequestBattleDetail(r, (List<MBattle> _list) =>
+            boddy.RequestBattleDetail(r, (List<MBattle> battles) =>
             {
                 GRoot.inst.CloseModalWait();
-                if (_list == null) return;
-                _list.Sort((x, y) =>
+                if (battles == null) return;
+                battles.Sort((x, y) =>
                 {
                     return x.Time.CompareTo(y.Time);
                 });
-                __FillRoomResultList(r, _list);
+                __FillRoomResultList(r, battles);
             });
 
         }
 
 
-        private void __FillRoomResultList(MRecord r, List<MBattle> _list)
+        private void __FillRoomResultList(MRecord r, List<MBattle> battles)
         {
             _lt_plist1.RemoveChildrenToPool();
-            _room = true;
+            _battleListShown = true;
             _ctr_c1.selectedIndex = 1;
 
-            for (int i = 0; i < _list.Count; i++)
+            for (int i = 0; i < battles.Count; i++)
             {
                 Item _item = (Item)_lt_plist1.AddItemFromPool();
-                _item.FillData(r, _list[i], i + 1, true);
+                _item.FillData(r, battles[i], i + 1, true);
             }
         }
 
@@ -99,9 +99,9 @@ namespace PHZ
 
         public void Close()
         {
-            if (_room)
+            if (_battleListShown)
             {
-                _room = false;
+                _battleListShown = false;
                 _ctr_c1.selectedIndex = 0;
                 return;
             }
