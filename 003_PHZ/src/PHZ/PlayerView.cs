@@ -72,8 +72,7 @@ namespace PHZ
 
             _biaoqing = GetChild("biaoqing").asLoader;
             GTextField data = GetChild("area_mask").asTextField;
-            var str = data.text;
-            mask_data = Json.Deserialize(str) as Hashtable;
+            mask_data = Json.Deserialize(data.text) as Hashtable;
 
             _ctr_wufu = GetController("wufu");
         }
@@ -396,7 +395,7 @@ namespace PHZ
 
         private IEnumerator __RunCoin(int num, PlayerView info)
         {
-            List<GObject> _list = new List<GObject>();
+            List<GObject> coins = new List<GObject>();
             for (int i = 0; i < Mathf.Abs(num); i++)
             {
                 GObject coin = UIPackage.CreateObject("Game", "coin");
@@ -409,12 +408,12 @@ namespace PHZ
                 coin.xy = xy1;
                 coin.touchable = false;
                 coin.TweenMove(xy2, .5f);
-                _list.Add(coin);
+                coins.Add(coin);
                 
                 yield return new DSWaitForSeconds(0.03f);
             }
             yield return new DSWaitForSeconds(0.5f);
-            foreach (GObject coin in _list)
+            foreach (GObject coin in coins)
             {
                 coin.Dispose();
             }
@@ -485,8 +484,7 @@ namespace PHZ
         {
             _biaoqing.icon = url;
          
-            MainView  _mainView = ViewManager.GetView<MainView>(ViewManager.View_Main);
-            _mainView.StartCoroutine(WaitBiaoqing());
+            ViewManager.GetView<MainView>(ViewManager.View_Main).StartCoroutine(WaitBiaoqing());
 
         }
 
