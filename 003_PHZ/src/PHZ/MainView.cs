@@ -1669,7 +1669,7 @@ namespace PHZ
 				//1:滑动在同一列不理
 				//2:如果滑动结束后同列的牌为1 说明需要2个判断
 				//<1>滑动的牌是单独一列则在滑动的结果上减1
-				//<2>之前存在的滑动列结果 >arg-col  减一
+				//<2>之前存在的滑动列结果 >oldCol  减一
 				if (col != oldCol)
 				{
 					for (int i = 0; i < _carViewList.Count; i++)
