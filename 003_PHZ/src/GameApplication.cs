@@ -109,7 +109,7 @@ public class GameApplication : MonoBehaviour
     {
         ControllerManager.Init(gameType);
         ViewManager.Init();
-        ViewManager.ChangeView(1);
+        ViewManager.ChangeView(ViewManager.View_Login);
        
         InitGetSvr();
     }

@@ -276,7 +276,7 @@ public static class Record
         if (string.IsNullOrEmpty(www.error))
         {
             var _gamectr = ControllerManager.GetController<GameController>();
-            _gamectr.SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, 2, filename);
+            _gamectr.SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, (int)Proto.eInterActionType.Luyin, filename);
         }
     }
 

@@ -73,7 +73,7 @@ public abstract class BaseView
                     {
                         _connectWin.Hide();
                     }
-                    if(_view != null && response.ReturnCode == 0)
+                    if(_view != null && response.ReturnCode == ReturnCode.Success)
                         _view.Dispose();
                     if (gameAction != null)
                     {
@@ -82,7 +82,7 @@ public abstract class BaseView
                         return;
                     }
 
-                    if (response.ReturnCode == 0)
+                    if (response.ReturnCode == ReturnCode.Success)
                     {
                         ViewManager.ChangeView (ViewManager.View_Lobby);
                     }

@@ -91,8 +91,8 @@ namespace PHZ
 
             _client.Connect();
             NetClientID = _client.Id;
-            _client.AddEventListener("connect", OnConnect);
-            _client.AddEventListener("onevent", OnEvent);
+            _client.AddEventListener(NetClientEvent.Connect, OnConnect);
+            _client.AddEventListener(NetClientEvent.OnEvent, OnEvent);
         }
 
         public static void KillConnection()

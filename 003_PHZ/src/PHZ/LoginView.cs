@@ -27,7 +27,7 @@ namespace PHZ
                 case SocketCode.ConnectionSuccess:
                     if (ControllerManager.NetConnectNum > 1)
                     {
-                        if (GameApplication.Instance.debug == 0)
+                        if (GameApplication.Instance.debug == DebugType.BuildApp)
                             WXLogin();
                         else
                             LoginCallBack(true);
@@ -54,7 +54,7 @@ namespace PHZ
             _version.text = "版本号: " + GameApplication.Instance.Version;
             _process = _view.GetChild("process").asProgress;
             _process.visible = false;
-            _view.GetController("test").selectedIndex = GameApplication.Instance.debug == 0 ? 0 : 1;
+            _view.GetController("test").selectedIndex = GameApplication.Instance.debug == DebugType.BuildApp ? 0 : 1;
             GImage _bg = ViewUtil.LoadBg("loginbg", _view);
             _btn_login = _view.GetChild("btn_login").asButton;
             _btn_login.onClick.Add(() =>
@@ -62,7 +62,7 @@ namespace PHZ
                 _btn_login.visible = false;
                 _toggle.visible = false;
                 _tex_tip.visible = true;
-                if (GameApplication.Instance.debug == 0)
+                if (GameApplication.Instance.debug == DebugType.BuildApp)
                 {
                     WXLogin();
                 }
@@ -84,7 +84,7 @@ namespace PHZ
                 _btn_login.grayed = !_toggle.selected;
                 _btn_login.enabled = _toggle.selected;
             });
-            if (GameApplication.Instance.debug == 0)
+            if (GameApplication.Instance.debug == DebugType.BuildApp)
             {
                 ControllerManager.ConnectServer();
             }
@@ -174,13 +174,13 @@ namespace PHZ
                     _connectWin.Hide();
                 if (gameAction != null)
                 {
-                    MainView _gameView = (MainView)ViewManager.ChangeView(3);
+                    MainView _gameView = (MainView)ViewManager.ChangeView(ViewManager.View_Main);
                     _gameView.InitAction = gameAction;
                     return;
                 }
-                if (response.ReturnCode == 0)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
-                    ViewManager.ChangeView(2);
+                    ViewManager.ChangeView(ViewManager.View_Lobby);
                     WXCallBack.Instance.loginView = null;
                 }
                 else

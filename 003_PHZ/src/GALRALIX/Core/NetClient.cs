@@ -205,7 +205,7 @@ namespace GALRALIX.Core
             }
             // Raised for every code, success or failure, after _connect is updated, so listeners
             // reading IsConnected see the new state.
-            _dispatcher.DispatchEvent("connect", code);
+            _dispatcher.DispatchEvent(NetClientEvent.Connect, code);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace GALRALIX.Core
             // discarded rather than dispatched.
             if (_connect)
             {
-                _dispatcher.DispatchEvent("onevent", msg);
+                _dispatcher.DispatchEvent(NetClientEvent.OnEvent, msg);
             }
         }
 

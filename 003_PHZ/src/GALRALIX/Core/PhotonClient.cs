@@ -98,7 +98,7 @@ namespace GALRALIX.Core
                     // Data is replaced by the PARM_R value (null when absent) only on ReturnCode
                     // 0. On any other code the callback sees the request's original payload in
                     // Data.
-                    if (operationResponse.ReturnCode == 0)
+                    if (operationResponse.ReturnCode == ReturnCode.Success)
                     {
                         object temp;
                         operationResponse.Parameters.TryGetValue(PARM_R, out temp);
