@@ -60,12 +60,12 @@ public static class Record
     public static bool EndRecord(int desk, int userid)
     {
         int time;
-        int ss = Microphone.GetPosition(null);
+        int position = Microphone.GetPosition(null);
         if (Microphone.IsRecording(null))
         {
             // Whole seconds captured; for example, position 12000 gives 1, and anything under 8000
             // samples gives 0 and is discarded below.
-            time = ss / SamplingRate;
+            time = position / SamplingRate;
         }
         else
         {
@@ -74,7 +74,7 @@ public static class Record
             time = 10;
         }
 
-        var sss = Microphone.IsRecording(null) ? Microphone.GetPosition(null) : _clip.samples;
+        var sampleCount = Microphone.IsRecording(null) ? Microphone.GetPosition(null) : _clip.samples;
         Microphone.End(null);
 
         if (time < 1)
@@ -91,9 +91,9 @@ public static class Record
 
         // Copies exactly the captured samples into a new clip, so the saved file matches the
         // length of the speech rather than the 20-second buffer.
-        float[] tt = new float[sss];
+        float[] samples = new float[sampleCount];
 
-        _clip.GetData(tt, 0);
+        _clip.GetData(samples, 0);
         var now = DateTime.Now;
         // Joins unpadded time parts, milliseconds plus a random 100 to 998, the desk and the user
         // id. For example, day 5, 14:03:07.250, random 300, desk 12 and user 34 give
@@ -105,8 +105,8 @@ public static class Record
         (now.Millisecond + UnityEngine.Random.Range(100, 999)) + "d" + desk + "i" + userid + ".wav";
 
 
-        _clip = AudioClip.Create(upName, sss, 1, SamplingRate, false);
-        _clip.SetData(tt, 0);
+        _clip = AudioClip.Create(upName, sampleCount, 1, SamplingRate, false);
+        _clip.SetData(samples, 0);
 
         string old = null; ;
         cacheRecordUrlMap.TryGetValue(userid, out old);
@@ -283,7 +283,7 @@ public static class Record
     /// <summary>
     /// Discards the clip in progress and all cached names and clips; voiceDic is left unchanged.
     /// </summary>
-    public static void CrealRecord()
+    public static void ClearRecord()
     {
         if(_clip != null)
         {

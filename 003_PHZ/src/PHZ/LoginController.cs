@@ -2,7 +2,7 @@ using System;
 using GALRALIX.Core;
 using Proto;
 using UnityEngine;
-using Debugger = GALRALIX.Core;
+using Debugger = GALRALIX.Core.Debugger;
 
 namespace PHZ
 {
@@ -45,7 +45,7 @@ namespace PHZ
             data.city = user.City;
             data.headimgurl = user.HeadUrl;
             NetClient client = NetManager.GetNetClient(ControllerManager.NetClientID);
-            Debugger.Debugger.Log("发送登陆:");
+            Debugger.Log("发送登陆:");
             client.Send((int)opCode.UserLogin, Util.Serialize(data), response =>
             {
                 
@@ -64,10 +64,10 @@ namespace PHZ
                 if (user.GameState >= 100000)//在房间内
                 {
                     BoddyController boddy = ControllerManager.GetController<BoddyController>();
-                    Debugger.Debugger.Log("加入房间");
+                    Debugger.Log("加入房间");
                     boddy.JoinRoom(user.GameState.ToString(), (response1,gameAction) =>
                     {
-                        Debugger.Debugger.Log("加入房间返回 response1.ReturnCode= " + response1.ReturnCode);
+                        Debugger.Log("加入房间返回 response1.ReturnCode= " + response1.ReturnCode);
                         if (response1.ReturnCode != ReturnCode.Success)
                         {
                             if (callBack != null)
@@ -79,7 +79,7 @@ namespace PHZ
                 }
                 else
                 {
-                    Debugger.Debugger.Log("ControllerManager.ChangeController<BoddyController>()");
+                    Debugger.Log("ControllerManager.ChangeController<BoddyController>()");
                     ControllerManager.ChangeController<BoddyController>();
                     if (callBack != null) callBack(response, null);
                 }

@@ -901,7 +901,7 @@ namespace PHZ
 		public override void Destroy()
 		{
 			base.Destroy();
-			Record.CrealRecord();
+			Record.ClearRecord();
 			_notifyView.HideImmediately();
 			_popEvent = false;
 			if (_deskBreakWin != null)

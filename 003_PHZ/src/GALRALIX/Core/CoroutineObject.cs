@@ -90,11 +90,11 @@ namespace GALRALIX.Core
 
             if (_enumer.MoveNext())
             {
-                object obj = _enumer.Current;
-                if (obj != null && (obj is IWaitCoroutine))
+                object current = _enumer.Current;
+                if (current != null && (current is IWaitCoroutine))
                 {
-                    _waitCoroutine = (IWaitCoroutine)obj;
-                    MoveNextObject(obj);
+                    _waitCoroutine = (IWaitCoroutine)current;
+                    MoveNextObject(current);
                 }
             }
             else

@@ -24,12 +24,12 @@ namespace GALRALIX.Core
 
         void _Connect()
         {
-            var multiplyerTraget = new Thread(UploadValuesAsync);
+            var multiplyerTraget = new Thread(Download);
             multiplyerTraget.Start();
         }
 
 
-        void UploadValuesAsync()
+        void Download()
         {
             try
             {

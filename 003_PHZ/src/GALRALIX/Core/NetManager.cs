@@ -63,10 +63,10 @@ namespace GALRALIX.Core
             // Linear scan over the list; returns null when no client has that id.
             for (int i = 0; i < _clientList.Count; i++)
             {
-                NetClient controller = _clientList[i];
+                NetClient client = _clientList[i];
 
-                if (controller.Id == id)
-                    return controller;
+                if (client.Id == id)
+                    return client;
             }
 
             return null;

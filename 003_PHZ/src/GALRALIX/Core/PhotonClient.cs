@@ -100,9 +100,9 @@ namespace GALRALIX.Core
                     // Data.
                     if (operationResponse.ReturnCode == ReturnCode.Success)
                     {
-                        object temp;
-                        operationResponse.Parameters.TryGetValue(PARM_R, out temp);
-                        message.Data = temp;
+                        object result;
+                        operationResponse.Parameters.TryGetValue(PARM_R, out result);
+                        message.Data = result;
                     }
                     messageResponse.MessageData = message;
                     //该字段不能删除

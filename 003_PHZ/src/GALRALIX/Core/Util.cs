@@ -76,20 +76,20 @@ namespace GALRALIX.Core
         /// <returns></returns>
         public static byte[] Serialize(object instance)
         {
-            byte[] arrayList = null;
-            using (MemoryStream temp = new MemoryStream())
+            byte[] bytes = null;
+            using (MemoryStream stream = new MemoryStream())
             {
                 //类的序列化
-                protoserizlizer.Serialize(temp, instance);
+                protoserizlizer.Serialize(stream, instance);
                 //字节转成数组
-                arrayList = new byte[temp.Length];
+                bytes = new byte[stream.Length];
                 // After writing, the stream position sits at the end, so it must be rewound or the
                 // Read would copy nothing.
-                temp.Seek(0, SeekOrigin.Begin);
+                stream.Seek(0, SeekOrigin.Begin);
                 //二进制思维中基于字节流的读取
-                temp.Read(arrayList, 0, arrayList.Length);
+                stream.Read(bytes, 0, bytes.Length);
             }
-            return arrayList;
+            return bytes;
         }
 
         /// <summary>
@@ -101,20 +101,20 @@ namespace GALRALIX.Core
         public static T Deserialize<T>(object bytes)
         {
             // The cast throws InvalidCastException when the argument is not a byte array.
-            using (MemoryStream temp = new MemoryStream((Byte[])bytes))
+            using (MemoryStream stream = new MemoryStream((Byte[])bytes))
             {
                 // The null second argument means no existing object is merged into, so a fresh T
                 // is built from the bytes.
-                return (T)protoserizlizer.Deserialize(temp, null, typeof(T));
+                return (T)protoserizlizer.Deserialize(stream, null, typeof(T));
             }
         }
 
         public static object Deserialize(object bytes, Type type)
         {
-            using (MemoryStream temp = new MemoryStream((Byte[])bytes))
+            using (MemoryStream stream = new MemoryStream((Byte[])bytes))
             {
                 // Untyped variant for callers that know the target type only at run time.
-                return protoserizlizer.Deserialize(temp, null, type);
+                return protoserizlizer.Deserialize(stream, null, type);
             }
         }
     }
