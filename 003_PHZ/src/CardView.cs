@@ -32,9 +32,8 @@ public class CardView {
 
 	public Vector2 GetPosition (int col, int row)
 	{
-		float gen_x = _area_cards.x + 40;
+		float x = _area_cards.x + 40;
 		float y = _area_cards.y + _area_cards.height - 55 - row * 70;
-		Vector2 newpostion = new Vector2 (gen_x + col * 86, y);
-		return newpostion;
+		return new Vector2 (x + col * 86, y);
 	}
 }

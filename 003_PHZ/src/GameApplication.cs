@@ -158,8 +158,7 @@ public class GameApplication : MonoBehaviour
         }
         WWW www = new WWW(svrPhp);
         yield return www;
-        string error = www.error;
-        if (string.IsNullOrEmpty(error))
+        if (string.IsNullOrEmpty(www.error))
         {
             Hashtable jsonArray = (Hashtable)Json.Deserialize(www.text);
             Debug.Log("SvrVersion:" + (string)jsonArray["version"] + "  /  ClientVersion" + Version);
@@ -167,7 +166,7 @@ public class GameApplication : MonoBehaviour
             float androidversion = float.Parse((string)jsonArray["version"], System.Globalization.CultureInfo.InvariantCulture);
             float iosversion = float.Parse((string)jsonArray["iosversion"], System.Globalization.CultureInfo.InvariantCulture);
             shareurl = (string)jsonArray["shareurl"];
-            string maintainstr = jsonArray["maintain"].ToString();;
+            string maintainstr = jsonArray["maintain"].ToString();
             bool isLogin = true;
 
             if (Application.platform == RuntimePlatform.Android)

@@ -108,7 +108,7 @@ public static class Record
         _clip = AudioClip.Create(upName, sampleCount, 1, SamplingRate, false);
         _clip.SetData(samples, 0);
 
-        string old = null; ;
+        string old = null;
         cacheRecordUrlMap.TryGetValue(userid, out old);
 
         // Only the newest recording of each user stays in memory; the clip under the older name is
@@ -241,8 +241,7 @@ public static class Record
             // Scales a float sample in the range -1 to 1 to 16 bits; for example, 0.5 becomes
             // 16383, because the cast truncates toward zero.
             intData[i] = (short)(samples[i] * rescaleFactor);
-            Byte[] byteArr = new Byte[2];
-            byteArr = BitConverter.GetBytes(intData[i]);
+            Byte[] byteArr = BitConverter.GetBytes(intData[i]);
             byteArr.CopyTo(bytesData, i * 2);
         }
 
@@ -266,8 +265,7 @@ public static class Record
         form.AddField("name", filename);
         form.AddBinaryData("post", data, filename);
 
-        var upPath = VoiceUpload;
-        WWW www = new WWW(upPath, form);
+        WWW www = new WWW(VoiceUpload, form);
 
         // After the request succeeds, announces the file name for this player's seat through
         // GameController.SendInteraction with the code 2.
@@ -275,8 +273,7 @@ public static class Record
 
         if (string.IsNullOrEmpty(www.error))
         {
-            var _gamectr = ControllerManager.GetController<GameController>();
-            _gamectr.SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, (int)Proto.eInterActionType.Luyin, filename);
+            ControllerManager.GetController<GameController>().SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, (int)Proto.eInterActionType.Luyin, filename);
         }
     }
 
@@ -363,7 +360,6 @@ public static class Record
         // unchanged.
         if (string.IsNullOrEmpty(www.error))
         {
-            var data = www.bytes;
             var clip = www.GetAudioClip(false, false, AudioType.WAV);
 
             Debug.Log((www.size / 1000) + "k : " + clip.length.ToString("F1"));

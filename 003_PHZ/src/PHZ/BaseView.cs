@@ -66,8 +66,7 @@ public abstract class BaseView
                 if (_beginLogin)
                     return;
                 _beginLogin = true;
-                LoginController c = ControllerManager.GetController<LoginController>();
-                c.Login((response, gameAction) =>
+                ControllerManager.GetController<LoginController>().Login((response, gameAction) =>
                 {
                     if (_connectWin != null)
                     {

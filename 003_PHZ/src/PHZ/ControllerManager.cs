@@ -107,7 +107,7 @@ namespace PHZ
 
         private static void OnConnect(DSEvent evt)
         {
-            SocketCode code = (SocketCode)(int)evt.Args[0];
+            SocketCode code = (SocketCode)evt.Args[0];
             if (code == SocketCode.ConnectionSuccess)
             {
                 NetConnectNum++;

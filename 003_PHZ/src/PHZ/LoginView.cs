@@ -55,7 +55,7 @@ namespace PHZ
             _process = _view.GetChild("process").asProgress;
             _process.visible = false;
             _view.GetController("test").selectedIndex = GameApplication.Instance.debug == DebugType.BuildApp ? 0 : 1;
-            GImage _bg = ViewUtil.LoadBg("loginbg", _view);
+            ViewUtil.LoadBg("loginbg", _view);
             _btn_login = _view.GetChild("btn_login").asButton;
             _btn_login.onClick.Add(() =>
             {
@@ -69,8 +69,7 @@ namespace PHZ
                 else
                 {
                     Controller c = _view.GetController("user");
-                    var _tfnnum = _view.GetChild("tex_unionid").asTextField;
-                    string _unionId = _tfnnum.text + (c.selectedIndex + 1);
+                    string _unionId = _view.GetChild("tex_unionid").asTextField.text + (c.selectedIndex + 1);
                     DataManager.SelfUser.Unionid = _unionId;
                     DataManager.SelfUser.Nickname = _unionId;
                     DataManager.SelfUser.Sex = 1;
@@ -167,8 +166,7 @@ namespace PHZ
                 return;
             }
             ShowTip("正在进入游戏。。。");
-            LoginController _loginController = ControllerManager.GetController<LoginController>();
-            _loginController.Login((response, gameAction) =>
+            ControllerManager.GetController<LoginController>().Login((response, gameAction) =>
             {
                 if (_connectWin != null)
                     _connectWin.Hide();
@@ -187,8 +185,7 @@ namespace PHZ
                 {
                     _btn_login.visible = true;
                     _toggle.visible = true;
-                    MsgWindow MsgWin = new MsgWindow(response.DebugMessage, "提示", MsgWindow.MsgMode.OnlyOk);
-                    MsgWin.Show();
+                    new MsgWindow(response.DebugMessage, "提示", MsgWindow.MsgMode.OnlyOk).Show();
                 }
             });
         }

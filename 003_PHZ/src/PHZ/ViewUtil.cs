@@ -64,14 +64,12 @@ namespace PHZ
         {
             string tempPath = GameType_Path[(int) GameApplication.Instance.gameType];
             var texture = Resources.Load<Texture2D>(tempPath + "/"+ path);
-            NTexture tex = new NTexture(texture);
-            return tex;
+            return new NTexture(texture);
         }
 
         public static string GetGameType()
         {
-            string tempPath = GameType_Path[(int) GameApplication.Instance.gameType];
-            return tempPath;
+            return GameType_Path[(int) GameApplication.Instance.gameType];
         }
 
         public static string GetChineseNum(int num)

@@ -35,8 +35,7 @@ namespace GALRALIX.Core
                     return;
                 }
             }
-            ICoroutineObject o = CreateObject(routine, endCallBack);
-            coroutineList.Add(o);
+            coroutineList.Add(CreateObject(routine, endCallBack));
         }
 
         /// <summary>

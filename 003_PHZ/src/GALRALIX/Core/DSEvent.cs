@@ -48,9 +48,7 @@ namespace GALRALIX.Core
         {
             if (pool.Count > 0)
             {
-                DSEvent evt = pool.Pop();
-	
-                return evt;
+                return pool.Pop();
             }
             return new DSEvent();
         }

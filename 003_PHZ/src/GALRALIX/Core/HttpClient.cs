@@ -24,8 +24,7 @@ namespace GALRALIX.Core
 
         void _Connect()
         {
-            var multiplyerTraget = new Thread(Download);
-            multiplyerTraget.Start();
+            new Thread(Download).Start();
         }
 
 

@@ -177,8 +177,7 @@ namespace GALRALIX.Core
             _peer.Disconnect();
             // Every pending request is answered with ReturnCode -10 and its own message, so
             // callers waiting on a reply are released before the table is emptied.
-            var temp = _handleList.Values;
-            foreach (var ele in temp)
+            foreach (var ele in _handleList.Values)
             {
                 if (ele.CallBack != null)
                 {

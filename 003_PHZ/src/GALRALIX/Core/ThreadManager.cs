@@ -60,8 +60,7 @@ namespace GALRALIX.Core
             {
                 if (pool.Count > 0)
                 {
-                    MessgaeThread item = pool.Pop();
-                    return item;
+                    return pool.Pop();
                 }
             }
 
