@@ -60,12 +60,12 @@ public static class Record
     public static bool EndRecord(int desk, int userid)
     {
         int time;
-        int ss = Microphone.GetPosition(null);
+        int position = Microphone.GetPosition(null);
         if (Microphone.IsRecording(null))
         {
             // Whole seconds captured; for example, position 12000 gives 1, and anything under 8000
             // samples gives 0 and is discarded below.
-            time = ss / SamplingRate;
+            time = position / SamplingRate;
         }
         else
         {
@@ -74,7 +74,7 @@ public static class Record
             time = 10;
         }
 
-        var sss = Microphone.IsRecording(null) ? Microphone.GetPosition(null) : _clip.samples;
+        var sampleCount = Microphone.IsRecording(null) ? Microphone.GetPosition(null) : _clip.samples;
         Microphone.End(null);
 
         if (time < 1)
@@ -91,9 +91,9 @@ public static class Record
 
         // Copies exactly the captured samples into a new clip, so the saved file matches the
         // length of the speech rather than the 20-second buffer.
-        float[] tt = new float[sss];
+        float[] samples = new float[sampleCount];
 
-        _clip.GetData(tt, 0);
+        _clip.GetData(samples, 0);
         var now = DateTime.Now;
         // Joins unpadded time parts, milliseconds plus a random 100 to 998, the desk and the user
         // id. For example, day 5, 14:03:07.250, random 300, desk 12 and user 34 give
@@ -105,10 +105,10 @@ public static class Record
         (now.Millisecond + UnityEngine.Random.Range(100, 999)) + "d" + desk + "i" + userid + ".wav";
 
 
-        _clip = AudioClip.Create(upName, sss, 1, SamplingRate, false);
-        _clip.SetData(tt, 0);
+        _clip = AudioClip.Create(upName, sampleCount, 1, SamplingRate, false);
+        _clip.SetData(samples, 0);
 
-        string old = null; ;
+        string old = null;
         cacheRecordUrlMap.TryGetValue(userid, out old);
 
         // Only the newest recording of each user stays in memory; the clip under the older name is
@@ -241,8 +241,7 @@ public static class Record
             // Scales a float sample in the range -1 to 1 to 16 bits; for example, 0.5 becomes
             // 16383, because the cast truncates toward zero.
             intData[i] = (short)(samples[i] * rescaleFactor);
-            Byte[] byteArr = new Byte[2];
-            byteArr = BitConverter.GetBytes(intData[i]);
+            Byte[] byteArr = BitConverter.GetBytes(intData[i]);
             byteArr.CopyTo(bytesData, i * 2);
         }
 
@@ -266,8 +265,7 @@ public static class Record
         form.AddField("name", filename);
         form.AddBinaryData("post", data, filename);
 
-        var upPath = VoiceUpload;
-        WWW www = new WWW(upPath, form);
+        WWW www = new WWW(VoiceUpload, form);
 
         // After the request succeeds, announces the file name for this player's seat through
         // GameController.SendInteraction with the code 2.
@@ -275,15 +273,14 @@ public static class Record
 
         if (string.IsNullOrEmpty(www.error))
         {
-            var _gamectr = ControllerManager.GetController<GameController>();
-            _gamectr.SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, 2, filename);
+            ControllerManager.GetController<GameController>().SendInteraction(DataManager.CurrenRoom.SelfPlayer.Seat, (int)Proto.eInterActionType.Luyin, filename);
         }
     }
 
     /// <summary>
     /// Discards the clip in progress and all cached names and clips; voiceDic is left unchanged.
     /// </summary>
-    public static void CrealRecord()
+    public static void ClearRecord()
     {
         if(_clip != null)
         {
@@ -363,7 +360,6 @@ public static class Record
         // unchanged.
         if (string.IsNullOrEmpty(www.error))
         {
-            var data = www.bytes;
             var clip = www.GetAudioClip(false, false, AudioType.WAV);
 
             Debug.Log((www.size / 1000) + "k : " + clip.length.ToString("F1"));

@@ -66,14 +66,13 @@ public abstract class BaseView
                 if (_beginLogin)
                     return;
                 _beginLogin = true;
-                LoginController c = ControllerManager.GetController<LoginController>();
-                c.Login((response, gameAction) =>
+                ControllerManager.GetController<LoginController>().Login((response, gameAction) =>
                 {
                     if (_connectWin != null)
                     {
                         _connectWin.Hide();
                     }
-                    if(_view != null && response.ReturnCode == 0)
+                    if(_view != null && response.ReturnCode == ReturnCode.Success)
                         _view.Dispose();
                     if (gameAction != null)
                     {
@@ -82,7 +81,7 @@ public abstract class BaseView
                         return;
                     }
 
-                    if (response.ReturnCode == 0)
+                    if (response.ReturnCode == ReturnCode.Success)
                     {
                         ViewManager.ChangeView (ViewManager.View_Lobby);
                     }

@@ -27,7 +27,7 @@ namespace PHZ
                 case SocketCode.ConnectionSuccess:
                     if (ControllerManager.NetConnectNum > 1)
                     {
-                        if (GameApplication.Instance.debug == 0)
+                        if (GameApplication.Instance.debug == DebugType.BuildApp)
                             WXLogin();
                         else
                             LoginCallBack(true);
@@ -54,23 +54,22 @@ namespace PHZ
             _version.text = "版本号: " + GameApplication.Instance.Version;
             _process = _view.GetChild("process").asProgress;
             _process.visible = false;
-            _view.GetController("test").selectedIndex = GameApplication.Instance.debug == 0 ? 0 : 1;
-            GImage _bg = ViewUtil.LoadBg("loginbg", _view);
+            _view.GetController("test").selectedIndex = GameApplication.Instance.debug == DebugType.BuildApp ? 0 : 1;
+            ViewUtil.LoadBg("loginbg", _view);
             _btn_login = _view.GetChild("btn_login").asButton;
             _btn_login.onClick.Add(() =>
             {
                 _btn_login.visible = false;
                 _toggle.visible = false;
                 _tex_tip.visible = true;
-                if (GameApplication.Instance.debug == 0)
+                if (GameApplication.Instance.debug == DebugType.BuildApp)
                 {
                     WXLogin();
                 }
                 else
                 {
                     Controller c = _view.GetController("user");
-                    var _tfnnum = _view.GetChild("tex_unionid").asTextField;
-                    string _unionId = _tfnnum.text + (c.selectedIndex + 1);
+                    string _unionId = _view.GetChild("tex_unionid").asTextField.text + (c.selectedIndex + 1);
                     DataManager.SelfUser.Unionid = _unionId;
                     DataManager.SelfUser.Nickname = _unionId;
                     DataManager.SelfUser.Sex = 1;
@@ -84,7 +83,7 @@ namespace PHZ
                 _btn_login.grayed = !_toggle.selected;
                 _btn_login.enabled = _toggle.selected;
             });
-            if (GameApplication.Instance.debug == 0)
+            if (GameApplication.Instance.debug == DebugType.BuildApp)
             {
                 ControllerManager.ConnectServer();
             }
@@ -167,28 +166,26 @@ namespace PHZ
                 return;
             }
             ShowTip("正在进入游戏。。。");
-            LoginController _loginController = ControllerManager.GetController<LoginController>();
-            _loginController.Login((response, gameAction) =>
+            ControllerManager.GetController<LoginController>().Login((response, gameAction) =>
             {
                 if (_connectWin != null)
                     _connectWin.Hide();
                 if (gameAction != null)
                 {
-                    MainView _gameView = (MainView)ViewManager.ChangeView(3);
+                    MainView _gameView = (MainView)ViewManager.ChangeView(ViewManager.View_Main);
                     _gameView.InitAction = gameAction;
                     return;
                 }
-                if (response.ReturnCode == 0)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
-                    ViewManager.ChangeView(2);
+                    ViewManager.ChangeView(ViewManager.View_Lobby);
                     WXCallBack.Instance.loginView = null;
                 }
                 else
                 {
                     _btn_login.visible = true;
                     _toggle.visible = true;
-                    MsgWindow MsgWin = new MsgWindow(response.DebugMessage, "提示", MsgWindow.MsgMode.OnlyOk);
-                    MsgWin.Show();
+                    new MsgWindow(response.DebugMessage, "提示", MsgWindow.MsgMode.OnlyOk).Show();
                 }
             });
         }

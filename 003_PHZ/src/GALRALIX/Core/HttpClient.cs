@@ -24,12 +24,11 @@ namespace GALRALIX.Core
 
         void _Connect()
         {
-            var multiplyerTraget = new Thread(UploadValuesAsync);
-            multiplyerTraget.Start();
+            new Thread(Download).Start();
         }
 
 
-        void UploadValuesAsync()
+        void Download()
         {
             try
             {

@@ -98,11 +98,11 @@ namespace GALRALIX.Core
                     // Data is replaced by the PARM_R value (null when absent) only on ReturnCode
                     // 0. On any other code the callback sees the request's original payload in
                     // Data.
-                    if (operationResponse.ReturnCode == 0)
+                    if (operationResponse.ReturnCode == ReturnCode.Success)
                     {
-                        object temp;
-                        operationResponse.Parameters.TryGetValue(PARM_R, out temp);
-                        message.Data = temp;
+                        object result;
+                        operationResponse.Parameters.TryGetValue(PARM_R, out result);
+                        message.Data = result;
                     }
                     messageResponse.MessageData = message;
                     //该字段不能删除
@@ -177,8 +177,7 @@ namespace GALRALIX.Core
             _peer.Disconnect();
             // Every pending request is answered with ReturnCode -10 and its own message, so
             // callers waiting on a reply are released before the table is emptied.
-            var temp = _handleList.Values;
-            foreach (var ele in temp)
+            foreach (var ele in _handleList.Values)
             {
                 if (ele.CallBack != null)
                 {
