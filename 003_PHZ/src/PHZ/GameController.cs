@@ -140,7 +140,7 @@ namespace PHZ
             C2SDeskBreak msg = new C2SDeskBreak();
             msg.agree = agree;
             Debugger.Log("LevelRoom");
-            _client.Send(10, Util.Serialize(msg), delegate(MessageResponse response) {
+            _client.Send((int)opCode.BreakDesk, Util.Serialize(msg), delegate(MessageResponse response) {
                 Debugger.Log("BreakDesk");
                 if(_room == null) {
                     return;
@@ -199,7 +199,7 @@ namespace PHZ
                 case 1:
                     Debugger.Log ("解散成功!");
                     if (_room.CurnrenState == StateType.Ready) {
-                        ViewManager.ChangeView (2);
+                        ViewManager.ChangeView (ViewManager.View_Lobby);
                     }
                     break;
             }
@@ -339,7 +339,7 @@ namespace PHZ
         {
             C2SWUFUTip msg = new C2SWUFUTip ();
             msg.alarm = isalarm;
-            _client.Send (46, Util.Serialize (msg), null);
+            _client.Send ((int)opCode.PHZWUFUAlarm, Util.Serialize (msg), null);
         }
 
         #endregion

@@ -22,14 +22,14 @@ namespace PHZ
         
         public GameLHQController()
         {
-            _eventmap[63] = OnEventPHZWei;
-            _eventmap[65] = OnEventPHZPao;
-            _eventmap[66] = OnEventPHZTi;
-            _eventmap[64] = OnEventPHZHu;
-            _eventmap[69] = OnEventPHZPengChiTip;
-            _eventmap[67] = OnEventPHZPengCard;
-            _eventmap[68] = OnEventPHZChiCard;
-            _eventmap[70] = OnEventPHZBadCard;
+            _eventmap[(int)evCode.LHQWei] = OnEventPHZWei;
+            _eventmap[(int)evCode.LHQPao] = OnEventPHZPao;
+            _eventmap[(int)evCode.LHQTi] = OnEventPHZTi;
+            _eventmap[(int)evCode.LHQHu] = OnEventPHZHu;
+            _eventmap[(int)evCode.LHQPengChiTip] = OnEventPHZPengChiTip;
+            _eventmap[(int)evCode.LHQPengCard] = OnEventPHZPengCard;
+            _eventmap[(int)evCode.LHQChiCard] = OnEventPHZChiCard;
+            _eventmap[(int)evCode.LHQBadCard] = OnEventPHZBadCard;
         }
 
         private void OnEventPHZTi(MessageResponse msg)
@@ -415,12 +415,12 @@ namespace PHZ
                 }
             }
 
-            _client.Send(64, Util.Serialize(data), null);
+            _client.Send((int)opCode.LHQChi, Util.Serialize(data), null);
         }
 
         public override void SendPassCard()
         {
-            _client.Send(65, null, null);
+            _client.Send((int)opCode.LHQCancelHuPengChi, null, null);
         }
         public override void SendFangzi(FangziType type, object data)
         {
@@ -430,7 +430,7 @@ namespace PHZ
                     __SendPHZChi((FangziData)data);
                     break;
                 case FangziType.Peng:
-                    _client.Send(63, null, null);
+                    _client.Send((int)opCode.LHQPeng, null, null);
                     break;
                 default:
                     break;
@@ -441,7 +441,7 @@ namespace PHZ
             var data = new C2SLHQOutCard();
             data.card = card;
 
-            _client.Send(61, Util.Serialize(data), callback);
+            _client.Send((int)opCode.LHQOutCard, Util.Serialize(data), callback);
         }
 
 

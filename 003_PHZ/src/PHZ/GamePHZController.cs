@@ -11,16 +11,16 @@ namespace PHZ
         public GamePHZController()
             : base()
         {
-            _eventmap[13] = OnEventPHZWei;
-            _eventmap[15] = OnEventPHZPao;
-            _eventmap[16] = OnEventPHZTi;
-            _eventmap[14] = OnEventPHZHu;
-            _eventmap[19] = OnEventPHZPengChiTip;
-            _eventmap[17] = OnEventPHZPengCard;
-            _eventmap[18] = OnEventPHZChiCard;
-            _eventmap[21] = OnEventPHZBadCard;
-            _eventmap[12] = OnEventWUFUTip;
-            _eventmap[38] = OnEventWUFUTipResult;
+            _eventmap[(int)evCode.PHZWei] = OnEventPHZWei;
+            _eventmap[(int)evCode.PHZPao] = OnEventPHZPao;
+            _eventmap[(int)evCode.PHZTi] = OnEventPHZTi;
+            _eventmap[(int)evCode.PHZHu] = OnEventPHZHu;
+            _eventmap[(int)evCode.PHZPengChiTip] = OnEventPHZPengChiTip;
+            _eventmap[(int)evCode.PHZPengCard] = OnEventPHZPengCard;
+            _eventmap[(int)evCode.PHZChiCard] = OnEventPHZChiCard;
+            _eventmap[(int)evCode.PHZBadCard] = OnEventPHZBadCard;
+            _eventmap[(int)evCode.PHZWUFUTip] = OnEventWUFUTip;
+            _eventmap[(int)evCode.PHZWUFUTipResult] = OnEventWUFUTipResult;
         }
 
         protected override bool _FirstRulerFind2
@@ -358,11 +358,11 @@ namespace PHZ
                 else if (i == 1) msg.fangwords1 = word;
                 else if (i == 2) msg.fangwords2 = word;
             }
-            _client.Send(44, Util.Serialize(msg), null);
+            _client.Send((int)opCode.PHZChi, Util.Serialize(msg), null);
         }
         public override void SendPassCard()
         {
-            _client.Send(45, null, null);
+            _client.Send((int)opCode.PHZCancelHuPengChi, null, null);
         }
         public override void SendFangzi(FangziType type, object data)
         {
@@ -372,7 +372,7 @@ namespace PHZ
                     __SendPHZChi((FangziData)data);
                     break;
                 case FangziType.Peng:
-                    _client.Send(43, null, null);
+                    _client.Send((int)opCode.PHZPeng, null, null);
                     break;
             }
         }
@@ -380,7 +380,7 @@ namespace PHZ
         {
             C2SPHZOutCard msg = new C2SPHZOutCard();
             msg.card = card;
-            _client.Send(41, Util.Serialize(msg), callback);
+            _client.Send((int)opCode.PHZOutCard, Util.Serialize(msg), callback);
         }
         protected override RoomResult GetRoomResult(EventZPResult evt_result)
         {
