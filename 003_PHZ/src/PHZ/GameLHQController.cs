@@ -472,7 +472,7 @@ namespace PHZ
                 player.SelfUser.Sex = p.sex;
                 player.Seat = p.seat + 1;
                 player.CurrenHuxi = p.localScore;
-                player.ToalHuxi =(int) p.totalscore;
+                player.ToalHuxi = p.totalscore;
                 player.HuPaiNum = p.hupaicount;
                 player.DiaoPaoNum = p.dianpaocount;
                 player.ZhongZhuangNum = p.zhongzhuangcount;

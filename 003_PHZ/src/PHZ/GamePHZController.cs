@@ -50,17 +50,17 @@ namespace PHZ
                 foreach (var v in evt_fz.localHuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.LocalHuxiList.Add(hdata);
                 }
                 foreach (var v in evt_fz.totalhuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.ToalHuxiList.Add(hdata);
-                    _room.GetPlayerBySeat((int)(v.seat + 1)).CurrenHuxi = (int)v.score;
+                    _room.GetPlayerBySeat(v.seat + 1).CurrenHuxi = v.score;
                 }
                 bool isAdd = false;
                 for (int i = 0; i < player.FangziList.Count; i++)
@@ -85,21 +85,21 @@ namespace PHZ
             {
                 HuCardData data = new HuCardData();
                 data.Seat = player.Seat;
-                data.DianPaoSeat = (int)(evt_hu.fangpaoseat + 1);
+                data.DianPaoSeat = evt_hu.fangpaoseat + 1;
                 foreach (var v in evt_hu.localHuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.LocalHuxiList.Add(hdata);
                 }
                 foreach (var v in evt_hu.totalhuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.ToalHuxiList.Add(hdata);
-                    _room.GetPlayerBySeat((int)(v.seat + 1)).CurrenHuxi = (int)v.score;
+                    _room.GetPlayerBySeat(v.seat + 1).CurrenHuxi = v.score;
                 }
                 _dispatcher.DispatchEvent("ZPHuCard", data, player);
             });
@@ -167,17 +167,17 @@ namespace PHZ
                 foreach (var v in evt_fz.localHuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.LocalHuxiList.Add(hdata);
                 }
                 foreach (var v in evt_fz.totalhuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.ToalHuxiList.Add(hdata);
-                    _room.GetPlayerBySeat((int)(v.seat + 1)).CurrenHuxi = (int)v.score;
+                    _room.GetPlayerBySeat(v.seat + 1).CurrenHuxi = v.score;
                 }
                 _dispatcher.DispatchEvent("PHZ_Fangzi", data, player, evt_fz.pengtype == 0);
             });
@@ -255,17 +255,17 @@ namespace PHZ
                 foreach (var v in evt_fz.localHuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.LocalHuxiList.Add(hdata);
                 }
                 foreach (var v in evt_fz.totalhuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.ToalHuxiList.Add(hdata);
-                    _room.GetPlayerBySeat((int)(v.seat + 1)).CurrenHuxi = (int)v.score;
+                    _room.GetPlayerBySeat(v.seat + 1).CurrenHuxi = v.score;
                 }
                 _dispatcher.DispatchEvent("PHZ_Fangzi", data, player);
             });
@@ -299,20 +299,20 @@ namespace PHZ
                 foreach (var v in evt_fz.localHuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.LocalHuxiList.Add(hdata);
                 }
                 foreach (var v in evt_fz.totalhuxi)
                 {
                     var hdata = new HuxiData();
-                    hdata.Seat = (int)(v.seat + 1);
-                    hdata.Score = (int)v.score;
+                    hdata.Seat = v.seat + 1;
+                    hdata.Score = v.score;
                     data.ToalHuxiList.Add(hdata);
-                    _room.GetPlayerBySeat((int)(v.seat + 1)).CurrenHuxi = (int)v.score;
+                    _room.GetPlayerBySeat(v.seat + 1).CurrenHuxi = v.score;
                 }
 
-                data.PaoFromSeat = (int)(evt_fz.fromseat + 1);
+                data.PaoFromSeat = evt_fz.fromseat + 1;
                 bool isAdd = false;
                 for (int i = 0; i < player.FangziList.Count; i++)
                 {
@@ -391,9 +391,9 @@ namespace PHZ
         {
             RoomResult result = new RoomResult();
             result.RoomID = pr.id;
-            result.BankerSeat = (int)(pr.owner + 1);
-            result.CurrenRound = (int)pr.thisround;
-            result.ToalRound = (int)pr.totalround;
+            result.BankerSeat = pr.owner + 1;
+            result.CurrenRound = pr.thisround;
+            result.ToalRound = pr.totalround;
             result.Type = (RoomResultType)pr.resultType;
             foreach (var v in pr.players)
             {
@@ -402,13 +402,13 @@ namespace PHZ
                 rp.SelfUser.Id = v.id;
                 rp.SelfUser.Nickname = v.nickname;
                 rp.SelfUser.HeadUrl = v.headimgurl;
-                rp.SelfUser.Sex = (int)v.sex;
-                rp.Seat = (int)(v.seat + 1);
-                rp.CurrenHuxi = (int)v.localScore;
-                rp.ToalHuxi = (int)v.totalscore;
-                rp.HuPaiNum = (int)v.hupaicount;
-                rp.DiaoPaoNum = (int)v.dianpaocount;
-                rp.ZhongZhuangNum = (int)v.zhongzhuangcount;
+                rp.SelfUser.Sex = v.sex;
+                rp.Seat = v.seat + 1;
+                rp.CurrenHuxi = v.localScore;
+                rp.ToalHuxi = v.totalscore;
+                rp.HuPaiNum = v.hupaicount;
+                rp.DiaoPaoNum = v.dianpaocount;
+                rp.ZhongZhuangNum = v.zhongzhuangcount;
                 rp.Cards = v.cards;
                 foreach (var f in v.words)
                 {
@@ -420,8 +420,8 @@ namespace PHZ
                 {
                     //胡牌信息
                     result.HuData = new HuCardData();
-                    result.HuData.Seat = (int)(v.seat + 1);
-                    result.HuData.DianPaoSeat = (int)(pr.fangpaoseat + 1);
+                    result.HuData.Seat = v.seat + 1;
+                    result.HuData.DianPaoSeat = pr.fangpaoseat + 1;
                     result.HuData.Card = v.huData.hucard;
                     result.HuData.Cardtype = v.huData.hucardtype;
                     result.HuData.Type = (int)(v.huData.huType);
