@@ -33,53 +33,53 @@ public class SimulateServer
     private object _lock = new object();
     //事件码: 偎 跑 提 碰 (碰胡子 歪胡子 六胡抢)
     private static readonly int[][] _codes = new int[][] {
-        new int[] { 13, 15, 16, 17 },
-        new int[] { 42, 44, 45, 46 },
-        new int[] { 63, 65, 66, 67 },
+        new int[] { (int)evCode.PHZWei, (int)evCode.PHZPao, (int)evCode.PHZTi, (int)evCode.PHZPengCard },
+        new int[] { (int)evCode.WHZWaiEvent, (int)evCode.WHZPiaoEvent, (int)evCode.WHZQinEvent, (int)evCode.WHZPengEvent },
+        new int[] { (int)evCode.LHQWei, (int)evCode.LHQPao, (int)evCode.LHQTi, (int)evCode.LHQPengCard },
     };
 
     private SimulateServer()
     {
-        _registerMap.Add(0, Login);
-        _registerMap.Add(7, CreateRoom);
-        _registerMap.Add(8, JoinRoom);
-        _registerMap.Add(10, LeaveRoom);
-        _registerMap.Add(41, OutCard);
-        _registerMap.Add(1, Battes);
-        _registerMap.Add(2, Battes1);
-        _registerMap.Add(3, Battes2);
-        _registerMap.Add(18, SystemMessage);
-        _registerMap.Add(16, (Message msg) =>
+        _registerMap.Add((int)opCode.UserLogin, Login);
+        _registerMap.Add((int)opCode.CreateDesk, CreateRoom);
+        _registerMap.Add((int)opCode.EnterDesk, JoinRoom);
+        _registerMap.Add((int)opCode.BreakDesk, LeaveRoom);
+        _registerMap.Add((int)opCode.PHZOutCard, OutCard);
+        _registerMap.Add((int)opCode.Battles, Battes);
+        _registerMap.Add((int)opCode.BattleDetail, Battes1);
+        _registerMap.Add((int)opCode.BattleResultDetail, Battes2);
+        _registerMap.Add((int)opCode.SystemMessage, SystemMessage);
+        _registerMap.Add((int)opCode.SendInteraction, (Message msg) =>
         {
             C2SInteraction req = Util.Deserialize<C2SInteraction>(msg.Data);
             EventInteraction eventd = new EventInteraction();
             eventd.seat = req.seat;
             eventd.type = req.type;
             eventd.para = req.para;
-            _client.OnOperationEvent(30, eventd);
+            _client.OnOperationEvent((int)evCode.Interaction, eventd);
             //下家回一个表情
             if (_desk != null && req.type == eInterActionType.BiaoQing && req.seat == SelfSeat())
-                _client.OnOperationEvent(30, new EventInteraction { seat = Next(1), type = req.type, para = "face_2" });
+                _client.OnOperationEvent((int)evCode.Interaction, new EventInteraction { seat = Next(1), type = req.type, para = "face_2" });
         });
         //碰胡子: 碰 吃 过 五福报警
-        _registerMap.Add(43, Peng);
-        _registerMap.Add(44, Chi);
-        _registerMap.Add(45, Pass);
-        _registerMap.Add(46, WufuAlarm);
+        _registerMap.Add((int)opCode.PHZPeng, Peng);
+        _registerMap.Add((int)opCode.PHZChi, Chi);
+        _registerMap.Add((int)opCode.PHZCancelHuPengChi, Pass);
+        _registerMap.Add((int)opCode.PHZWUFUAlarm, WufuAlarm);
         //歪胡子: 出牌 胡 碰 吃 过 亲 飘 歪
-        _registerMap.Add(51, OutCard);
-        _registerMap.Add(52, (Message msg) => { if (_stage == 1) EndRound(SelfSeat(), Next(1)); });
-        _registerMap.Add(53, Peng);
-        _registerMap.Add(54, Chi);
-        _registerMap.Add(55, Pass);
-        _registerMap.Add(56, (Message msg) => OwnWord(WordType.Ti, Util.Deserialize<C2SWHZQin>(msg.Data).card));
-        _registerMap.Add(57, (Message msg) => OwnWord(WordType.Pao, Util.Deserialize<C2SWHZPiao>(msg.Data).card));
-        _registerMap.Add(58, (Message msg) => OwnWord(WordType.Wei, _tipCard));
+        _registerMap.Add((int)opCode.WHZOutCard, OutCard);
+        _registerMap.Add((int)opCode.WHZHu, (Message msg) => { if (_stage == 1) EndRound(SelfSeat(), Next(1)); });
+        _registerMap.Add((int)opCode.WHZPeng, Peng);
+        _registerMap.Add((int)opCode.WHZChi, Chi);
+        _registerMap.Add((int)opCode.WHZCancelHuPengChi, Pass);
+        _registerMap.Add((int)opCode.WHZQin, (Message msg) => OwnWord(WordType.Ti, Util.Deserialize<C2SWHZQin>(msg.Data).card));
+        _registerMap.Add((int)opCode.WHZPiao, (Message msg) => OwnWord(WordType.Pao, Util.Deserialize<C2SWHZPiao>(msg.Data).card));
+        _registerMap.Add((int)opCode.WHZWai, (Message msg) => OwnWord(WordType.Wei, _tipCard));
         //六胡抢: 出牌 碰 吃 过
-        _registerMap.Add(61, OutCard);
-        _registerMap.Add(63, Peng);
-        _registerMap.Add(64, Chi);
-        _registerMap.Add(65, Pass);
+        _registerMap.Add((int)opCode.LHQOutCard, OutCard);
+        _registerMap.Add((int)opCode.LHQPeng, Peng);
+        _registerMap.Add((int)opCode.LHQChi, Chi);
+        _registerMap.Add((int)opCode.LHQCancelHuPengChi, Pass);
 
         for (int i = 0; i < 4; i++)
         {
@@ -169,10 +169,10 @@ public class SimulateServer
         //大厅推送: 滚动公告 房卡刷新
         EventMessage notice = new EventMessage();
         notice.message.Add("【公告】欢迎" + userInfo.nickname + "，祝您游戏愉快！");
-        _client.OnOperationEvent(28, notice);
+        _client.OnOperationEvent((int)evCode.Message, notice);
         EventRefreshCard refresh = new EventRefreshCard();
         refresh.cards = userInfo.card;
-        _client.OnOperationEvent(23, refresh);
+        _client.OnOperationEvent((int)evCode.RefreshCard, refresh);
     }
 
     /// <summary>
@@ -215,7 +215,7 @@ public class SimulateServer
             _self.card--;
             EventRefreshCard refresh = new EventRefreshCard();
             refresh.cards = _self.card;
-            _client.OnOperationEvent(23, refresh);
+            _client.OnOperationEvent((int)evCode.RefreshCard, refresh);
         }
         res.zpDesk = _desk;
         _client.OnOperationResponse(msg, res);
@@ -350,7 +350,7 @@ public class SimulateServer
         }
         _desk.deskbreak = ev.deskBreak;
         int vote = _vote = ++_votes;
-        _client.OnOperationEvent(6, ev);
+        _client.OnOperationEvent((int)evCode.DeskBreak, ev);
         if (applyseat != SelfSeat())
         {
             _asks++;
@@ -397,7 +397,7 @@ public class SimulateServer
             ev.deskBreak.result.Add("【" + At(seat).nickname + "】拒绝");
         _desk.deskbreak = null;
         _vote = 0;
-        _client.OnOperationEvent(6, ev);
+        _client.OnOperationEvent((int)evCode.DeskBreak, ev);
         if (!agree)
         {
             if (ev.deskBreak.applyseat != SelfSeat())
@@ -601,7 +601,7 @@ public class SimulateServer
             if (_desk.players.Contains(player))
                 continue;
             _desk.players.Add(player);
-            _client.OnOperationEvent(4, new EventPlayerEnter { player = player });
+            _client.OnOperationEvent((int)evCode.PlayerEnter, new EventPlayerEnter { player = player });
             last = player;
         }
         if (last == null)
@@ -611,28 +611,28 @@ public class SimulateServer
         }
         //最后进入的玩家离开, 稍后再进入并掉线, 其他玩家准备; 然后他上线准备, 发牌
         _desk.players.Remove(last);
-        _client.OnOperationEvent(5, new EventPlayerLeave { leaveSeat = last.seat });
+        _client.OnOperationEvent((int)evCode.PlayerLeave, new EventPlayerLeave { leaveSeat = last.seat });
         Later(700, () =>
         {
             if (_desk.begin != 0 || _desk.players.Contains(last))
                 return;
             _desk.players.Add(last);
-            _client.OnOperationEvent(4, new EventPlayerEnter { player = last });
+            _client.OnOperationEvent((int)evCode.PlayerEnter, new EventPlayerEnter { player = last });
             last.state = onlineState.Offline;
-            _client.OnOperationEvent(26, new EventPlayerState { seat = last.seat, state = onlineState.Offline });
+            _client.OnOperationEvent((int)evCode.OnlineState, new EventPlayerState { seat = last.seat, state = onlineState.Offline });
             foreach (ZPPlayer player in _desk.players)
             {
                 if (player.ready || player == last)
                     continue;
                 player.ready = true;
-                _client.OnOperationEvent(27, new EventPlayerReady { seat = player.seat });
+                _client.OnOperationEvent((int)evCode.PlayerReady, new EventPlayerReady { seat = player.seat });
             }
             Later(700, () =>
             {
                 if (_desk.begin != 0)
                     return;
                 last.state = onlineState.Online;
-                _client.OnOperationEvent(26, new EventPlayerState { seat = last.seat, state = onlineState.Online });
+                _client.OnOperationEvent((int)evCode.OnlineState, new EventPlayerState { seat = last.seat, state = onlineState.Online });
                 Deal();
             });
         });
@@ -648,12 +648,12 @@ public class SimulateServer
             if (player.ready)
                 continue;
             player.ready = true;
-            _client.OnOperationEvent(27, new EventPlayerReady { seat = player.seat });
+            _client.OnOperationEvent((int)evCode.PlayerReady, new EventPlayerReady { seat = player.seat });
         }
         //牌桌消息
         EventMessage notice = new EventMessage();
         notice.message.Add("第" + _desk.currentRound + "/" + _desk.round + "局开始");
-        _client.OnOperationEvent(28, notice);
+        _client.OnOperationEvent((int)evCode.Message, notice);
 
         RandomCard();
         if (_desk.currentRound == 2)
@@ -706,13 +706,13 @@ public class SimulateServer
         }
         eventd.leftcount = count;
         _desk.leftCount = count;
-        _client.OnOperationEvent(7, eventd);
+        _client.OnOperationEvent((int)evCode.SendCards, eventd);
 
         if (_desk.gameType == gameType.WAIHUZI)
         {
             //定神
             _desk.dingshen = phzs[r.Next(0, count)];
-            _client.OnOperationEvent(50, new EventDingShen { seat = self, card = _desk.dingshen });
+            _client.OnOperationEvent((int)evCode.WHZDingShen, new EventDingShen { seat = self, card = _desk.dingshen });
         }
         if (self != 0)
         {
@@ -736,7 +736,7 @@ public class SimulateServer
         {
             Turn(self);
             _desk.outseat = self;
-            _client.OnOperationEvent(9, new EventOutHint { seat = self });
+            _client.OnOperationEvent((int)evCode.OutHint, new EventOutHint { seat = self });
         }
         else if (_stage == 1)
         {
@@ -744,7 +744,7 @@ public class SimulateServer
         }
         else if (_stage == 2)
         {
-            _client.OnOperationEvent(12, new EventWUFUTip { seat = self });
+            _client.OnOperationEvent((int)evCode.PHZWUFUTip, new EventWUFUTip { seat = self });
         }
     }
 
@@ -754,8 +754,8 @@ public class SimulateServer
     /// <param name="msg"></param>
     void OutCard(Message msg)
     {
-        int card = msg.Command == 51 ? Util.Deserialize<C2SWHZOutCard>(msg.Data).card
-            : msg.Command == 61 ? Util.Deserialize<C2SLHQOutCard>(msg.Data).card
+        int card = msg.Command == (int)opCode.WHZOutCard ? Util.Deserialize<C2SWHZOutCard>(msg.Data).card
+            : msg.Command == (int)opCode.LHQOutCard ? Util.Deserialize<C2SLHQOutCard>(msg.Data).card
             : Util.Deserialize<C2SPHZOutCard>(msg.Data).card;
         if (_desk == null || _desk.begin != 1 || _stage != 0)
         {
@@ -792,7 +792,7 @@ public class SimulateServer
                 pt.seat = self;
                 pt.canChi = pt.canpeng = _tipCard;
                 pt.chiword.Add(PW(WordType.Chi, ChiCards(_tipCard), string.Empty));
-                _client.OnOperationEvent(19, pt);
+                _client.OnOperationEvent((int)evCode.PHZPengChiTip, pt);
                 break;
             case gameType.WAIHUZI:
                 EventTip wt = new EventTip();
@@ -801,14 +801,14 @@ public class SimulateServer
                 wt.chiword.Add(WW(WordType.Chi, ChiCards(_tipCard), self));
                 wt.qincards.Add(WW(WordType.Ti, Same(_tipCard, 4), self));
                 wt.piaocards.Add(WW(WordType.Pao, Same(_tipCard, 4), self));
-                _client.OnOperationEvent(48, wt);
+                _client.OnOperationEvent((int)evCode.WHZTipEvent, wt);
                 break;
             default:
                 EventLHQPengChiTip lt = new EventLHQPengChiTip();
                 lt.seat = self;
                 lt.canChi = lt.canpeng = _tipCard;
                 lt.chiword.Add(LW(WordType.Chi, ChiCards(_tipCard), string.Empty));
-                _client.OnOperationEvent(69, lt);
+                _client.OnOperationEvent((int)evCode.LHQPengChiTip, lt);
                 break;
         }
     }
@@ -829,13 +829,13 @@ public class SimulateServer
         if (_stage != 1)
             return;
         List<int> cards = null, bicards = null;
-        if (msg.Command == 44)
+        if (msg.Command == (int)opCode.PHZChi)
         {
             C2SPHZChiGroup req = Util.Deserialize<C2SPHZChiGroup>(msg.Data);
             cards = req.word != null ? req.word.cards : null;
             bicards = req.fangwords1 != null ? req.fangwords1.cards : null;
         }
-        else if (msg.Command == 54)
+        else if (msg.Command == (int)opCode.WHZChi)
         {
             C2SWHZChiGroup req = Util.Deserialize<C2SWHZChiGroup>(msg.Data);
             cards = req.word != null ? req.word.cards : null;
@@ -923,7 +923,7 @@ public class SimulateServer
         if (_desk.gameType == gameType.PENGHUZI)
         {
             //五福: 下家报警, 然后提示自己
-            _client.OnOperationEvent(38, new EventWUFUTip { seat = a });
+            _client.OnOperationEvent((int)evCode.PHZWUFUTipResult, new EventWUFUTip { seat = a });
             _stage = 2;
             Resume();
             return;
@@ -939,7 +939,7 @@ public class SimulateServer
         if (req.alarm)
         {
             At(SelfSeat()).isWufuAlarm = true;
-            _client.OnOperationEvent(38, new EventWUFUTip { seat = SelfSeat() });
+            _client.OnOperationEvent((int)evCode.PHZWUFUTipResult, new EventWUFUTip { seat = SelfSeat() });
         }
         EndRound(Next(1), Next(2));
     }
@@ -955,7 +955,7 @@ public class SimulateServer
         if (_desk.gameType == gameType.WAIHUZI)
         {
             //中神
-            _client.OnOperationEvent(51, new EventZhongShen { seat = SelfSeat(), dingshencard = _desk.dingshen, zhognshencard = card, iszhongshen = card % 2 == _desk.dingshen % 2 });
+            _client.OnOperationEvent((int)evCode.WHZZhongShen, new EventZhongShen { seat = SelfSeat(), dingshencard = _desk.dingshen, zhognshencard = card, iszhongshen = card % 2 == _desk.dingshen % 2 });
         }
         SendResult(huseat, paoseat, (int)gameResultType.Normal);
         _begin = false;
@@ -983,7 +983,7 @@ public class SimulateServer
     void Turn(int seat)
     {
         _desk.turnseat = seat;
-        _client.OnOperationEvent(8, new EventTurn { seat = seat });
+        _client.OnOperationEvent((int)evCode.Turn, new EventTurn { seat = seat });
     }
 
     void SendOutCard(int seat, int card)
@@ -992,7 +992,7 @@ public class SimulateServer
         _desk.lastseat = seat;
         _desk.lastcard = card;
         _desk.mocard = 0;
-        _client.OnOperationEvent(10, new EventOutCard { seat = seat, card = card });
+        _client.OnOperationEvent((int)evCode.OutCard, new EventOutCard { seat = seat, card = card });
     }
 
     void TakeCard(int seat, int card)
@@ -1002,7 +1002,7 @@ public class SimulateServer
         _desk.mocardseat = seat;
         _desk.mocard = card;
         _desk.lastcard = 0;
-        _client.OnOperationEvent(11, new EventTakeCard { seat = seat, leftcount = _desk.leftCount, card = card });
+        _client.OnOperationEvent((int)evCode.GetCard, new EventTakeCard { seat = seat, leftcount = _desk.leftCount, card = card });
     }
 
     void SendBadCard(int seat, int card)
@@ -1010,11 +1010,11 @@ public class SimulateServer
         At(seat).badCards.Add(card);
         _desk.lastcard = _desk.mocard = 0;
         if (_desk.gameType == gameType.PENGHUZI)
-            _client.OnOperationEvent(21, new EventPHZBadCard { seat = seat, card = card });
+            _client.OnOperationEvent((int)evCode.PHZBadCard, new EventPHZBadCard { seat = seat, card = card });
         else if (_desk.gameType == gameType.WAIHUZI)
-            _client.OnOperationEvent(49, new EventWHZBadCard { seat = seat, card = card });
+            _client.OnOperationEvent((int)evCode.WHZBadCardEvent, new EventWHZBadCard { seat = seat, card = card });
         else
-            _client.OnOperationEvent(70, new EventLHQBadCard { seat = seat, card = card });
+            _client.OnOperationEvent((int)evCode.LHQBadCard, new EventLHQBadCard { seat = seat, card = card });
     }
 
     /// <summary>
@@ -1140,20 +1140,20 @@ public class SimulateServer
                 pc.fangzi1 = bi != null ? PW(WordType.Bi, bi, string.Empty) : null;
                 pc.handCards.AddRange(hand);
                 player.phzDownwords.Add(pc.chiword);
-                _client.OnOperationEvent(18, pc);
+                _client.OnOperationEvent((int)evCode.PHZChiCard, pc);
                 break;
             case gameType.WAIHUZI:
                 EventWHZChiCard wc = new EventWHZChiCard { seat = seat, card = card, chiword = WW(WordType.Chi, cards, seat), localHuxi = huxi, totalhuxi = player.currentHuXi };
                 wc.handCards.AddRange(hand);
                 player.whzDownwords.Add(wc.chiword);
-                _client.OnOperationEvent(47, wc);
+                _client.OnOperationEvent((int)evCode.WHZChiEvent, wc);
                 break;
             default:
                 EventLHQChiCard lc = new EventLHQChiCard { seat = seat, card = card, chiword = LW(WordType.Chi, cards, string.Empty), localHuxi = huxi, totalhuxi = player.currentHuXi };
                 lc.fangzi1 = bi != null ? LW(WordType.Bi, bi, string.Empty) : null;
                 lc.handCards.AddRange(hand);
                 player.lhqDownwords.Add(lc.chiword);
-                _client.OnOperationEvent(68, lc);
+                _client.OnOperationEvent((int)evCode.LHQChiCard, lc);
                 break;
         }
     }
@@ -1169,7 +1169,7 @@ public class SimulateServer
                     ph.localHuxi.Add(new PHZHuxi { seat = player.seat, score = Score(player.seat, seat) });
                     ph.totalhuxi.Add(new PHZHuxi { seat = player.seat, score = player.currentHuXi });
                 }
-                _client.OnOperationEvent(14, ph);
+                _client.OnOperationEvent((int)evCode.PHZHu, ph);
                 break;
             case gameType.WAIHUZI:
                 EventWHZHuCard wh = new EventWHZHuCard { seat = seat, card = card, hutype = (int)Proto.WHZGame.eWHZHuType.pinghu, fangpaoseat = paoseat };
@@ -1178,7 +1178,7 @@ public class SimulateServer
                     wh.localHuxi.Add(new WHZHuxi { seat = player.seat, score = Score(player.seat, seat) });
                     wh.totalhuxi.Add(new WHZHuxi { seat = player.seat, score = player.currentHuXi });
                 }
-                _client.OnOperationEvent(43, wh);
+                _client.OnOperationEvent((int)evCode.WHZHuEvent, wh);
                 break;
             default:
                 EventLHQHuCard lh = new EventLHQHuCard { seat = seat, card = card, hutype = (int)eLHQHuType.PINGHU, fangpaoseat = paoseat };
@@ -1187,7 +1187,7 @@ public class SimulateServer
                     lh.localHuxi.Add(new LHQHuxi { seat = player.seat, score = Score(player.seat, seat) });
                     lh.totalhuxi.Add(new LHQHuxi { seat = player.seat, score = player.currentHuXi });
                 }
-                _client.OnOperationEvent(64, lh);
+                _client.OnOperationEvent((int)evCode.LHQHu, lh);
                 break;
         }
     }
@@ -1212,7 +1212,7 @@ public class SimulateServer
         }
         foreach (ZPPlayer player in _desk.players)
             player.totalhuxi += Score(player.seat, huseat);
-        _client.OnOperationEvent(22, res);
+        _client.OnOperationEvent((int)evCode.ZPResult, res);
     }
 
     int Score(int seat, int huseat)
