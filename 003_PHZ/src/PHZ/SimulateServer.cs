@@ -45,9 +45,9 @@ public class SimulateServer
         _registerMap.Add((int)opCode.EnterDesk, JoinRoom);
         _registerMap.Add((int)opCode.BreakDesk, LeaveRoom);
         _registerMap.Add((int)opCode.PHZOutCard, OutCard);
-        _registerMap.Add((int)opCode.Battles, Battes);
-        _registerMap.Add((int)opCode.BattleDetail, Battes1);
-        _registerMap.Add((int)opCode.BattleResultDetail, Battes2);
+        _registerMap.Add((int)opCode.Battles, Battles);
+        _registerMap.Add((int)opCode.BattleDetail, BattleDetail);
+        _registerMap.Add((int)opCode.BattleResultDetail, BattleResultDetail);
         _registerMap.Add((int)opCode.SystemMessage, SystemMessage);
         _registerMap.Add((int)opCode.SendInteraction, (Message msg) =>
         {
@@ -439,7 +439,7 @@ public class SimulateServer
     /// 战绩
     /// </summary>
     /// <param name="msg"></param>
-    void Battes(Message msg)
+    void Battles(Message msg)
     {
         S2CBattles res = new S2CBattles();
         for( int i = 0; i < 10; i++ )
@@ -464,7 +464,7 @@ public class SimulateServer
         _client.OnOperationResponse(msg, res);
     }
 
-    void Battes1(Message msg)
+    void BattleDetail(Message msg)
     {
         C2SBattleDetail req = Util.Deserialize<C2SBattleDetail>(msg.Data);
         S2CBattleDetail res = new S2CBattleDetail();
@@ -491,7 +491,7 @@ public class SimulateServer
         _client.OnOperationResponse(msg, res);
     }
 
-    void Battes2(Message msg)
+    void BattleResultDetail(Message msg)
     {
         S2CBattleResult res = new S2CBattleResult();
         res.record = new BattleResult();
@@ -670,7 +670,7 @@ public class SimulateServer
         _desk.players.Sort((ZPPlayer a, ZPPlayer b) => a.seat.CompareTo(b.seat));
         int[] phzs = new int[80]; //80
         int count = 80;
-        int num = 0;
+        int pick = 0;
         System.Random r = new System.Random();
         for (int i = 0; i < phzs.Length; i++)
         {
@@ -682,9 +682,9 @@ public class SimulateServer
             List<int> handCards = _desk.players[i].handCards; ;
             for (int j = 0; j < 14; j++)
             {
-                num = r.Next(0, count);
-                handCards.Add(phzs[num]);
-                phzs[num] = phzs[count - 1];
+                pick = r.Next(0, count);
+                handCards.Add(phzs[pick]);
+                phzs[pick] = phzs[count - 1];
                 count--;
             }
         }
@@ -1321,25 +1321,25 @@ public class SimulateServer
             star.headimgurl = userInfo.headimgurl;
             star.cards.AddRange(userInfo.handCards);
             star.cards.Add(random.Next(1, 21));
-            PHZWord force = new PHZWord();
-            force.cards.Add(14);
-            force.cards.Add(14);
-            force.cards.Add(14);
-            force.cards.Add(14);
-            force.type = PHZWord.phzWordType.Ti;
-            PHZWord word2 = new PHZWord();
-            word2.cards.Add(1);
-            word2.cards.Add(2);
-            word2.cards.Add(3);
-            word2.type = PHZWord.phzWordType.Chi;
-            PHZWord word3 = new PHZWord();
-            word3.cards.Add(11);
-            word3.cards.Add(11);
-            word3.cards.Add(11);
-            word3.type = PHZWord.phzWordType.Kan;
-            star.words.Add(force);
-            star.words.Add(word2);
-            star.words.Add(word3);
+            PHZWord tiWord = new PHZWord();
+            tiWord.cards.Add(14);
+            tiWord.cards.Add(14);
+            tiWord.cards.Add(14);
+            tiWord.cards.Add(14);
+            tiWord.type = PHZWord.phzWordType.Ti;
+            PHZWord chiWord = new PHZWord();
+            chiWord.cards.Add(1);
+            chiWord.cards.Add(2);
+            chiWord.cards.Add(3);
+            chiWord.type = PHZWord.phzWordType.Chi;
+            PHZWord kanWord = new PHZWord();
+            kanWord.cards.Add(11);
+            kanWord.cards.Add(11);
+            kanWord.cards.Add(11);
+            kanWord.type = PHZWord.phzWordType.Kan;
+            star.words.Add(tiWord);
+            star.words.Add(chiWord);
+            star.words.Add(kanWord);
             star.words.AddRange(userInfo.phzDownwords);
             result.players.Add(star);
             if (userInfo.seat == huseat)
