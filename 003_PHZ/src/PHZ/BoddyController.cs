@@ -58,7 +58,7 @@ namespace PHZ
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
             netClient.Send((Int32)opCode.CreateDesk, Util.Serialize(request), (MessageResponse response) =>
             {
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     S2CCreateRoom res = Util.Deserialize<S2CCreateRoom>(response.MessageData.Data);
                     DataManager.SelfUser.GameState = res.zpDesk.id;
@@ -89,7 +89,7 @@ namespace PHZ
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
             netClient.Send((Int32)opCode.CreateDesk, Util.Serialize(request), (MessageResponse response) =>
             {
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     S2CCreateRoom res = Util.Deserialize<S2CCreateRoom>(response.MessageData.Data);
                     DataManager.SelfUser.GameState = res.zpDesk.id;
@@ -119,7 +119,7 @@ namespace PHZ
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
             netClient.Send((Int32)opCode.CreateDesk, Util.Serialize(request), (MessageResponse response) =>
             {
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     S2CCreateRoom res = Util.Deserialize<S2CCreateRoom>(response.MessageData.Data);
                     DataManager.SelfUser.GameState = res.zpDesk.id;
@@ -143,7 +143,7 @@ namespace PHZ
             netClient.Send((Int32)opCode.EnterDesk, Util.Serialize(request), (MessageResponse response) =>
             {
                 System.Action action = null;
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     S2CJoinRoom res = Util.Deserialize<S2CJoinRoom>(response.MessageData.Data);
                     _CreateRoom(res.desk);
@@ -165,7 +165,7 @@ namespace PHZ
             netClient.Send((Int32)opCode.Battles, null, (MessageResponse response) =>
             {
                 List<MRecord> list = null;
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     list = new List<MRecord>();
                     S2CBattles res = Util.Deserialize<S2CBattles>(response.MessageData.Data);
@@ -208,10 +208,10 @@ namespace PHZ
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
             netClient.Send((Int32)opCode.BattleDetail, Util.Serialize(request), (MessageResponse response) =>
             {
-                List<MBattle> dates = null;
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                List<MBattle> battles = null;
+                if (response.ReturnCode == ReturnCode.Success)
                 {
-                    dates = new List<MBattle>();
+                    battles = new List<MBattle>();
                     S2CBattles res = Util.Deserialize<S2CBattles>(response.MessageData.Data);
 
                     foreach (Battle battle in res.battles)
@@ -225,14 +225,14 @@ namespace PHZ
                         {
                             mBattle.PlayerList.Add(new MPlayerScore() { Id = playerScore.id, Name = playerScore.name, Score = playerScore.score });
                         }
-                        dates.Add(mBattle);
+                        battles.Add(mBattle);
                     }
 
-                    r.ChildList = dates;
+                    r.ChildList = battles;
                 }
                 if (callBack != null)
                 {
-                    callBack(dates);
+                    callBack(battles);
                 }
             });
         }
@@ -243,7 +243,7 @@ namespace PHZ
             NetClient netClient = NetManager.GetNetClient(ControllerManager.NetClientID);
             netClient.Send((Int32)opCode.SystemMessage, null, (MessageResponse response) =>
             {
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     S2CSystemMessage res = Util.Deserialize<S2CSystemMessage>(response.MessageData.Data);
                     if (callBack != null)
@@ -264,7 +264,7 @@ namespace PHZ
             netClient.Send((Int32)opCode.BattleResultDetail, Util.Serialize(request), (MessageResponse response) =>
             {
                 RoomResult roomResult = null;
-                if (response.ReturnCode == (Int16)ReturnCode.Success)
+                if (response.ReturnCode == ReturnCode.Success)
                 {
                     S2CBattleResult res = Util.Deserialize<S2CBattleResult>(response.MessageData.Data);
                     if (GameApplication.Instance.gameType == GameType.PenHuZi)
@@ -320,8 +320,7 @@ namespace PHZ
             }
             room.CurrenTurnSeat = desk.turnseat + 1;
             room.PeopleNum = desk.playercounts;
-            List<ZPPlayer> players = desk.players;
-            foreach (ZPPlayer item in players)
+            foreach (ZPPlayer item in desk.players)
             {
                 Player roomp = new Player();
                 roomp.LineState = (OnlineState)item.state;
