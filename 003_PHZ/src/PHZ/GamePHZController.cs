@@ -384,8 +384,7 @@ namespace PHZ
         }
         protected override RoomResult GetRoomResult(EventZPResult evt_result)
         {
-            var rr = evt_result.phzResult;
-            return GetPHZRoomResult(rr);
+            return GetPHZRoomResult(evt_result.phzResult);
         }
         public RoomResult GetPHZRoomResult(Proto.PHZGame.PHZResult pr)
         {

@@ -34,8 +34,8 @@ namespace PHZ
 
         private void OnEventWHZDingShen(MessageResponse msg)
         {
-            var events = Util.Deserialize<EventDingShen>(msg.MessageData.Data);
-            _dispatcher.DispatchEvent("WHZDingShen", events.card);
+            var evt = Util.Deserialize<EventDingShen>(msg.MessageData.Data);
+            _dispatcher.DispatchEvent("WHZDingShen", evt.card);
         }
 
         private void OnEventWHZZhongShen(MessageResponse msg)
@@ -334,8 +334,7 @@ namespace PHZ
 
         protected override RoomResult GetRoomResult(EventZPResult evt_result)
         {
-            var r = evt_result.whzResult;
-            return GetWHZRoomResult(r);
+            return GetWHZRoomResult(evt_result.whzResult);
         }
 
         public RoomResult GetWHZRoomResult(WHZResult pr)
