@@ -40,7 +40,6 @@ namespace PHZ
             _dispatcher = new EventDispatcher(this);
         }
 
-        //abstract==========================
         public abstract void SendOutCard(int card, Action<MessageResponse> callback);
         public abstract void SendPassCard();
         public abstract void SendFangzi(FangziType type, System.Object data);
