@@ -140,10 +140,10 @@ namespace PHZ
                 tip.Add(FZTip.FZTipType.Peng, evt_tip.canpeng);
                 if (evt_tip.canChi > 0)
                 {
-                    List<FZWord> list1 = new List<FZWord>();
+                    List<FZWord> list = new List<FZWord>();
                     foreach (var word in evt_tip.chiword)
                     {
-                        list1.Add(new FZWord
+                        list.Add(new FZWord
                         {
                             Cards = word.cards,
                             Type = (WordType)word.type,
@@ -151,37 +151,37 @@ namespace PHZ
                         });
                     }
 
-                    tip.MainWords.AddRange(list1);
+                    tip.MainWords.AddRange(list);
 
-                    tip.WordsList.Add(list1);
+                    tip.WordsList.Add(list);
                     if (evt_tip.fangwords1.Count > 0)
                     {
-                        list1 = new List<FZWord>();
+                        list = new List<FZWord>();
                         foreach (var word in evt_tip.fangwords1)
                         {
-                            list1.Add(new FZWord
+                            list.Add(new FZWord
                             {
                                 Cards = word.cards,
                                 Type = (WordType)word.type,
                                 Mark = word.mark
                             });
                         }
-                        tip.WordsList.Add(list1);
+                        tip.WordsList.Add(list);
                     }
                     if (evt_tip.fangwords2.Count > 0)
                     {
-                        list1 = new List<FZWord>();
+                        list = new List<FZWord>();
                         foreach (var word in evt_tip.fangwords2)
                         {
 
-                            list1.Add(new FZWord
+                            list.Add(new FZWord
                             {
                                 Cards = word.cards,
                                 Type = (WordType)word.type,
                                 Mark = word.mark
                             });
                         }
-                        tip.WordsList.Add(list1);
+                        tip.WordsList.Add(list);
                     }
                 }
 

@@ -305,14 +305,14 @@ namespace PHZ
                     _client.Send((int)opCode.WHZHu, null, null);
                     break;
                 case FangziType.Pao:
-                    C2SWHZPiao fz = new C2SWHZPiao();
-                    fz.card = ((FangziData)data).MainWord.Cards[0];
-                    _client.Send((int)opCode.WHZPiao, Util.Serialize(fz), null);
+                    C2SWHZPiao piao = new C2SWHZPiao();
+                    piao.card = ((FangziData)data).MainWord.Cards[0];
+                    _client.Send((int)opCode.WHZPiao, Util.Serialize(piao), null);
                     break;
                 case FangziType.Ti:
-                    C2SWHZQin fz2 = new C2SWHZQin();
-                    fz2.card = ((FangziData)data).MainWord.Cards[0];
-                    _client.Send((int)opCode.WHZQin, Util.Serialize(fz2), null);
+                    C2SWHZQin qin = new C2SWHZQin();
+                    qin.card = ((FangziData)data).MainWord.Cards[0];
+                    _client.Send((int)opCode.WHZQin, Util.Serialize(qin), null);
                     break;
                 case FangziType.Wei:
                     _client.Send((int)opCode.WHZWai, null, null);
