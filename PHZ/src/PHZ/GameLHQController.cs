@@ -22,14 +22,14 @@ namespace PHZ
         
         public GameLHQController()
         {
-            _eventmap[63] = OnEventPHZWei;
-            _eventmap[65] = OnEventPHZPao;
-            _eventmap[66] = OnEventPHZTi;
-            _eventmap[64] = OnEventPHZHu;
-            _eventmap[69] = OnEventPHZPengChiTip;
-            _eventmap[67] = OnEventPHZPengCard;
-            _eventmap[68] = OnEventPHZChiCard;
-            _eventmap[70] = OnEventPHZBadCard;
+            _eventmap[(int)evCode.LHQWei] = OnEventPHZWei;
+            _eventmap[(int)evCode.LHQPao] = OnEventPHZPao;
+            _eventmap[(int)evCode.LHQTi] = OnEventPHZTi;
+            _eventmap[(int)evCode.LHQHu] = OnEventPHZHu;
+            _eventmap[(int)evCode.LHQPengChiTip] = OnEventPHZPengChiTip;
+            _eventmap[(int)evCode.LHQPengCard] = OnEventPHZPengCard;
+            _eventmap[(int)evCode.LHQChiCard] = OnEventPHZChiCard;
+            _eventmap[(int)evCode.LHQBadCard] = OnEventPHZBadCard;
         }
 
         private void OnEventPHZTi(MessageResponse msg)
@@ -140,10 +140,10 @@ namespace PHZ
                 tip.Add(FZTip.FZTipType.Peng, evt_tip.canpeng);
                 if (evt_tip.canChi > 0)
                 {
-                    List<FZWord> list1 = new List<FZWord>();
+                    List<FZWord> list = new List<FZWord>();
                     foreach (var word in evt_tip.chiword)
                     {
-                        list1.Add(new FZWord
+                        list.Add(new FZWord
                         {
                             Cards = word.cards,
                             Type = (WordType)word.type,
@@ -151,37 +151,37 @@ namespace PHZ
                         });
                     }
 
-                    tip.MainWords.AddRange(list1);
+                    tip.MainWords.AddRange(list);
 
-                    tip.WordsList.Add(list1);
+                    tip.WordsList.Add(list);
                     if (evt_tip.fangwords1.Count > 0)
                     {
-                        list1 = new List<FZWord>();
+                        list = new List<FZWord>();
                         foreach (var word in evt_tip.fangwords1)
                         {
-                            list1.Add(new FZWord
+                            list.Add(new FZWord
                             {
                                 Cards = word.cards,
                                 Type = (WordType)word.type,
                                 Mark = word.mark
                             });
                         }
-                        tip.WordsList.Add(list1);
+                        tip.WordsList.Add(list);
                     }
                     if (evt_tip.fangwords2.Count > 0)
                     {
-                        list1 = new List<FZWord>();
+                        list = new List<FZWord>();
                         foreach (var word in evt_tip.fangwords2)
                         {
 
-                            list1.Add(new FZWord
+                            list.Add(new FZWord
                             {
                                 Cards = word.cards,
                                 Type = (WordType)word.type,
                                 Mark = word.mark
                             });
                         }
-                        tip.WordsList.Add(list1);
+                        tip.WordsList.Add(list);
                     }
                 }
 
@@ -415,12 +415,12 @@ namespace PHZ
                 }
             }
 
-            _client.Send(64, Util.Serialize(data), null);
+            _client.Send((int)opCode.LHQChi, Util.Serialize(data), null);
         }
 
         public override void SendPassCard()
         {
-            _client.Send(65, null, null);
+            _client.Send((int)opCode.LHQCancelHuPengChi, null, null);
         }
         public override void SendFangzi(FangziType type, object data)
         {
@@ -430,7 +430,7 @@ namespace PHZ
                     __SendPHZChi((FangziData)data);
                     break;
                 case FangziType.Peng:
-                    _client.Send(63, null, null);
+                    _client.Send((int)opCode.LHQPeng, null, null);
                     break;
                 default:
                     break;
@@ -441,7 +441,7 @@ namespace PHZ
             var data = new C2SLHQOutCard();
             data.card = card;
 
-            _client.Send(61, Util.Serialize(data), callback);
+            _client.Send((int)opCode.LHQOutCard, Util.Serialize(data), callback);
         }
 
 
@@ -450,8 +450,7 @@ namespace PHZ
 
         protected override RoomResult GetRoomResult(EventZPResult evt_result)
         {
-            LHQResult pr = evt_result.lhqResult;
-            return GetPHZRoomResult(pr);
+            return GetPHZRoomResult(evt_result.lhqResult);
         }
         public RoomResult GetPHZRoomResult(LHQResult pr)
         {
@@ -472,7 +471,7 @@ namespace PHZ
                 player.SelfUser.Sex = p.sex;
                 player.Seat = p.seat + 1;
                 player.CurrenHuxi = p.localScore;
-                player.ToalHuxi =(int) p.totalscore;
+                player.ToalHuxi = p.totalscore;
                 player.HuPaiNum = p.hupaicount;
                 player.DiaoPaoNum = p.dianpaocount;
                 player.ZhongZhuangNum = p.zhongzhuangcount;
